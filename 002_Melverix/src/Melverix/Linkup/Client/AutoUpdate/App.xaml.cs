@@ -1,0 +1,74 @@
+using ClientInstallation;
+using ApplicationState;
+using Cleaning;
+using Resources;
+using System;
+using System.CodeDom.Compiler;
+using System.Diagnostics;
+using System.Windows;
+using System.Windows.Threading;
+using Application = System.Windows.Application;
+using MessageBox = System.Windows.MessageBox;
+namespace Melverix.Linkup.Client.AutoUpdate
+{
+	public class App : Application
+	{
+		private bool _contentLoaded;
+		protected override void OnStartup(StartupEventArgs e)
+		{
+			base.OnStartup(e);
+			Current.DispatcherUnhandledException += OnDispatcherUnhandledException;
+			AppDomain.CurrentDomain.UnhandledException += OnDomainUnhandledException;
+			if (e.Args.Length == 1)
+			{
+				ClientContext.GetInstance().SetLaunchArgument(e.Args[0]);
+			}
+		}
+		private void OnDomainUnhandledException(object e, UnhandledExceptionEventArgs o)
+		{
+			Exception ex = o.ExceptionObject as Exception;
+			string text = string.Empty;
+			if (ex != null)
+			{
+				if ((object)ex is UnauthorizedAccessException)
+				{
+					text = StringTable.Get(888);
+					MessageBox.Show(text, StringTable.Get(932), MessageBoxButton.OK, MessageBoxImage.Hand);
+					Current.Shutdown();
+					return;
+				}
+				text = ex.Message;
+				text = text + StringTable.Get(940) + ex.GetType().Name;
+				text = text + StringTable.Get(958) + ex.StackTrace;
+				MessageBox.Show(StringTable.Get(966) + text);
+			}
+		}
+
+		private void OnDispatcherUnhandledException(object e, DispatcherUnhandledExceptionEventArgs o)
+		{
+			MessageBox.Show(o.Exception.Message + StringTable.Get(958) + o.Exception.StackTrace);
+		}
+
+		[DebuggerNonUserCode]
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		public void InitializeComponent()
+		{
+			if (!_contentLoaded)
+			{
+				_contentLoaded = true;
+				base.StartupUri = new Uri(StringTable.Get(1038), UriKind.Relative);
+				Uri resourceLocator = new Uri(StringTable.Get(1072), UriKind.Relative);
+				LoadComponent(this, resourceLocator);
+			}
+		}
+		[STAThread]
+		[DebuggerNonUserCode]
+		[GeneratedCode("PresentationBuildTasks", "4.0.0.0")]
+		public static void Main()
+		{
+			App app = new App();
+			app.InitializeComponent();
+			app.Run();
+		}
+	}
+}

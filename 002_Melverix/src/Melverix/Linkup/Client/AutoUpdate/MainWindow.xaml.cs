@@ -1,0 +1,267 @@
+using ApiResults;
+using LocalVersioning;
+using ClientInstallation;
+using ApplicationState;
+using Notifications;
+using Downloading;
+using Cleaning;
+using UpdateService;
+using ClosingEvents;
+using TransferEvents;
+using Resources;
+using Melverix.Linkup.Client.Controls;
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Media;
+using RangeEvents;
+using FailureEvents;
+namespace Melverix.Linkup.Client.AutoUpdate
+{
+	public partial class MainWindow : Window
+	{
+		private ClientContext clientContext = ClientContext.GetInstance();
+		private ClientVersionService versionService = ClientVersionService.Instance();
+		private LocalVersionReader localVersionReader = LocalVersionReader.GetInstance();
+		private UpdateDownloader downloader;
+		private string downloadPath;
+		private string installDirectory;
+		private PublishedClientVersionDto latestVersion;
+		private BusyCoverAdapter busyCover;
+		private Button retryButton = new Button();
+		public MainWindow()
+		{
+			InitializeComponent();
+			base.Title = clientContext.Title;
+			txtTitle.Text = clientContext.Title;
+			installDirectory = InstallPaths.GetParentDirectory();
+			downloadPath = Path.Combine(InstallPaths.GetExecutablePath(), StringTable.Get(1272));
+			txtVersion.Text = InstallPaths.GetAppVersion();
+			busyCover = new BusyCoverAdapter(progressGrid);
+			busyCover.MaskerBackgroundBrush = Brushes.White;
+			busyCover.ShadowEffect = false;
+			busyCover.ContainerBorderThickness = new Thickness(0.0);
+			downloader = new UpdateDownloader();
+			downloader.SetOverwriteExisting(true);
+			downloader.DownloadPath = downloadPath;
+			downloader.AddNotificationHandler(Downloader_Notified);
+			downloader.AddTransferStartedHandler(Downloader_TransferStarted);
+			downloader.AddProgressHandler(Downloader_ProgressChanged);
+			downloader.AddCompletedHandler(Downloader_Completed);
+			downloader.AddFailureHandler(Downloader_Failed);
+			retryButton.Width = 75.0;
+			retryButton.Height = 23.0;
+			retryButton.Margin = new Thickness(0.0, 15.0, 0.0, 0.0);
+			retryButton.Content = StringTable.Get(1284);
+			retryButton.Click += RetryButton_Click;
+		}
+		private void MainWindow_Loaded(object e, RoutedEventArgs o)
+		{
+			CheckForUpdate();
+		}
+		private void Downloader_Failed(object e, FailureEventArgs o)
+		{
+			Dispatcher.Invoke(delegate
+			{
+				busyCover.Animation = false;
+				busyCover.Text = o.GetMessage();
+				busyCover.ChildContent = retryButton;
+				busyCover.IsBusy = true;
+			});
+		}
+
+		private void Downloader_Notified(object e, NotificationEventArgs o)
+		{
+			if (Directory.Exists(downloadPath))
+			{
+				Directory.Delete(downloadPath, recursive: true);
+			}
+			Dispatcher.Invoke(ShowPreparing);
+		}
+		private void Downloader_TransferStarted(object e, TransferProgressEventArgs o)
+		{
+			Dispatcher.Invoke(ResetProgress);
+		}
+		private void Downloader_ProgressChanged(object e, RangeEventArgs o)
+		{
+			Dispatcher.Invoke(delegate
+			{
+				double value = (double)o.GetStart() / (double)o.GetEnd();
+				progressBar.Value = value;
+			});
+		}
+		private void Downloader_Completed(object e, ClosingEventArgs o)
+		{
+			Dispatcher.Invoke(OnDownloadCompleted);
+		}
+		private void CheckForUpdate()
+		{
+			busyCover.ChildContent = null;
+			busyCover.Animation = true;
+			busyCover.Text = StringTable.Get(1292);
+			busyCover.IsBusy = true;
+			DataUpdateOutcome<PublishedClientVersionDto> versionResult = null;
+			_ = Task.Run(delegate
+			{
+				versionResult = versionService.GetLatestVersion();
+			}).ContinueWith(delegate
+			{
+				Application.Current.Dispatcher.Invoke((Action)delegate
+				{
+					HandleVersionResult(versionResult);
+				});
+			});
+		}
+		private void HandleVersionResult(DataUpdateOutcome<PublishedClientVersionDto> e)
+		{
+			if (!e.IsSuccessful())
+			{
+				busyCover.Animation = false;
+				busyCover.Text = e.GetMessage();
+				busyCover.ChildContent = retryButton;
+				return;
+			}
+			latestVersion = e.GetResult().Data;
+			if (localVersionReader.ReadInstalledVersion() == latestVersion.Version)
+			{
+				LaunchClient();
+			}
+			else
+			{
+				StartDownload(latestVersion);
+			}
+		}
+
+		private void StartDownload(PublishedClientVersionDto e)
+		{
+			try
+			{
+				Process[] processesByName = Process.GetProcessesByName(StringTable.Get(1314));
+				if (processesByName.Count() > 0)
+				{
+					if (System.Windows.MessageBox.Show(StringTable.Get(1368), StringTable.Get(1436), MessageBoxButton.YesNo, MessageBoxImage.Exclamation, MessageBoxResult.No) == MessageBoxResult.Yes)
+					{
+						Process[] array = processesByName;
+						foreach (Process process in array)
+						{
+							process.Kill();
+						}
+					}
+					else
+					{
+						Close();
+						return;
+					}
+				}
+			}
+			catch
+			{
+			}
+			downloader.Reset();
+			downloader.AddFile(e.Version, e.Url);
+			downloader.Start();
+		}
+		private void InstallUpdate()
+		{
+			UpdateCleaner.CleanUp();
+			string text = Path.Combine(downloadPath, latestVersion.Version);
+			if (!File.Exists(text))
+			{
+				busyCover.Animation = false;
+				busyCover.Text = StringTable.Get(1444) + latestVersion.Version;
+				busyCover.IsBusy = true;
+				return;
+			}
+			try
+			{
+				ZipArchive zipArchive = ZipFile.Open(text, ZipArchiveMode.Read);
+				foreach (ZipArchiveEntry item in zipArchive.Entries.ToList())
+				{
+					string path = Path.GetFullPath(Path.Combine(installDirectory, item.FullName));
+					if (!IsInsideDirectory(installDirectory, path))
+					{
+						continue;
+					}
+					if (string.IsNullOrEmpty(item.Name))
+					{
+						if (!Directory.Exists(path))
+						{
+							Directory.CreateDirectory(path);
+						}
+					}
+					else
+					{
+						item.ExtractToFile(path, overwrite: true);
+					}
+				}
+				zipArchive.Dispose();
+				Directory.Delete(downloadPath, recursive: true);
+			}
+			catch (Exception ex)
+			{
+				busyCover.Animation = false;
+				busyCover.Text = StringTable.Get(1464) + Environment.NewLine + ex.Message;
+				busyCover.IsBusy = true;
+				return;
+			}
+			LaunchClient();
+		}
+
+		private static bool IsInsideDirectory(string baseDirectory, string path)
+		{
+			string root = Path.GetFullPath(baseDirectory);
+			if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
+			{
+				root += Path.DirectorySeparatorChar;
+			}
+			return path.StartsWith(root, StringComparison.OrdinalIgnoreCase);
+		}
+
+		private void LaunchClient()
+		{
+			busyCover.Animation = true;
+			busyCover.Text = StringTable.Get(246);
+			busyCover.IsBusy = true;
+			string text = Path.Combine(installDirectory, StringTable.Get(1176));
+			if (!File.Exists(text))
+			{
+				busyCover.Animation = false;
+				busyCover.Text = StringTable.Get(1478);
+			}
+			else
+			{
+				Process.Start(text);
+				Application.Current.Shutdown();
+			}
+		}
+
+		private void RetryButton_Click(object e, RoutedEventArgs o)
+		{
+			CheckForUpdate();
+		}
+		private void ShowPreparing()
+		{
+			busyCover.Animation = true;
+			busyCover.Text = StringTable.Get(1674);
+			busyCover.IsBusy = true;
+		}
+		private void ResetProgress()
+		{
+			busyCover.IsBusy = false;
+			progressBar.Maximum = 1.0;
+			progressBar.Value = 0.0;
+		}
+		private void OnDownloadCompleted()
+		{
+			busyCover.Animation = false;
+			busyCover.Text = StringTable.Get(1696);
+			busyCover.IsBusy = true;
+			InstallUpdate();
+		}
+	}
+}

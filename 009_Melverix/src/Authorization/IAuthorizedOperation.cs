@@ -1,0 +1,20 @@
+using System;
+
+namespace Authorization
+{
+    /// <summary>
+    /// An operation gated by a permission key.
+    /// </summary>
+    internal interface IAuthorizedOperation
+    {
+        /// <summary>
+        /// Key to check, one of the values defined in AuthorizeKeys.
+        /// </summary>
+        string AuthorizeKey { get; }
+
+        /// <summary>
+        /// Run when the permission check rejects the operation.
+        /// </summary>
+        Action AuthorityRejectCallback { get; }
+    }
+}

@@ -1,0 +1,12 @@
+using System.Windows.Interop;
+using Prism.Commands;
+
+namespace Melverix.Linkup.Client.Core
+{
+    /// <summary>
+    /// 本地系统设置。
+    /// </summary>
+    public class SystemSetupSetting : ISystemSetupSetting
+    {
+    }
+}

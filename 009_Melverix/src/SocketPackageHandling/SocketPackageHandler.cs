@@ -1,0 +1,31 @@
+using AutoMapper;
+using Prism.Events;
+using Melverix.Linkup.Client.Core;
+using Melverix.Linkup.Common.Trees;
+using Melverix.Linkup.SocketContract;
+
+namespace SocketPackageHandling
+{
+    internal abstract class SocketPackageHandler
+    {
+        public abstract void Handle(IPackage package);
+
+        public MessageType MessageType { get; protected set; }
+
+        protected IEventAggregator EventBus = ServiceUnity.EventAggregator;
+        protected IMapper ObjectMapper = ServiceUnity.Mapper;
+        protected CustomerContextService CustomerContextService2 = ServiceUnity.CustomerContext;
+        protected StaffContextService StaffContextService2 = ServiceUnity.StaffContext;
+        protected SessionContextService SessionContextService2 = ServiceUnity.SessionService;
+        protected LocalContextService SystemState = ServiceUnity.LocalContextService;
+
+        public SocketPackageHandler()
+        {
+            Init();
+        }
+
+        protected virtual void Init()
+        {
+        }
+    }
+}
