@@ -49,7 +49,7 @@ namespace Melverix.Linkup.Server.Models
         /// 访客性别，枚举所有性别名称
         /// </summary>
         [Required]
-        [DefaultValue(Infrastructure.EnumGender.NotSet)]
+        [DefaultValue(Infrastructure.EnumGender.Unknow)]
         public Infrastructure.EnumGender Gender { get; set; }
 
         [MaxLength(100)]

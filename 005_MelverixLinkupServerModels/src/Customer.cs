@@ -25,7 +25,7 @@ namespace Melverix.Linkup.Server.Models
         /// <summary>
         /// 客户性别。由管理员管理。
         /// </summary>
-        [DefaultValue(Infrastructure.EnumGender.NotSet)]
+        [DefaultValue(Infrastructure.EnumGender.Unknow)]
         [Required]
         public Infrastructure.EnumGender Gender { get; set; }
 

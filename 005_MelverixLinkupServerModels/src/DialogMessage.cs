@@ -26,7 +26,7 @@ namespace Melverix.Linkup.Server.Models
         /// 对话消息类型
         /// </summary>
         [Required]
-        [DefaultValue(EnumDialogType.Text)]
+        [DefaultValue(EnumDialogType.Normal)]
         public EnumDialogType Type { set; get; }
 
         /// <summary>

@@ -42,7 +42,7 @@ namespace Melverix.Linkup.Server.Models
         /// 会话开始类型
         /// </summary>
         [Required]
-        [DefaultValue(EnumSessionStartType.Robot)]
+        [DefaultValue(EnumSessionStartType.Visit)]
         public EnumSessionStartType StartType { set; get; }
 
         /// <summary>

@@ -28,7 +28,7 @@ namespace Melverix.Linkup.Server.Models
         /// 登录授权方式
         /// </summary>
         [Required]
-        [DefaultValue(EnumSiteLoginAuthorization.Staff)]
+        [DefaultValue(EnumSiteLoginAuthorization.AllStaff)]
         public EnumSiteLoginAuthorization SiteLoginAuthorization { set; get; }
 
         /// <summary>

@@ -39,8 +39,8 @@ namespace Melverix.Linkup.Server.Models
         public SiteSettings_AutoGreetings()
         {
             // By default the web chat window does not expand by itself when the page opens.
-            WebChatAutoExpand = EnumWebChatAutoExpand.NotAutoExpand;
-            ShowGreetings = EnumShowAutoGreetings.NotShowWelcome;
+            WebChatAutoExpand = EnumWebChatAutoExpand.None;
+            ShowGreetings = EnumShowAutoGreetings.None;
         }
 
 

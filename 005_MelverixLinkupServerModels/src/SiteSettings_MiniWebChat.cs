@@ -100,7 +100,7 @@ namespace Melverix.Linkup.Server.Models
             // 10 against 50, VerticalMargin is 0 against 50, and IconHorizontalMargin is 30
             // against 50. An object created in code gets these constructor values, while the
             // attributes state 50. Change both together if they are meant to agree.
-            CollapsedStyle = EnumMiniWebChatCollapsedStyle.IconAndTitle;
+            CollapsedStyle = EnumMiniWebChatCollapsedStyle.Bar;
             // Only the expanded window position is set here. CollapsedIconPosition keeps the
             // enum's zero value.
             Position = EnumMiniWebChatPosition.RightBottom;

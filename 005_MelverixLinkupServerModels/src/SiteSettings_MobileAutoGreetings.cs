@@ -41,8 +41,8 @@ namespace Melverix.Linkup.Server.Models
         {
             // Same defaults as the desktop auto-greeting settings. Change both classes together if
             // mobile should follow desktop. Greetings is left null.
-            WebChatAutoExpand = EnumWebChatAutoExpand.NotAutoExpand;
-            ShowGreetings = EnumShowAutoGreetings.NotShowWelcome;
+            WebChatAutoExpand = EnumWebChatAutoExpand.None;
+            ShowGreetings = EnumShowAutoGreetings.None;
         }
 
 

@@ -52,7 +52,7 @@ namespace Melverix.Linkup.Server.Models
         /// 聊天窗口的Logo和标题的显示模式
         /// </summary>
         [Required]
-        [DefaultValue(EnumWebChatLogoAndTitleDisplayMode.NotDisplay)]
+        [DefaultValue(EnumWebChatLogoAndTitleDisplayMode.OnlyLogo)]
         public EnumWebChatLogoAndTitleDisplayMode LogoAndTitleDisplayMode { set; get; }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace Melverix.Linkup.Server.Models
             // The constructor sets ChatWindowTitle, while the DefaultValue attribute names
             // NotDisplay. Code-created objects show the title, but the attribute states otherwise.
             // Keep them aligned when either one changes.
-            LogoAndTitleDisplayMode = EnumWebChatLogoAndTitleDisplayMode.ChatWindowTitle;
+            LogoAndTitleDisplayMode = EnumWebChatLogoAndTitleDisplayMode.OnlyTitle;
             // The back button is hidden by default. This matches the bool's own default, false.
             ShowGoBackButton = false;
         }

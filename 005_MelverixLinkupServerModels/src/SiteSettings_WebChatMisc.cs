@@ -33,8 +33,8 @@ namespace Melverix.Linkup.Server.Models
         {
             // By default the customer sees the entire message history restored, and no
             // satisfaction form is shown when a chat ends.
-            CustomerSideHistory = EnumCustomerSideHistory.RestoreEntireHistory;
-            FeedbackWhenEndWebChat = EnumFeedbackWhenEndWebChat.NotDisplay;
+            CustomerSideHistory = EnumCustomerSideHistory.All;
+            FeedbackWhenEndWebChat = EnumFeedbackWhenEndWebChat.None;
         }
 
 

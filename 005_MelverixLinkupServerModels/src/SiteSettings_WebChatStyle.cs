@@ -59,14 +59,14 @@ namespace Melverix.Linkup.Server.Models
         /// 聊天窗口打开方式（是否以弹窗方式打开）
         /// </summary>
         [Required]
-        [DefaultValue(EnumWebChatWindowOpenMode.OpenInSelfWindow)]
+        [DefaultValue(EnumWebChatWindowOpenMode.NewWindow)]
         public EnumWebChatWindowOpenMode ChatWindowOpenMode { set; get; }
 
         /// <summary>
         /// 聊天窗口的Logo和标题的显示模式
         /// </summary>
         [Required]
-        [DefaultValue(EnumWebChatLogoAndTitleDisplayMode.NotDisplay)]
+        [DefaultValue(EnumWebChatLogoAndTitleDisplayMode.OnlyLogo)]
         public EnumWebChatLogoAndTitleDisplayMode LogoAndTitleDisplayMode { set; get; }
 
         /// <summary>
@@ -79,12 +79,12 @@ namespace Melverix.Linkup.Server.Models
             ThemeGeneralColor = "#79BCFF";
             ThemeSecondaryColor = "#ECF5FF";
             ButtonColor = "#79BCFF";
-            // The constructor uses PopupWindow, while the attribute says OpenInSelfWindow. Objects
+            // The constructor uses NewPopupWindow, while the attribute says NewWindow. Objects
             // created in code open as a popup unless this line is changed.
-            ChatWindowOpenMode = EnumWebChatWindowOpenMode.PopupWindow;
-            // The constructor uses ChatWindowTitle, while the attribute says NotDisplay. The same
+            ChatWindowOpenMode = EnumWebChatWindowOpenMode.NewPopupWindow;
+            // The constructor uses OnlyTitle, while the attribute says OnlyLogo. The same
             // mismatch exists in the mobile style class.
-            LogoAndTitleDisplayMode = EnumWebChatLogoAndTitleDisplayMode.ChatWindowTitle;
+            LogoAndTitleDisplayMode = EnumWebChatLogoAndTitleDisplayMode.OnlyTitle;
         }
 
 

@@ -10,9 +10,9 @@ namespace Melverix.Linkup.ApiContract
         public Guid StaffId { get; set; }
         public Guid CustomerId { get; set; }
         /// <summary>
-        /// Defaults to Translatable when the caller does not set Type.
+        /// Defaults to Normal when the caller does not set Type.
         /// </summary>
-        public EnumDialogType Type { get; set; } = EnumDialogType.Translatable;
+        public EnumDialogType Type { get; set; } = EnumDialogType.Normal;
         public string Content { get; set; }
         /// <summary>
         /// These message fields match those in the dialog message DTOs.

@@ -30,5 +30,27 @@ namespace Melverix.Linkup.ApiContract
         /// </summary>
         public string EncryptedLicenseItemListString { get; set; }
         public EnumLicenseMode LicenseMode { get; set; }
+        /// <summary>
+        /// 文件上传路径（相对于服务器地址），按用途区分
+        /// </summary>
+        public FileUploadPathDto File_UploadPath { get; set; } = new FileUploadPathDto();
+
+        /// <summary>
+        /// The upload path of one site: uploadPath followed by the site id, prefixed with
+        /// HostAddress when withHostAddress is true.
+        /// </summary>
+        public string GetRelativePath_File(string uploadPath, System.Guid siteId, bool withHostAddress)
+        {
+            string path = $"{uploadPath?.TrimEnd('/')}/{siteId}";
+            return withHostAddress ? HostAddress + path : path;
+        }
+    }
+
+    public class FileUploadPathDto
+    {
+        /// <summary>
+        /// 对话中发送的文件
+        /// </summary>
+        public string Chat { get; set; }
     }
 }

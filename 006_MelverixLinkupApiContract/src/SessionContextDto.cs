@@ -47,7 +47,7 @@ namespace Melverix.Linkup.ApiContract
         /// <summary>
         /// 开始类型
         /// </summary>
-        public EnumSessionStartType StartType { get; set; } = EnumSessionStartType.User;
+        public EnumSessionStartType StartType { get; set; } = EnumSessionStartType.CustomerStarted;
 
         /// <summary>
         /// 会话遗失时用户的心跳没有更新
@@ -57,7 +57,7 @@ namespace Melverix.Linkup.ApiContract
         /// <summary>
         /// 会话状态
         /// </summary>
-        public EnumSessionStatus Status { get; set; } = EnumSessionStatus.Requesting;
+        public EnumSessionStatus Status { get; set; } = EnumSessionStatus.Visiting;
 
         /// <summary>
         /// 坐席ID

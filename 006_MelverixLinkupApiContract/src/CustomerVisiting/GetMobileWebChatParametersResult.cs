@@ -16,7 +16,7 @@ namespace Melverix.Linkup.ApiContract.CustomerVisiting
 		/// <summary>
 		/// Languages the visitor can pick from, alongside the one chosen for the customer UI.
 		/// </summary>
-		public List<ApiContract.CustomerVisiting.LanguageSimplifiedDto> AllLanguage { get; set; }
+		public List<LanguageSimplifiedDto> AllLanguage { get; set; }
 
 		public ApiContract.CustomerVisiting.SkillGroupParameters SkillGroup { get; set; } = new SkillGroupParameters();
 

@@ -9,7 +9,7 @@ namespace Melverix.Linkup.ApiContract.CustomerVisiting
 		public SiteInfo Site { get; set; }
 		public SiteSettings_MiscOutDto Misc { get; set; }
 		public SiteSettings_CustomerUILanguageOutDto CustomerUILanguage { get; set; }
-		public List<ApiContract.CustomerVisiting.LanguageSimplifiedDto> AllLanguage { get; set; }
+		public List<LanguageSimplifiedDto> AllLanguage { get; set; }
 		public SiteSettings_MobileWebChatStyleOutDto WebChat { get; set; }
 		public SiteSettings_MobileWebLeaveMessageOutDto LeaveMessage { get; set; }
 		public SiteSettings_LeaveMessageContentTemplateOutDto LeaveMessageContentTemplate { get; set; }

@@ -257,6 +257,14 @@ namespace Melverix.Linkup.Infrastructure
         /// 扩展信息，是以系统对话为基础，在传输的过程中，这里面内置了一些扩展信息，前端可能会将此对话改成更加丰富的形式展示
         /// </summary>
         Extensional = 0x2,
+        /// <summary>
+        /// 图片对话，内容为 DialogMessageContent_Image 的 JSON
+        /// </summary>
+        Image = 0x4,
+        /// <summary>
+        /// 文件对话，内容为 DialogMessageContent_File 的 JSON
+        /// </summary>
+        File = 0x8,
     }
 
     public enum ExtensionalDialogContentType
