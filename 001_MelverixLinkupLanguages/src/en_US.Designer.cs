@@ -390,6 +390,12 @@ namespace Melverix.Linkup.Languages {
             }
         }
         
+        public string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+
         public string IPLocationLanguage_de {
             get {
                 return ResourceManager.GetString("IPLocationLanguage_de", resourceCulture);

@@ -316,6 +316,11 @@ namespace Melverix.Linkup.Languages {
                 return ResourceManager.GetString("EnumWebChatWindowOpenMode_NewWindow", resourceCulture);
             }
         }
+        public string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
         public string IPLocationLanguage_de {
             get {
                 return ResourceManager.GetString("IPLocationLanguage_de", resourceCulture);

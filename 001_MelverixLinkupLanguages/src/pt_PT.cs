@@ -619,6 +619,12 @@ namespace Melverix.Linkup.Languages {
             }
         }
         
+        public string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+
         /// <summary>
         ///   Looks up a localized string similar to German.
         /// </summary>

@@ -609,6 +609,12 @@ namespace Melverix.Linkup.Languages {
             }
         }
         
+        public string Error {
+            get {
+                return ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+
         /// <summary>
         ///   查找类似 de 的本地化字符串。
         /// </summary>

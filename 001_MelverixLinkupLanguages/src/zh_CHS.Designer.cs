@@ -685,6 +685,14 @@ namespace Melverix.Linkup.Languages
             }
         }
 
+        public string Error
+        {
+            get
+            {
+                return this.ResourceManager.GetString("Error", resourceCulture);
+            }
+        }
+
         /// <summary>
         ///   Looks up a localized string similar to Germany.
         /// </summary>

@@ -192,6 +192,10 @@ namespace Melverix.Linkup.Client.Controls
             }
         }
 
+        internal TextBox TextBox => this.textBox;
+
+        internal DateTime GetDateTime() => this.CurrentValue;
+
         /// <summary>
         /// The template is built before the editor, because the editor reads parts such as the
         /// checkbox through this control.

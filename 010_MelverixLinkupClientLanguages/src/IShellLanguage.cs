@@ -33,8 +33,10 @@ namespace Melverix.Linkup.Client.Languages
         /// either. Their names run from general texts such as Cancel and OK to per-view groups
         /// named area, then view, then item, separated by underscores.
         /// </summary>
+        string AllFiles { get; }
         string Cancel { get; }
         string Choose { get; }
+        string ClientCoreDialogMessageViewWarning { get; }
         string Close { get; }
         /// <summary>
         /// The two connect-mode names form a pair. A language that supplies only one of them leaves
@@ -204,6 +206,7 @@ namespace Melverix.Linkup.Client.Languages
         string History_HistoryView_Title { get; }
         string History_MainMenu_History { get; }
         string History_MainMenu_Session { get; }
+        string ImageFile { get; }
         string LeaveMessage_LeaveMessageView_DataGrid_Contact { get; }
         string LeaveMessage_LeaveMessageView_DataGrid_CreateTime { get; }
         string LeaveMessage_LeaveMessageView_DataGrid_CustomerName { get; }
@@ -321,6 +324,7 @@ namespace Melverix.Linkup.Client.Languages
         string QuicklyReply_QuicklyReplyView_Title2 { get; }
         string Retry { get; }
         string Robot_CreateRobotItemView_Title2 { get; }
+        string Robot_MainMenu_ItemSettings { get; }
         string Robot_MainMenu_RobotSettings { get; }
         string Robot_RobotItemSettingsView_ContentLengthIncorrect { get; }
         string Robot_RobotItemSettingsView_NeedItem { get; }
@@ -434,9 +438,12 @@ namespace Melverix.Linkup.Client.Languages
         string Session_StaffStatusView_StaffNameUnknow { get; }
         string Session_StartChat { get; }
         string Session_Transfer { get; }
+        string Session_Tree_Call { get; }
         string Session_Tree_Chatting { get; }
+        string Session_Tree_FriendIsNotOnline { get; }
         string Session_Tree_Left { get; }
         string Session_Tree_MyChat { get; }
+        string Session_Tree_ShowFriendList { get; }
         string Session_Tree_Transferring { get; }
         string Session_Tree_Visiting { get; }
         string Session_Tree_Waiting { get; }
@@ -494,6 +501,7 @@ namespace Melverix.Linkup.Client.Languages
         /// </summary>
         string Shell_LoginView_RemeberAccount { get; }
         string Shell_LoginView_RequiredComponents_WebView2 { get; }
+        string Shell_LoginView_RequiredComponents_WebView2_Url { get; }
         /// <summary>
         /// A separate member from the plain WebView2 text; both must be supplied.
         /// </summary>
@@ -556,6 +564,10 @@ namespace Melverix.Linkup.Client.Languages
         string Shell_UpdateConnectModeView_HTTPRemark2 { get; }
         string Shell_UpdateConnectModeView_TCPRemark { get; }
         string Shell_UpdateConnectModeView_Title { get; }
+        string Shell_UpdateConnectModeView_UpdaterFailed { get; }
+        string Shell_UpdateConnectModeView_UpdaterNotFound { get; }
+        string Shell_UpdateLanguageView_UpdaterFailed { get; }
+        string Shell_UpdateLanguageView_UpdaterNotFound { get; }
         string SiteSettings_MainMenu_SiteSettings { get; }
         string SiteSettings_MainMenu_SkillGroupSettings { get; }
         string SiteSettings_MainMenu_WebManagement { get; }

@@ -32,6 +32,12 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
         
+        public string AllFiles {
+            get {
+                return ResourceManager.GetString("AllFiles", resourceCulture);
+            }
+        }
+
         public string Cancel {
             get {
                 return ResourceManager.GetString("Cancel", resourceCulture);
@@ -44,6 +50,12 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
         
+        public string ClientCoreDialogMessageViewWarning {
+            get {
+                return ResourceManager.GetString("ClientCoreDialogMessageViewWarning", resourceCulture);
+            }
+        }
+
         public string Close {
             get {
                 return ResourceManager.GetString("Close", resourceCulture);
@@ -914,6 +926,12 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
         
+        public string ImageFile {
+            get {
+                return ResourceManager.GetString("ImageFile", resourceCulture);
+            }
+        }
+
         public string LeaveMessage_LeaveMessageView_DataGrid_Contact {
             get {
                 return ResourceManager.GetString("LeaveMessage_LeaveMessageView_DataGrid_Contact", resourceCulture);
@@ -1526,6 +1544,12 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
         
+        public string Robot_MainMenu_ItemSettings {
+            get {
+                return ResourceManager.GetString("Robot_MainMenu_ItemSettings", resourceCulture);
+            }
+        }
+
         public string Robot_MainMenu_RobotSettings {
             get {
                 return ResourceManager.GetString("Robot_MainMenu_RobotSettings", resourceCulture);
@@ -2042,12 +2066,24 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
         
+        public string Session_Tree_Call {
+            get {
+                return ResourceManager.GetString("Session_Tree_Call", resourceCulture);
+            }
+        }
+
         public string Session_Tree_Chatting {
             get {
                 return ResourceManager.GetString("Session_Tree_Chatting", resourceCulture);
             }
         }
         
+        public string Session_Tree_FriendIsNotOnline {
+            get {
+                return ResourceManager.GetString("Session_Tree_FriendIsNotOnline", resourceCulture);
+            }
+        }
+
         public string Session_Tree_Left {
             get {
                 return ResourceManager.GetString("Session_Tree_Left", resourceCulture);
@@ -2060,6 +2096,12 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
         
+        public string Session_Tree_ShowFriendList {
+            get {
+                return ResourceManager.GetString("Session_Tree_ShowFriendList", resourceCulture);
+            }
+        }
+
         public string Session_Tree_Transferring {
             get {
                 return ResourceManager.GetString("Session_Tree_Transferring", resourceCulture);
@@ -2312,6 +2354,12 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
         
+        public string Shell_LoginView_RequiredComponents_WebView2_Url {
+            get {
+                return ResourceManager.GetString("Shell_LoginView_RequiredComponents_WebView2_Url", resourceCulture);
+            }
+        }
+
         public string Shell_LoginView_RequiredComponents_WebView2_Win7DirNotExist {
             get {
                 return ResourceManager.GetString("Shell_LoginView_RequiredComponents_WebView2_Win7DirNotExist", resourceCulture);
@@ -2606,6 +2654,30 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
         
+        public string Shell_UpdateConnectModeView_UpdaterFailed {
+            get {
+                return ResourceManager.GetString("Shell_UpdateConnectModeView_UpdaterFailed", resourceCulture);
+            }
+        }
+
+        public string Shell_UpdateConnectModeView_UpdaterNotFound {
+            get {
+                return ResourceManager.GetString("Shell_UpdateConnectModeView_UpdaterNotFound", resourceCulture);
+            }
+        }
+
+        public string Shell_UpdateLanguageView_UpdaterFailed {
+            get {
+                return ResourceManager.GetString("Shell_UpdateLanguageView_UpdaterFailed", resourceCulture);
+            }
+        }
+
+        public string Shell_UpdateLanguageView_UpdaterNotFound {
+            get {
+                return ResourceManager.GetString("Shell_UpdateLanguageView_UpdaterNotFound", resourceCulture);
+            }
+        }
+
         public string SiteSettings_MainMenu_SiteSettings {
             get {
                 return ResourceManager.GetString("SiteSettings_MainMenu_SiteSettings", resourceCulture);

@@ -27,9 +27,13 @@ namespace Melverix.Linkup.Client.Languages {
             }
         }
 
+        public string AllFiles => ResourceManager.GetString("AllFiles", resourceCulture);
+
         public string Cancel => ResourceManager.GetString("Cancel", resourceCulture);
 
         public string Choose => ResourceManager.GetString("Choose", resourceCulture);
+
+        public string ClientCoreDialogMessageViewWarning => ResourceManager.GetString("ClientCoreDialogMessageViewWarning", resourceCulture);
 
         public string Close => ResourceManager.GetString("Close", resourceCulture);
 
@@ -321,6 +325,8 @@ namespace Melverix.Linkup.Client.Languages {
 
         public string History_MainMenu_Session => ResourceManager.GetString("History_MainMenu_Session", resourceCulture);
 
+        public string ImageFile => ResourceManager.GetString("ImageFile", resourceCulture);
+
         public string LeaveMessage_LeaveMessageView_DataGrid_Contact => ResourceManager.GetString("LeaveMessage_LeaveMessageView_DataGrid_Contact", resourceCulture);
 
         public string LeaveMessage_LeaveMessageView_DataGrid_CreateTime => ResourceManager.GetString("LeaveMessage_LeaveMessageView_DataGrid_CreateTime", resourceCulture);
@@ -525,6 +531,8 @@ namespace Melverix.Linkup.Client.Languages {
 
         public string Robot_CreateRobotItemView_Title2 => ResourceManager.GetString("Robot_CreateRobotItemView_Title2", resourceCulture);
 
+        public string Robot_MainMenu_ItemSettings => ResourceManager.GetString("Robot_MainMenu_ItemSettings", resourceCulture);
+
         public string Robot_MainMenu_RobotSettings => ResourceManager.GetString("Robot_MainMenu_RobotSettings", resourceCulture);
 
         public string Robot_RobotItemSettingsView_ContentLengthIncorrect => ResourceManager.GetString("Robot_RobotItemSettingsView_ContentLengthIncorrect", resourceCulture);
@@ -697,11 +705,17 @@ namespace Melverix.Linkup.Client.Languages {
 
         public string Session_Transfer => ResourceManager.GetString("Session_Transfer", resourceCulture);
 
+        public string Session_Tree_Call => ResourceManager.GetString("Session_Tree_Call", resourceCulture);
+
         public string Session_Tree_Chatting => ResourceManager.GetString("Session_Tree_Chatting", resourceCulture);
+
+        public string Session_Tree_FriendIsNotOnline => ResourceManager.GetString("Session_Tree_FriendIsNotOnline", resourceCulture);
 
         public string Session_Tree_Left => ResourceManager.GetString("Session_Tree_Left", resourceCulture);
 
         public string Session_Tree_MyChat => ResourceManager.GetString("Session_Tree_MyChat", resourceCulture);
+
+        public string Session_Tree_ShowFriendList => ResourceManager.GetString("Session_Tree_ShowFriendList", resourceCulture);
 
         public string Session_Tree_Transferring => ResourceManager.GetString("Session_Tree_Transferring", resourceCulture);
 
@@ -786,6 +800,8 @@ namespace Melverix.Linkup.Client.Languages {
         public string Shell_LoginView_RemeberAccount => ResourceManager.GetString("Shell_LoginView_RemeberAccount", resourceCulture);
 
         public string Shell_LoginView_RequiredComponents_WebView2 => ResourceManager.GetString("Shell_LoginView_RequiredComponents_WebView2", resourceCulture);
+
+        public string Shell_LoginView_RequiredComponents_WebView2_Url => ResourceManager.GetString("Shell_LoginView_RequiredComponents_WebView2_Url", resourceCulture);
 
         public string Shell_LoginView_RequiredComponents_WebView2_Win7DirNotExist => ResourceManager.GetString("Shell_LoginView_RequiredComponents_WebView2_Win7DirNotExist", resourceCulture);
 
@@ -884,6 +900,14 @@ namespace Melverix.Linkup.Client.Languages {
         public string Shell_UpdateConnectModeView_TCPRemark => ResourceManager.GetString("Shell_UpdateConnectModeView_TCPRemark", resourceCulture);
 
         public string Shell_UpdateConnectModeView_Title => ResourceManager.GetString("Shell_UpdateConnectModeView_Title", resourceCulture);
+
+        public string Shell_UpdateConnectModeView_UpdaterFailed => ResourceManager.GetString("Shell_UpdateConnectModeView_UpdaterFailed", resourceCulture);
+
+        public string Shell_UpdateConnectModeView_UpdaterNotFound => ResourceManager.GetString("Shell_UpdateConnectModeView_UpdaterNotFound", resourceCulture);
+
+        public string Shell_UpdateLanguageView_UpdaterFailed => ResourceManager.GetString("Shell_UpdateLanguageView_UpdaterFailed", resourceCulture);
+
+        public string Shell_UpdateLanguageView_UpdaterNotFound => ResourceManager.GetString("Shell_UpdateLanguageView_UpdaterNotFound", resourceCulture);
 
         public string SiteSettings_MainMenu_SiteSettings => ResourceManager.GetString("SiteSettings_MainMenu_SiteSettings", resourceCulture);
 

@@ -3,11 +3,11 @@ namespace TextModels
     class TextSegment
     {
         private string text;
-        public string GetText() { return text; }
+        public string GetUrl() { return text; }
         private void SetText(string value) { text = value; }
 
         private string label;
-        public string GetLabel()
+        public string GetSavePath()
         {
             if (label == null)
             {
@@ -23,7 +23,7 @@ namespace TextModels
         }
 
         private string source;
-        public string GetSource() { return source; }
+        public string GetFileName() { return source; }
         private void SetSource(string value) { source = value; }
 
         private long startPoint;

@@ -7,6 +7,30 @@ using System.Net.Security;
 using System.Security.Cryptography.X509Certificates;
 using System.Threading;
 using uohiO6Kq9Aj1BgwyRT;
+#if UPGRADER
+// 002 (the Upgrader) builds this file too, over its own event-argument classes and file info.
+using ResetEventArgs = Notifications.NotificationEventArgs;
+using ProgressEventArgs = TransferEvents.TransferProgressEventArgs;
+using FailureEventArgs = FailureEvents.FailureEventArgs;
+using MessageEventArgs = NameValueEvents.NameValueEventArgs;
+using TransferEventArgs = DownloadEvents.DownloadEventArgs;
+using NoticeEventArgs = StatusEvents.StatusMessageEventArgs;
+using RangeEventArgs = RangeEvents.RangeEventArgs;
+using AlertEventArgs = ClosingEvents.ClosingEventArgs;
+using TickEventArgs = CompletionEvents.CompletedEventArgs;
+using DownloadTask = TextModels.TextSegment;
+#else
+using App.Alerts;
+using App.Downloading;
+using App.Failures;
+using App.Messages;
+using App.Progress;
+using App.Ranges;
+using App.Signals;
+using App.Ticks;
+using App.Transfers;
+using GdlNqe7W3Kv79XsSl1;
+#endif
 
 namespace Downloads
 {
@@ -44,7 +68,7 @@ namespace Downloads
         /// The worker thread reads this queue during Run, and every queued task is processed again
         /// on each Start.
         /// </summary>
-        private List<App.Downloading.DownloadTask> files = new List<App.Downloading.DownloadTask>(); //要下载的文件路径
+        private List<DownloadTask> files = new List<DownloadTask>(); //要下载的文件路径
         /// <summary>
         /// 总文件大小。
         /// </summary>
@@ -122,131 +146,131 @@ namespace Downloads
         /// <summary>
         /// 下载开始。
         /// </summary>
-        private event EventHandler<App.Signals.ResetEventArgs> Started;
+        private event EventHandler<ResetEventArgs> Started;
 
         /// <summary>
         /// 获取文件大小。
         /// </summary>
-        private event EventHandler<App.Progress.ProgressEventArgs> Prepared;
+        private event EventHandler<ProgressEventArgs> Prepared;
 
         /// <summary>
         /// 下载异常。
         /// </summary>
-        private event EventHandler<App.Failures.FailureEventArgs> Error;
+        private event EventHandler<FailureEventArgs> Error;
 
-        private event EventHandler<App.Messages.MessageEventArgs> FileStarted;
+        private event EventHandler<MessageEventArgs> FileStarted;
 
         /// <summary>
         /// 单个文件下载中事件。
         /// </summary>
-        private event EventHandler<App.Transfers.TransferEventArgs> FileProgress;
+        private event EventHandler<TransferEventArgs> FileProgress;
 
         /// <summary>
         /// 单个文件下载完成事件。
         /// </summary>
-        private event EventHandler<GdlNqe7W3Kv79XsSl1.Y5vEsgHamu6sQWNPjf> FileCompleted;
+        private event EventHandler<NoticeEventArgs> FileCompleted;
 
         /// <summary>
         /// 总文件下载中事件。
         /// </summary>
-        private event EventHandler<App.Ranges.RangeEventArgs> TotalProgress;
+        private event EventHandler<RangeEventArgs> TotalProgress;
 
         /// <summary>
         /// 全部下载完成事件。
         /// </summary>
-        private event EventHandler<App.Alerts.AlertEventArgs> Completed;
+        private event EventHandler<AlertEventArgs> Completed;
 
         /// <summary>
         /// 用户取消下载事件。
         /// </summary>
-        private event EventHandler<App.Ticks.TickEventArgs> Stopped;
+        private event EventHandler<TickEventArgs> Stopped;
 
-        public void AddStartedHandler(EventHandler<App.Signals.ResetEventArgs> e)
+        public void AddStartedHandler(EventHandler<ResetEventArgs> e)
         {
             Started += e;
         }
 
-        public void RemoveStartedHandler(EventHandler<App.Signals.ResetEventArgs> e)
+        public void RemoveStartedHandler(EventHandler<ResetEventArgs> e)
         {
             Started -= e;
         }
 
-        public void AddPreparedHandler(EventHandler<App.Progress.ProgressEventArgs> e)
+        public void AddPreparedHandler(EventHandler<ProgressEventArgs> e)
         {
             Prepared += e;
         }
 
-        public void RemovePreparedHandler(EventHandler<App.Progress.ProgressEventArgs> e)
+        public void RemovePreparedHandler(EventHandler<ProgressEventArgs> e)
         {
             Prepared -= e;
         }
 
-        public void AddErrorHandler(EventHandler<App.Failures.FailureEventArgs> e)
+        public void AddErrorHandler(EventHandler<FailureEventArgs> e)
         {
             Error += e;
         }
 
-        public void RemoveErrorHandler(EventHandler<App.Failures.FailureEventArgs> e)
+        public void RemoveErrorHandler(EventHandler<FailureEventArgs> e)
         {
             Error -= e;
         }
 
-        public void AddFileStartedHandler(EventHandler<App.Messages.MessageEventArgs> e)
+        public void AddFileStartedHandler(EventHandler<MessageEventArgs> e)
         {
             FileStarted += e;
         }
 
-        public void RemoveFileStartedHandler(EventHandler<App.Messages.MessageEventArgs> e)
+        public void RemoveFileStartedHandler(EventHandler<MessageEventArgs> e)
         {
             FileStarted -= e;
         }
 
-        public void AddFileProgressHandler(EventHandler<App.Transfers.TransferEventArgs> e)
+        public void AddFileProgressHandler(EventHandler<TransferEventArgs> e)
         {
             FileProgress += e;
         }
 
-        public void RemoveFileProgressHandler(EventHandler<App.Transfers.TransferEventArgs> e)
+        public void RemoveFileProgressHandler(EventHandler<TransferEventArgs> e)
         {
             FileProgress -= e;
         }
 
-        public void AddFileCompletedHandler(EventHandler<GdlNqe7W3Kv79XsSl1.Y5vEsgHamu6sQWNPjf> e)
+        public void AddFileCompletedHandler(EventHandler<NoticeEventArgs> e)
         {
             FileCompleted += e;
         }
 
-        public void RemoveFileCompletedHandler(EventHandler<GdlNqe7W3Kv79XsSl1.Y5vEsgHamu6sQWNPjf> e)
+        public void RemoveFileCompletedHandler(EventHandler<NoticeEventArgs> e)
         {
             FileCompleted -= e;
         }
 
-        public void AddTotalProgressHandler(EventHandler<App.Ranges.RangeEventArgs> e)
+        public void AddTotalProgressHandler(EventHandler<RangeEventArgs> e)
         {
             TotalProgress += e;
         }
 
-        public void RemoveTotalProgressHandler(EventHandler<App.Ranges.RangeEventArgs> e)
+        public void RemoveTotalProgressHandler(EventHandler<RangeEventArgs> e)
         {
             TotalProgress -= e;
         }
 
-        public void AddCompletedHandler(EventHandler<App.Alerts.AlertEventArgs> e)
+        public void AddCompletedHandler(EventHandler<AlertEventArgs> e)
         {
             Completed += e;
         }
 
-        public void RemoveCompletedHandler(EventHandler<App.Alerts.AlertEventArgs> e)
+        public void RemoveCompletedHandler(EventHandler<AlertEventArgs> e)
         {
             Completed -= e;
         }
 
-        public void AddStoppedHandler(EventHandler<App.Ticks.TickEventArgs> e)
+        public void AddStoppedHandler(EventHandler<TickEventArgs> e)
         {
             Stopped += e;
         }
 
-        public void RemoveStoppedHandler(EventHandler<App.Ticks.TickEventArgs> e)
+        public void RemoveStoppedHandler(EventHandler<TickEventArgs> e)
         {
             Stopped -= e;
         }
@@ -256,13 +280,13 @@ namespace Downloads
         /// </summary>
         protected virtual void OnStarted()
         {
-            if (Started != null) Started(this, new App.Signals.ResetEventArgs());
+            if (Started != null) Started(this, new ResetEventArgs());
         }
 
         /// <summary>
         /// 获取文件大小事件。
         /// </summary>
-        protected virtual void OnPrepared(App.Progress.ProgressEventArgs e)
+        protected virtual void OnPrepared(ProgressEventArgs e)
         {
             if (Prepared != null) Prepared(this, e);
         }
@@ -270,7 +294,7 @@ namespace Downloads
         /// <summary>
         /// 下载异常事件。
         /// </summary>
-        protected virtual void OnError(App.Failures.FailureEventArgs e)
+        protected virtual void OnError(FailureEventArgs e)
         {
             if (Error != null) Error(this, e);
         }
@@ -278,7 +302,7 @@ namespace Downloads
         /// <summary>
         /// 下载文件之前事件。
         /// </summary>
-        protected virtual void OnFileStarted(App.Messages.MessageEventArgs e)
+        protected virtual void OnFileStarted(MessageEventArgs e)
         {
             if (FileStarted != null) FileStarted(this, e);
         }
@@ -286,7 +310,7 @@ namespace Downloads
         /// <summary>
         /// 下载中事件。
         /// </summary>
-        protected virtual void OnFileProgress(App.Transfers.TransferEventArgs e)
+        protected virtual void OnFileProgress(TransferEventArgs e)
         {
             if (FileProgress != null) FileProgress(this, e);
         }
@@ -294,7 +318,7 @@ namespace Downloads
         /// <summary>
         /// 总文件下载中事件。
         /// </summary>
-        protected virtual void OnTotalProgress(App.Ranges.RangeEventArgs e)
+        protected virtual void OnTotalProgress(RangeEventArgs e)
         {
             if (TotalProgress != null) TotalProgress(this, e);
         }
@@ -302,12 +326,12 @@ namespace Downloads
         /// <summary>
         /// 单个文件下载完成事件。
         /// </summary>
-        protected virtual void OnFileCompleted(GdlNqe7W3Kv79XsSl1.Y5vEsgHamu6sQWNPjf e)
+        protected virtual void OnFileCompleted(NoticeEventArgs e)
         {
             if (FileCompleted != null) FileCompleted(this, e);
         }
 
-        protected virtual void OnCompleted(App.Alerts.AlertEventArgs e)
+        protected virtual void OnCompleted(AlertEventArgs e)
         {
             if (Completed != null) Completed(this, e);
         }
@@ -315,7 +339,7 @@ namespace Downloads
         /// <summary>
         /// 用户取消下载事件。
         /// </summary>
-        protected virtual void OnStopped(App.Ticks.TickEventArgs e)
+        protected virtual void OnStopped(TickEventArgs e)
         {
             if (Stopped != null) Stopped(this, e);
         }
@@ -333,7 +357,7 @@ namespace Downloads
         {
             // Empty or null input is ignored. The task is built with null as its second argument.
             if (string.IsNullOrEmpty(url) || string.IsNullOrEmpty(path)) return;
-            files.Add(new App.Downloading.DownloadTask(url, null, path));
+            files.Add(new DownloadTask(url, null, path));
         }
 
         /// <summary>
@@ -343,13 +367,13 @@ namespace Downloads
         {
             // Only id and path are checked here, so url may be null or empty.
             if (string.IsNullOrEmpty(id) || string.IsNullOrEmpty(path)) return;
-            files.Add(new App.Downloading.DownloadTask(id, url, path));
+            files.Add(new DownloadTask(id, url, path));
         }
 
         /// <summary>
         /// 添加要下载的文件
         /// </summary>
-        public void QueueItem(App.Downloading.DownloadTask u)
+        public void QueueItem(DownloadTask u)
         {
             // A null task, or one the list already holds under DownloadTask's own equality, is
             // ignored.
@@ -372,13 +396,13 @@ namespace Downloads
             // thread.
             if (IsRunning)
             {
-                OnError(new App.Failures.FailureEventArgs(null, MessageText.oT4AvyLmmd(436)));
+                OnError(new FailureEventArgs(null, MessageText.oT4AvyLmmd(436)));
                 return;
             }
 
             if (string.IsNullOrEmpty(DownloadPath))
             {
-                OnError(new App.Failures.FailureEventArgs(null, MessageText.oT4AvyLmmd(508)));
+                OnError(new FailureEventArgs(null, MessageText.oT4AvyLmmd(508)));
                 return;
             }
 
@@ -414,7 +438,7 @@ namespace Downloads
             // The handler is added to the process-wide ServicePointManager, so it applies to every
             // HTTPS request in the process.
             ServicePointManager.ServerCertificateValidationCallback += this.ValidateServerCertificate;
-            List<App.Downloading.DownloadTask> list = new List<App.Downloading.DownloadTask>();
+            List<DownloadTask> list = new List<DownloadTask>();
 
             this.downloadedSize = 0;
             this.totalSize = 0;
@@ -424,7 +448,7 @@ namespace Downloads
             {
                 if (cancel)
                 {
-                    this.OnStopped(new App.Ticks.TickEventArgs());
+                    this.OnStopped(new TickEventArgs());
                     break;
                 }
 
@@ -475,7 +499,7 @@ namespace Downloads
 
             // This reports only the number of files still to download, while totalSize covers
             // every queued file.
-            this.OnPrepared(new App.Progress.ProgressEventArgs(list.Count, totalSize));
+            this.OnPrepared(new ProgressEventArgs(list.Count, totalSize));
 
 
             var success = true;
@@ -495,19 +519,19 @@ namespace Downloads
             // has finished leaves success true.
             if (cancel)
             {
-                this.OnStopped(new App.Ticks.TickEventArgs());
+                this.OnStopped(new TickEventArgs());
             }
 
             if (success)
             {
-                this.OnCompleted(new App.Alerts.AlertEventArgs());
+                this.OnCompleted(new AlertEventArgs());
             }
         }
 
         #region Private
 
 
-        private bool DownloadFile(App.Downloading.DownloadTask u)
+        private bool DownloadFile(DownloadTask u)
         {
             var success = false;
 
@@ -518,7 +542,7 @@ namespace Downloads
 
             // Raised before the HTTP request, so listeners see FileStarted even for a file whose
             // request then fails.
-            this.OnFileStarted(new App.Messages.MessageEventArgs(u.GetUrl(), u.GetSavePath()));
+            this.OnFileStarted(new MessageEventArgs(u.GetUrl(), u.GetSavePath()));
 
             string dirPath = Path.Combine(DownloadPath, u.GetSavePath());
             string filePath = Path.Combine(DownloadPath, u.GetSavePath(), u.GetUrl());
@@ -579,10 +603,10 @@ namespace Downloads
                     downloadedSize += readSize;
 
                     //当前文件更新完成事件
-                    this.OnFileProgress(new App.Transfers.TransferEventArgs(u.GetUrl(), u.GetSavePath(), fs.Length, i2));
+                    this.OnFileProgress(new TransferEventArgs(u.GetUrl(), u.GetSavePath(), fs.Length, i2));
 
                     //总文件更新完成事件
-                    this.OnTotalProgress(new App.Ranges.RangeEventArgs(this.downloadedSize, this.totalSize));
+                    this.OnTotalProgress(new RangeEventArgs(this.downloadedSize, this.totalSize));
                 }
 
                 // On cancel the method returns false, so Run stops the queue. The partial file is
@@ -604,7 +628,7 @@ namespace Downloads
             {
                 // Errors during writing are reported and the file counts as failed. Whatever was
                 // already written stays on disk for resuming.
-                this.OnError(new App.Failures.FailureEventArgs(ex, ex.Message));
+                this.OnError(new FailureEventArgs(ex, ex.Message));
                 return success;
             }
             finally
@@ -622,7 +646,7 @@ namespace Downloads
             }
 
             //当前文件下载完成事件
-            this.OnFileCompleted(new GdlNqe7W3Kv79XsSl1.Y5vEsgHamu6sQWNPjf(u.GetUrl(), u.GetSavePath()));
+            this.OnFileCompleted(new NoticeEventArgs(u.GetUrl(), u.GetSavePath()));
             success = true;
 
             return success;
@@ -666,7 +690,7 @@ namespace Downloads
             {
                 // Every request failure is reported through Error here, and callers treat the null
                 // result as the signal to stop.
-                this.OnError(new App.Failures.FailureEventArgs(ex, ex.Message));
+                this.OnError(new FailureEventArgs(ex, ex.Message));
             }
 
             return response;

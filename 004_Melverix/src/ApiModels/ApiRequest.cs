@@ -1,5 +1,5 @@
 using AppSettings;
-using HttpVerbs;
+using HttpMethods;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 

@@ -60,6 +60,10 @@ namespace UpdateDownloader
                 {
                     DownloadVersion(publishedVersion);
                 }
+                else
+                {
+                    System.Environment.Exit(0);
+                }
             });
         }
 

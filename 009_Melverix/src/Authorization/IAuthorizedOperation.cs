@@ -1,11 +1,11 @@
 using System;
 
-namespace Authorization
+namespace Melverix.Linkup.Client.Core.Authorization
 {
     /// <summary>
     /// An operation gated by a permission key.
     /// </summary>
-    internal interface IAuthorizedOperation
+    internal interface IAuthorizable
     {
         /// <summary>
         /// Key to check, one of the values defined in AuthorizeKeys.

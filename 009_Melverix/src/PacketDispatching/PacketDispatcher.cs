@@ -49,7 +49,7 @@ namespace PacketDispatching
         internal void Handle(SocketPackage package)
         {
             ConnectionState state = new ConnectionState();
-            state.SetConnectMode(EnumConnectMode.Socket);
+            state.SetConnectMode(EnumConnectMode.Tcp);
             state.SetMessageType(package.MessageType);
             state.SetPackage(package);
             Queue.Enqueue(state);

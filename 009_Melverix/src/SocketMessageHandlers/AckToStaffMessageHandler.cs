@@ -15,7 +15,7 @@ namespace SocketMessageHandlers
         public override void Handle(SocketPackage socketPackage)
         {
             var message = JsonConvert.DeserializeObject<AckToStaffMessage>(socketPackage.Content);
-            ServiceUnity.SocketService.HandleAckToStaffMessage(message);
+            ServiceUnity.SocketService.EnqueueAckMessage(message);
         }
     }
 }

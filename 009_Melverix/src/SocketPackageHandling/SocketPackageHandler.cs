@@ -1,7 +1,6 @@
 using AutoMapper;
 using Prism.Events;
 using Melverix.Linkup.Client.Core;
-using Melverix.Linkup.Common.Trees;
 using Melverix.Linkup.SocketContract;
 
 namespace SocketPackageHandling
@@ -11,6 +10,10 @@ namespace SocketPackageHandling
         public abstract void Handle(IPackage package);
 
         public MessageType MessageType { get; protected set; }
+
+        public MessageType GetMessageType() => MessageType;
+
+        protected void SetMessageType(MessageType value) => MessageType = value;
 
         protected IEventAggregator EventBus = ServiceUnity.EventAggregator;
         protected IMapper ObjectMapper = ServiceUnity.Mapper;

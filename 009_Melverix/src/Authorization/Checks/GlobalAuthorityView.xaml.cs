@@ -1,25 +1,25 @@
 using System.Windows;
 using System.Windows.Controls;
 
-namespace Authorization.Checks
+namespace Melverix.Linkup.Client.Core.Authorization.Checks
 {
     //========== 处理强制授权系统功能项显示相关 ==========//
 
     /// <summary>
     /// 显示强制授权系统功能项视图
     /// </summary>
-    internal class AuthorizeContentGuard
+    internal class AuthorityChecker
     {
         /// <summary>
         /// 包含 <see cref="ContentControl"/> 的强制授权附加属性的标记类型
         /// </summary>
         /// <param name="obj">包含内容的视图对象</param>
-        public AuthorizeContentGuard(ContentControl obj)
+        public AuthorityChecker(ContentControl obj)
         {
             _Obj = obj;
-            // Only content controls that implement IAuthorizedOperation are checked; any other
+            // Only content controls that implement IAuthorizable are checked; any other
             // stays untouched.
-            _Global = obj as IAuthorizedOperation;
+            _Global = obj as IAuthorizable;
             _Set_Tag();
         }
 
@@ -58,6 +58,6 @@ namespace Authorization.Checks
             }
         }
         ContentControl _Obj;
-        IAuthorizedOperation _Global;
+        IAuthorizable _Global;
     }
 }

@@ -51,7 +51,7 @@ namespace Handlers.SessionCreated
 
             // The session is registered before the customer points at it, so lookups by id find it
             // as soon as the customer does.
-            SessionContextService2.AddSessionContext(sessionContext);
+            SessionContextService2.AddSession(sessionContext);
             customerContext.SessionContext = sessionContext;
         }
     }

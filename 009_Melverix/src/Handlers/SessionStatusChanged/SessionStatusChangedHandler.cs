@@ -49,7 +49,7 @@ namespace Handlers.SessionStatusChanged
             sessionContext.StatusChangedTime = messageContent.StatusChangedTime;
 
             // 如果会话在转接，
-            if (messageContent.Status == EnumSessionStatus.Transferring){
+            if (messageContent.Status == EnumSessionStatus.Transfering){
                 // 如果有转接目标客服ID
                 if (messageContent.TransferTargetStaffId.HasValue) {
                     // 给会话转接目标客服对上下文赋值
@@ -74,19 +74,19 @@ namespace Handlers.SessionStatusChanged
             // 计算未读消息数量
 
             // 如果会话开始了，或者会话正在转接给当前客服，会话的未读消息数量置为-1
-            if (sessionContext.Status == EnumSessionStatus.Started 
-                || (sessionContext.Status == EnumSessionStatus.Transferring && sessionContext.TransferTargetStaffContext == SystemState.StaffContext)) {
+            if (sessionContext.Status == EnumSessionStatus.Normal 
+                || (sessionContext.Status == EnumSessionStatus.Transfering && sessionContext.TransferTargetStaffContext == SystemState.StaffContext)) {
                 // -1 marks that no unread badge is shown: the session is active or is being handed
                 // to this staff.
                 sessionContext.UnreadMessagesCount = -1;
             }
             
             // 如果会话正在接通且属于当前客服，会话要计算未读消息数量
-            else if(sessionContext.Status == EnumSessionStatus.Connecting &&sessionContext.StaffContext == SystemState.StaffContext) {
+            else if(sessionContext.Status == EnumSessionStatus.Waiting &&sessionContext.StaffContext == SystemState.StaffContext) {
                 // 过滤没读的消息
                 sessionContext.UnreadMessagesCount = sessionContext.DialogMessageList
-                    .Count(c => (c.Value.CustomerId.HasValue && c.Value.Type == EnumDialogType.Consultation)
-                                || c.Value.Type == EnumDialogType.Notice);
+                    .Count(c => (c.Value.CustomerId.HasValue && c.Value.Type == EnumDialogType.Normal)
+                                || c.Value.Type == EnumDialogType.System);
 
                 // A count of 0 is stored as -1 so "nothing unread" has one single value.
                 if (sessionContext.UnreadMessagesCount == 0) {

@@ -33,7 +33,7 @@ namespace MessageHandlers.CustomerOnline
                 CustomerContextService2.AddCustomerContext(contextInManager);
 
                 EventBus.GetEvent<CustomerOnlineEvent>().Publish(new CustomerOnlineEventArgs(contextInManager));
-                EventBus.GetEvent<CustomerStatusChangedEvent>().Publish(new CustomerStatusChangedEventArgs(contextInManager, EnumCustomerOnlineStatus.Invalid, contextInManager.Status));
+                EventBus.GetEvent<CustomerStatusChangedEvent>().Publish(new CustomerStatusChangedEventArgs(contextInManager, EnumCustomerOnlineStatus.Unknow, contextInManager.Status));
             }
             else
             {

@@ -44,7 +44,7 @@ namespace MessageHandlers.RandomNumber
             ServiceUnity.StaffSessionService.Send(result);
 
             // Answering counts as client activity.
-            ServiceUnity.LocalContextService.SetLastActivityTime(DateTime.Now);
+            ServiceUnity.LocalContextService.SetLastActiveTime(DateTime.Now);
         }
     }
 }

@@ -29,7 +29,7 @@ namespace MessageHandlers.SessionRemoved
             }
 
             // Runs even when the customer is unknown, so an open session context is still cleared.
-            SessionContextService2.RemoveSessionContext(content.SessionId);
+            SessionContextService2.RemoveSession(content.SessionId);
         }
     }
 }

@@ -56,9 +56,9 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			if (!_contentLoaded)
 			{
 				_contentLoaded = true;
-				base.StartupUri = new Uri(StringTable.Get(1038), UriKind.Relative);
-				Uri resourceLocator = new Uri(StringTable.Get(1072), UriKind.Relative);
-				LoadComponent(this, resourceLocator);
+				// The StartupUri and app.xaml names sit in the hidden string table and this App has no
+				// app.xaml, so the main window is opened from the Startup event instead.
+				Startup += delegate { new MainWindow().Show(); };
 			}
 		}
 		[STAThread]

@@ -3,7 +3,7 @@ using LocalVersioning;
 using ClientInstallation;
 using ApplicationState;
 using Notifications;
-using Downloading;
+using Downloads;
 using Cleaning;
 using UpdateService;
 using ClosingEvents;
@@ -28,7 +28,7 @@ namespace Melverix.Linkup.Client.AutoUpdate
 		private ClientContext clientContext = ClientContext.GetInstance();
 		private ClientVersionService versionService = ClientVersionService.Instance();
 		private LocalVersionReader localVersionReader = LocalVersionReader.GetInstance();
-		private UpdateDownloader downloader;
+		private FileDownloader downloader;
 		private string downloadPath;
 		private string installDirectory;
 		private PublishedClientVersionDto latestVersion;
@@ -46,14 +46,14 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			busyCover.MaskerBackgroundBrush = Brushes.White;
 			busyCover.ShadowEffect = false;
 			busyCover.ContainerBorderThickness = new Thickness(0.0);
-			downloader = new UpdateDownloader();
+			downloader = new FileDownloader();
 			downloader.SetOverwriteExisting(true);
 			downloader.DownloadPath = downloadPath;
-			downloader.AddNotificationHandler(Downloader_Notified);
-			downloader.AddTransferStartedHandler(Downloader_TransferStarted);
-			downloader.AddProgressHandler(Downloader_ProgressChanged);
+			downloader.AddStartedHandler(Downloader_Notified);
+			downloader.AddPreparedHandler(Downloader_TransferStarted);
+			downloader.AddTotalProgressHandler(Downloader_ProgressChanged);
 			downloader.AddCompletedHandler(Downloader_Completed);
-			downloader.AddFailureHandler(Downloader_Failed);
+			downloader.AddErrorHandler(Downloader_Failed);
 			retryButton.Width = 75.0;
 			retryButton.Height = 23.0;
 			retryButton.Margin = new Thickness(0.0, 15.0, 0.0, 0.0);
@@ -162,8 +162,8 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			catch
 			{
 			}
-			downloader.Reset();
-			downloader.AddFile(e.Version, e.Url);
+			downloader.ClearQueue();
+			downloader.QueueFile(e.Version, e.Url);
 			downloader.Start();
 		}
 		private void InstallUpdate()
@@ -179,27 +179,7 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			}
 			try
 			{
-				ZipArchive zipArchive = ZipFile.Open(text, ZipArchiveMode.Read);
-				foreach (ZipArchiveEntry item in zipArchive.Entries.ToList())
-				{
-					string path = Path.GetFullPath(Path.Combine(installDirectory, item.FullName));
-					if (!IsInsideDirectory(installDirectory, path))
-					{
-						continue;
-					}
-					if (string.IsNullOrEmpty(item.Name))
-					{
-						if (!Directory.Exists(path))
-						{
-							Directory.CreateDirectory(path);
-						}
-					}
-					else
-					{
-						item.ExtractToFile(path, overwrite: true);
-					}
-				}
-				zipArchive.Dispose();
+				PackageInstaller.Extract(text, installDirectory);
 				Directory.Delete(downloadPath, recursive: true);
 			}
 			catch (Exception ex)
@@ -210,16 +190,6 @@ namespace Melverix.Linkup.Client.AutoUpdate
 				return;
 			}
 			LaunchClient();
-		}
-
-		private static bool IsInsideDirectory(string baseDirectory, string path)
-		{
-			string root = Path.GetFullPath(baseDirectory);
-			if (!root.EndsWith(Path.DirectorySeparatorChar.ToString()))
-			{
-				root += Path.DirectorySeparatorChar;
-			}
-			return path.StartsWith(root, StringComparison.OrdinalIgnoreCase);
 		}
 
 		private void LaunchClient()

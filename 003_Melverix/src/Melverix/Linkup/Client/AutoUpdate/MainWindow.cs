@@ -188,7 +188,6 @@ namespace Melverix.Linkup.Client.AutoUpdate {
                     Directory.Delete(this.downloadDirectory, true);
 
                     System.Threading.Thread.Sleep(1000);                    
-                    Directory.Move(Path.Combine(this.installDirectory, "SerTool"), this.targetDirectory);
 
                     extracted = true;
                 }

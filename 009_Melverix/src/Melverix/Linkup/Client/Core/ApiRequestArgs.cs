@@ -19,13 +19,13 @@ namespace Melverix.Linkup.Client.Core
         }
 
         /// <summary>
-        /// Joins ApiAddress, "api/" and the name, so the address needs a trailing slash; for
-        /// example "Customer/get" becomes ApiAddress + "api/Customer/get".
+        /// Joins ApiAddress (kept without a trailing slash), "/api/" and the name; for example
+        /// "Customer/get" becomes ApiAddress + "/api/Customer/get".
         /// </summary>
         public ApiRequestArgs(string api)
         {
             this._api = api;
-            this._url = this._configurationService.ApiAddress + "api/" + api;
+            this._url = this._configurationService.ApiAddress + "/api/" + api;
         }
 
         private string _api;

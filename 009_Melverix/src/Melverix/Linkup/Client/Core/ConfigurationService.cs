@@ -62,14 +62,12 @@ public class ConfigurationService
     public string Domain { get; private set; }
 
     /// <summary>
-    /// Reload runs first because it sets ShellLanguage.Current, which the Title read needs. The
-    /// ApiAddress and Domain assignments that follow overwrite whatever Reload loaded.
+    /// Reload runs first because it sets ShellLanguage.Current, which the Title read needs.
     /// </summary>
     public ConfigurationService()
     {
         this.Reload();
         this.Title = ShellLanguage.Current.Title;
-        this.ApiAddress = "https://api.example/";
         this.Domain = "https://www.domain.example/";
     }
 

@@ -1,4 +1,3 @@
-using Prism.Commands;
 using Melverix.Linkup.Infrastructure;
 using System;
 

@@ -1,6 +1,5 @@
 using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Infrastructure;
-using Melverix.Linkup.Infrastructure.Unity;
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -163,7 +162,7 @@ namespace Melverix.Linkup.Client.Core
 
 
             UploadArgs uploadArgs = new UploadArgs();
-            uploadArgs.Url = $"{ConfigurationService.ApiAddress}{RunEnvironment.Environment.GetRelativePath_File(RunEnvironment.Environment.File_UploadPath.Chat, LocalContextService.SiteId, false)}";
+            uploadArgs.Url = $"{ConfigurationService.ApiAddress}{RunEnvironment.Environment.GetRelativePath_File(RunEnvironment.Environment.File_UploadPath.Chat, LocalContextService.Site.Id, false)}";
             // These headers carry the site code, the access token and the upload kind with each
             // request.
             uploadArgs.Header.Add("sc", LocalContextService.Site.Code);

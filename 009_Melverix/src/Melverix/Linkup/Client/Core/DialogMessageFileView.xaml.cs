@@ -7,8 +7,6 @@ using System.Windows.Controls;
 using AutoMapper;
 using Newtonsoft.Json;
 using Melverix.Linkup.ApiContract;
-using Melverix.Linkup.Client.Core.Api;
-using Melverix.Linkup.Infrastructure.Unity;
 using Melverix.Linkup.Server.Models.Dto;
 
 namespace Melverix.Linkup.Client.Core
@@ -157,7 +155,7 @@ namespace Melverix.Linkup.Client.Core
                 // no state set, so the retract button stays enabled.
                 if (!result.Successful)
                 {
-                    MessageBox.Show(result.Message, Languages.CommonLanguage.Current.Error, MessageBoxButton.OK, MessageBoxImage.Warning);
+                    MessageBox.Show(result.Message, Melverix.Linkup.Languages.CommonLanguage.Current.Error, MessageBoxButton.OK, MessageBoxImage.Warning);
                     return;
                 }
                 var dialogMessage2 = result.NormalResult.Data;
@@ -204,7 +202,7 @@ namespace Melverix.Linkup.Client.Core
             this.Result = this.SessionApi.RemoveDialogMessage(args);
             if (!this.Result.Successful)
             {
-                MessageBox.Show(this.Result.Message, Languages.CommonLanguage.Current.Error, MessageBoxButton.OK, MessageBoxImage.Warning);
+                MessageBox.Show(this.Result.Message, Melverix.Linkup.Languages.CommonLanguage.Current.Error, MessageBoxButton.OK, MessageBoxImage.Warning);
                 return;
             }
             this.Close();

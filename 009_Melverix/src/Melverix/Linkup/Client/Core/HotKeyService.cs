@@ -138,7 +138,7 @@ namespace Melverix.Linkup.Client.Core
 
                 if (codon.Action != null)
                 {
-                    if ((codon.Mode == HotKeyMode.Application && bApplicationActive) || codon.Mode == HotKeyMode.System)
+                    if ((codon.Mode == HotKeyMode.Application && bApplicationActive) || codon.Mode == HotKeyMode.Global)
                         codon.Action.Invoke();
                 }
             }

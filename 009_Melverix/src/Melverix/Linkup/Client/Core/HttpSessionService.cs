@@ -8,7 +8,6 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
-using y7L46f8d0PySTac0yJ;
 
 namespace Melverix.Linkup.Client.Core
 {

@@ -2,11 +2,8 @@ using System.Collections.Generic;
 using AutoMapper;
 using Prism.Events;
 using Melverix.Linkup.ApiContract;
-using Melverix.Linkup.Client.Controls.Unity;
-using Melverix.Linkup.Client.Core.Api;
 using Melverix.Linkup.Client.Languages;
 using Melverix.Linkup.Common;
-using Melverix.Linkup.Infrastructure.Unity;
 using Melverix.Linkup.Server.Models.Dto;
 
 namespace Melverix.Linkup.Client.Core

@@ -43,6 +43,10 @@ namespace Melverix.Linkup.Client.Core
                 connectMode = value;
             }
         }
+        /// <summary>
+        /// Pack URI of the skin dictionary the Shell applies at start-up.
+        /// </summary>
+        public string SkinUri => "/Melverix.Linkup.Client.Shell;component/Skins/Default.xaml";
         public bool LostConnection { get => lostConnection; set => lostConnection = value; }
         public bool SystemMaintenance { get => systemMaintenance; set => systemMaintenance = value; }
 
@@ -148,7 +152,7 @@ namespace Melverix.Linkup.Client.Core
         }
         public void Logout(StaffLogoutedType type)
         {
-
+            apiUnity.StaffContext.Logout();
         }
 
 

@@ -1,3 +1,4 @@
+using System;
 using System.ComponentModel;
 using System.Runtime.CompilerServices;
 
@@ -6,8 +7,10 @@ namespace Melverix.Linkup.Client.Core;
 /// <summary>
 /// 属性改变事件类
 /// </summary>
-public class NotifyPropertyChanged : INotifyPropertyChanged
+public class BaseModel : INotifyPropertyChanged
 {
+    public Guid Id { get; set; }
+
     /// <summary>
     /// 属性改变事件
     /// </summary>

@@ -2,7 +2,6 @@ using Melverix.Linkup.Server.Models;
 using Melverix.Linkup.Server.Models.Dto;
 using Prism.Events;
 using Melverix.Linkup.Common;
-using Melverix.Linkup.Common.Entities;
 using Melverix.Linkup.SocketContract.Messages;
 
 namespace Melverix.Linkup.Client.Core

@@ -104,5 +104,19 @@ namespace Melverix.Linkup.Client.Core
         public const string CustomerExternalData = "CustomerExternalData";
 
         #endregion
+
+        #region 模块视图所在区域
+
+        /// <summary>
+        /// History portal region: a tab of the shell's right region.
+        /// </summary>
+        public const string ContentRegion = ShellRightRegion;
+
+        /// <summary>
+        /// Quick reply portal region: a tab of the shell's right region.
+        /// </summary>
+        public const string WorkSpaceRegion = ShellRightRegion;
+
+        #endregion
     }
 }

@@ -1,12 +1,7 @@
 using CommonServiceLocator;
 using Prism.Events;
 using Prism.Ioc;
-using Prism.Navigation;
 using Prism.Regions;
-using Melverix.Linkup.Client.Core.DataContexts;
-using Melverix.Linkup.Client.Core.Logger;
-using Melverix.Linkup.Client.Core.Models.UserAgent;
-using Melverix.Linkup.Client.Core.Service;
 using Melverix.Linkup.Client.Service;
 using System.Web.UI;
 using AutoMapper;
@@ -52,6 +47,11 @@ namespace Melverix.Linkup.Client.Core
         #endregion
 
         #region 通用服务
+        /// <summary>
+        /// 产品名称
+        /// </summary>
+        public static string ProductName => AppEnvironment.ProductName;
+
         /// <summary>
         /// 配置服务：单例
         /// </summary>

@@ -92,7 +92,7 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public DateTime? EndTime { get; set; }
 
-        EnumSessionStartType _startType = EnumSessionStartType.UnknownError;
+        EnumSessionStartType _startType = default(EnumSessionStartType);
 
         /// <summary>
         /// 会话的开始方式
@@ -117,7 +117,7 @@ namespace Melverix.Linkup.Client.Core
             }
         }
 
-        EnumSessionStatus _status = EnumSessionStatus.WaitAccepting;
+        EnumSessionStatus _status = EnumSessionStatus.Waiting;
 
         /// <summary>
         /// 最近一次修改会话状态的时间
@@ -328,7 +328,7 @@ namespace Melverix.Linkup.Client.Core
         {
             if (message == null) return;
 
-            if (Status == EnumSessionStatus.Closed) return;
+            if (Status == EnumSessionStatus.Destroyed) return;
 
             if (DialogMessageList.Contains(message.Id)) return;
 

@@ -34,7 +34,7 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         SessionContextCollection _sessionCollection = new SessionContextCollection();
 
-        Melverix.Linkup.ApiContract.ApiUnity _apiUnity = ApiUnity.Instance;
+        ApiUnity _apiUnity = ApiUnity.Instance;
         /// <summary>
         /// 当前激活的会话，某一客服同时有多个会话窗口
         /// </summary>
@@ -63,7 +63,7 @@ namespace Melverix.Linkup.Client.Core
         {
             // The other services are fetched only once registration is done; a send call made
             // before then throws on a null _localContextService.
-            _eventAggregator.GetEvent<Melverix.Linkup.Infrastructure.RegisterTypesDoneEvent>().Subscribe(() =>
+            _eventAggregator.GetEvent<RegisterTypesDoneEvent>().Subscribe(() =>
             {
                 this._customerContextService = ServiceUnity.CustomerContext;
                 this._localContextService = ServiceUnity.LocalContextService;
@@ -71,7 +71,7 @@ namespace Melverix.Linkup.Client.Core
             });
             // The StaffLoginedEvent subscription has an empty handler, so login changes nothing in
             // this service.
-            _eventAggregator.GetEvent<Melverix.Linkup.Infrastructure.StaffLoginedEvent>().Subscribe(() =>
+            _eventAggregator.GetEvent<StaffLoginedEvent>().Subscribe(() =>
             {
             });
         }
@@ -144,16 +144,16 @@ namespace Melverix.Linkup.Client.Core
             if (_activatedSession != null)
             {
                 //原激活的会话失效
-                _eventAggregator.GetEvent<Melverix.Linkup.Infrastructure.SessionInvalidEvent>().Publish(
-                    new Melverix.Linkup.Infrastructure.SessionInvalidEventArgs(_activatedSession));
+                _eventAggregator.GetEvent<SessionInvalidEvent>().Publish(
+                    new SessionInvalidEventArgs(_activatedSession));
             }
             // Passing null deactivates everything: the old session is invalidated and no activated
             // event follows.
             _activatedSession = activatedSession;
             if (_activatedSession != null)
             {
-                _eventAggregator.GetEvent<Melverix.Linkup.Infrastructure.SessionActivatedEvent>().Publish(
-                    new Melverix.Linkup.Infrastructure.SessionActivatedEventArgs(_activatedSession));
+                _eventAggregator.GetEvent<SessionActivatedEvent>().Publish(
+                    new SessionActivatedEventArgs(_activatedSession));
             }
         }
 
@@ -225,7 +225,7 @@ namespace Melverix.Linkup.Client.Core
             // Only sessions in Transferring status that have a target staff matching the id are
             // included; sessions with no target are skipped.
             return this._sessionCollection.Where(
-                c =>c.Value.Status== EnumSessionStatus.Transferring && c.Value.TransferTargetStaffContext != null &&
+                c =>c.Value.Status== EnumSessionStatus.Transfering && c.Value.TransferTargetStaffContext != null &&
                 c.Value.TransferTargetStaffContext.Staff.Id == targtStaffId)
                 .Select(c => c.Value)
                 .ToList();
@@ -237,7 +237,7 @@ namespace Melverix.Linkup.Client.Core
         /// <returns></returns>
         public List<SessionContext> GetWaitingSession()
         {
-            return this._sessionCollection.GetSessionContextList(EnumSessionStatus.WAITING);
+            return this._sessionCollection.GetSessionContextList(EnumSessionStatus.Waiting);
         }
 
         /// <summary>
@@ -313,7 +313,7 @@ namespace Melverix.Linkup.Client.Core
             // null session throws on session.Id.
             DialogMessageMessage message = new DialogMessageMessage();
             message.Content.DialogMessage.SessionId=session.Id;
-            message.Content.DialogMessage.Type = EnumDialogType.TEXT;
+            message.Content.DialogMessage.Type = EnumDialogType.Normal;
             message.Content.DialogMessage.StaffId = this._localContextService.StaffContext.Staff.Id;
             // SentTime is local client time taken when the message is built.
             message.Content.DialogMessage.SentTime = DateTime.Now;
@@ -328,14 +328,14 @@ namespace Melverix.Linkup.Client.Core
         public void SendImage(SessionContext session, string url)
         {
             // Nothing is sent for a null or closed session, and the call returns silently.
-            if (session == null || session.Status == EnumSessionStatus.Close)
+            if (session == null || session.Status == EnumSessionStatus.Destroyed)
             {
                 return;
             }
 
             DialogMessageMessage message = new DialogMessageMessage();
             message.Content.DialogMessage.SessionId = session.Id;
-            message.Content.DialogMessage.Type = EnumDialogType.IMAGE;
+            message.Content.DialogMessage.Type = EnumDialogType.Image;
             // For an image, Content holds the serialized DialogMessageContent_Image object as
             // JSON, not plain text.
             message.Content.DialogMessage.Content = Newtonsoft.Json.JsonConvert.SerializeObject(new DialogMessageContent_Image(url));
@@ -346,14 +346,14 @@ namespace Melverix.Linkup.Client.Core
 
         public void SendFile(SessionContext session, string name, double size, string url)
         {
-            if (session == null || session.Status == EnumSessionStatus.Close)
+            if (session == null || session.Status == EnumSessionStatus.Destroyed)
             {
                 return;
             }
 
             DialogMessageMessage message = new DialogMessageMessage();
             message.Content.DialogMessage.SessionId = session.Id;
-            message.Content.DialogMessage.Type = EnumDialogType.IMAGE;
+            message.Content.DialogMessage.Type = EnumDialogType.File;
             // The file's name, size and url are serialized into Content as JSON.
             message.Content.DialogMessage.Content = Newtonsoft.Json.JsonConvert.SerializeObject(new DialogMessageContent_File(name, size,url));
             message.Content.DialogMessage.StaffId = this._localContextService.StaffContext.Staff.Id;

@@ -2,7 +2,6 @@ using System;
 using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Server.Models.Dto;
 using Melverix.Linkup.SocketContract;
-using Melverix.Linkup.Client.Infrastructure;
 
 namespace Melverix.Linkup.Client.Core
 {

@@ -3,7 +3,6 @@ using Melverix.Linkup.Server.Models.Dto;
 using System.Collections.Generic;
 using Prism.Events;
 using Melverix.Linkup.Common;
-using Melverix.Linkup.Common.Entities;
 
 namespace Melverix.Linkup.Client.Core
 {

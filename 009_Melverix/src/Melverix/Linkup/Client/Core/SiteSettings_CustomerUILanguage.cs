@@ -1,4 +1,3 @@
-using Melverix.Linkup.ApiContract.Site;
 using System;
 
 namespace Melverix.Linkup.Client.Core

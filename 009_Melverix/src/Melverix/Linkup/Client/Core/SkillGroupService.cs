@@ -97,7 +97,7 @@ namespace Melverix.Linkup.Client.Core
                 var staffContext = ServiceUnity.StaffContext.GetStaffContext(item.StaffId);
                 // A staff member without a context counts as offline; any status other than
                 // Offline counts as online.
-                if (staffContext != null && staffContext.Status != Infrastructure.EnumStaffOnlineStatus.Offline)
+                if (staffContext != null && staffContext.Status != Infrastructure.EnumStaffOnlineStatus.Unknow)
                 {
                     return true;
                 }

@@ -165,7 +165,7 @@ namespace Melverix.Linkup.Client.Core
             _eventAggregator.GetEvent<SocketDisconnected>().Publish();
         }
 
-        void Client_FullPackageReceived(object obj, Network.MessageArgs e)
+        void Client_FullPackageReceived(object obj, Messages.MessageArgs e)
         {
             Network.QueuedTcpClient client = (Network.QueuedTcpClient)obj;
             if ((_client != null) && (client.Id != _client.Id))

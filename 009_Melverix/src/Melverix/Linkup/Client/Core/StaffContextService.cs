@@ -56,15 +56,15 @@ namespace Melverix.Linkup.Client.Core
             if (ActivatedStaffContext != null)
             {
                 //原激活的座席失效
-                _EventAggregator.GetEvent<Melverix.Linkup.Infrastructure.StaffInvalidEvent>().Publish(
-                    new Melverix.Linkup.Infrastructure.StaffInvalidEventArgs(ActivatedStaffContext));
+                _EventAggregator.GetEvent<StaffInvalidEvent>().Publish(
+                    new StaffInvalidEventArgs(ActivatedStaffContext));
             }
             ActivatedStaffContext = staffContext;
             // Passing null only invalidates the old staff and publishes no activated event.
             if (ActivatedStaffContext != null)
             {
-                _EventAggregator.GetEvent<Melverix.Linkup.Infrastructure.StaffActivatedEvent>().Publish(
-                    new Melverix.Linkup.Infrastructure.StaffActivatedEventArgs(ActivatedStaffContext));
+                _EventAggregator.GetEvent<StaffActivatedEvent>().Publish(
+                    new StaffActivatedEventArgs(ActivatedStaffContext));
             }
         }
 

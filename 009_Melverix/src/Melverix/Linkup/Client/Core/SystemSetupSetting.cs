@@ -1,5 +1,4 @@
 using System.Windows.Interop;
-using Prism.Commands;
 
 namespace Melverix.Linkup.Client.Core
 {

@@ -1,5 +1,4 @@
 using System.Windows.Interop;
-using Prism.Commands;
 using System.Windows.Controls;
 using System.Windows;
 

@@ -1,0 +1,84 @@
+using System.Diagnostics;
+using System.IO;
+using System.IO.Compression;
+using System.Reflection;
+using AppSettings;
+using ClientServices;
+using Melverix.Linkup.Client.Shell.Update;
+using UpdateDownloader;
+using Xunit;
+
+namespace Melverix.Linkup.Tests.Updaters
+{
+    /// <summary>
+    /// 004's UpdateManager is a singleton whose folders come from the running process; the tests
+    /// point its folders at a temporary tree.
+    /// </summary>
+    public class HostUpdaterTests
+    {
+        private static void SetField(object target, string name, object value)
+        {
+            typeof(UpdateManager).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(target, value);
+        }
+
+        /// <summary>
+        /// CheckForUpdates downloads when GetInstalledVersion() differs from the published version
+        /// (its continuation also holds a MessageBox, which Mono cannot load, so the two sides are
+        /// read here as it reads them).
+        /// </summary>
+        [Fact]
+        public void InstalledVersion_ComparedWithPublished_EqualWhenInstalledMatches_EmptyWhenMissing()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string install = Path.Combine(root, "host");
+            Directory.CreateDirectory(install);
+            string installedExe = Path.Combine(install, ResourceStrings.Strings.Get(546));
+            File.Copy(typeof(UpdateManager).Assembly.Location, installedExe);
+            string installed = FileVersionInfo.GetVersionInfo(installedExe).ProductVersion;
+            UpdateManager manager = UpdateManager.GetInstance();
+            SetField(manager, "installDirectory", install);
+
+            using (var api = new LoopbackApi(r => "{\"Successful\":true,\"Data\":{\"Version\":\"" + installed + "\",\"Url\":\"http://127.0.0.1:1/package\"}}"))
+            {
+                AppConfig.GetInstance().SetBaseUrl(api.Address + "/updater?site=1");
+                var published = VersionService.Instance.GetPublishedVersion(ResourceStrings.Strings.Get(772));
+
+                Assert.True(api.Requests.TryPeek(out LoopbackRequest request));
+                Assert.Equal("PublishedClientVersionShell/GetLatestVersion", request.Query["url"]);
+                Assert.Equal(ResourceStrings.Strings.Get(772), request.Query["modelType"]);
+                Assert.True(published.IsSuccessful);
+                Assert.Equal(published.Result.Data.Version, manager.GetInstalledVersion());
+            }
+            File.Delete(installedExe);
+            Assert.Equal(string.Empty, manager.GetInstalledVersion());
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
+        public void ExtractPackage_ReplacesInstallFolderWithZipContents()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string install = Path.Combine(root, "host");
+            string download = Path.Combine(root, "download");
+            Directory.CreateDirectory(install);
+            Directory.CreateDirectory(download);
+            File.WriteAllText(Path.Combine(install, "old.txt"), "old");
+            using (ZipArchive zip = ZipFile.Open(Path.Combine(download, "2.0.0"), ZipArchiveMode.Create))
+            using (var writer = new StreamWriter(zip.CreateEntry("Host.txt").Open()))
+            {
+                writer.Write("new");
+            }
+            UpdateManager manager = UpdateManager.GetInstance();
+            SetField(manager, "installDirectory", install);
+            SetField(manager, "downloadDirectory", download);
+            SetField(manager, "publishedVersion", new PublishedClientVersionDto { Version = "2.0.0" });
+
+            typeof(UpdateManager).GetMethod("ExtractPackage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null);
+
+            Assert.Equal("new", File.ReadAllText(Path.Combine(install, "Host.txt")));
+            Assert.False(File.Exists(Path.Combine(install, "old.txt")));
+            Assert.False(Directory.Exists(download));
+            Directory.Delete(root, true);
+        }
+    }
+}
