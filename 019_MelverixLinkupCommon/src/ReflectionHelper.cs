@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 
 namespace Melverix.Linkup.Common
 {
@@ -13,9 +14,34 @@ namespace Melverix.Linkup.Common
         public static List<Type> GetTypeListBaseOn<T>()
         {
             Type baseType = typeof(T);
-            return baseType.Assembly.GetTypes()
-                .Where(t => t.IsClass && !t.IsAbstract && t != baseType && baseType.IsAssignableFrom(t))
+            Type[] types;
+            try
+            {
+                types = baseType.Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException e)
+            {
+                // Types whose dependencies cannot be loaded here (views without their UI assembly)
+                // come back as null; the rest are still searched.
+                types = e.Types;
+            }
+            return types
+                .Where(t => t != null && t.IsClass && !t.IsAbstract && t.IsSubclassOf(baseType))
                 .ToList();
+        }
+
+        /// <summary>
+        /// Every field the type and its base types declare, static or not, public or not (the
+        /// validation and UI helpers pick the DependencyProperty fields from them).
+        /// </summary>
+        public static List<FieldInfo> GetAllFieldInfo(this Type type)
+        {
+            var list = new List<FieldInfo>();
+            for (Type t = type; t != null; t = t.BaseType)
+            {
+                list.AddRange(t.GetFields(BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Static | BindingFlags.Instance | BindingFlags.DeclaredOnly));
+            }
+            return list;
         }
     }
 }
