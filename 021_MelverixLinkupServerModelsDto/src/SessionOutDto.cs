@@ -14,6 +14,14 @@ namespace Melverix.Linkup.Server.Models.Dto
         public Guid? StaffId { get; set; }
         public Guid CustomerId { get; set; }
         public Infrastructure.EnumSessionStartType StartType { get; set; }
+        /// <summary>
+        /// 是否漏接
+        /// </summary>
+        public bool Missing { get; set; }
+        /// <summary>
+        /// 会话中是否有对话消息（历史会话的筛选条件）
+        /// </summary>
+        public bool HasMessages { get; set; }
         public int StaffMessageCount { get; set; }
         public int CustomerMessageCount { get; set; }
         public string CustomerIP { get; set; }

@@ -1,0 +1,130 @@
+using System;
+using System.Configuration;
+using System.Reflection;
+using System.Threading;
+using AutoMapper;
+using CommonServiceLocator;
+using Melverix.Linkup.Client.Core;
+using Melverix.Linkup.Client.Service;
+using Melverix.Linkup.Server.Models.Dto;
+using Newtonsoft.Json;
+using Prism.Events;
+using Prism.Ioc;
+using Prism.Unity;
+using Xunit;
+
+namespace Melverix.Linkup.Tests
+{
+    /// <summary>
+    /// Sets up, once per test run, what the Shell's App does before Core's services run: the
+    /// "Application" config section that ConfigurationService reads, App's JSON defaults, a Unity
+    /// container behind ServiceLocator.Current (ServiceUnity reaches every service through it), and
+    /// the services registered in App.RegisterTypes' order that the Core tests use. Other tests
+    /// may register more on <see cref="Container"/> before ServiceUnity first reads them. ServiceUnity
+    /// caches what it resolves for the whole run, so tests that use it share the
+    /// <see cref="CoreCollection"/> collection and run one at a time.
+    /// </summary>
+    public static class CoreTestHost
+    {
+        public const string Collection = "Core services";
+
+        private static readonly object gate = new object();
+        private static UnityContainerExtension container;
+
+        public static IContainerExtension Container
+        {
+            get { EnsureStarted(); return container; }
+        }
+
+        public static void EnsureStarted()
+        {
+            lock (gate)
+            {
+                if (container != null)
+                {
+                    return;
+                }
+                WriteApplicationSection("http://127.0.0.1:9", "tcp", "en-US");
+                // As App's constructor sets them.
+                var setting = new JsonSerializerSettings();
+                JsonConvert.DefaultSettings = () =>
+                {
+                    setting.DateFormatHandling = DateFormatHandling.MicrosoftDateFormat;
+                    setting.DateFormatString = "yyyy-MM-dd HH:mm:ss.fff";
+                    setting.ContractResolver = new Newtonsoft.Json.Serialization.CamelCasePropertyNamesContractResolver();
+                    return setting;
+                };
+                var c = new UnityContainerExtension();
+                c.RegisterInstance<IContainerExtension>(c);
+                c.RegisterInstance<IServiceLocator>(new UnityServiceLocatorAdapter(c.Instance));
+                c.RegisterSingleton(typeof(IEventAggregator), typeof(EventAggregator));
+                ServiceLocator.SetLocatorProvider(() => c.Resolve<IServiceLocator>());
+                // The Shell's LinkupMappingProfile is in the Shell; the login needs only this map of it.
+                c.RegisterInstance<IMapper>(new MapperConfiguration(cfg => cfg.CreateMap<SiteOutDto, Site>()).CreateMapper());
+                c.RegisterInstance(c.Resolve<ConfigurationService>());
+                c.RegisterInstance(c.Resolve<ApiRequestService>());
+                c.RegisterInstance(c.Resolve<LocalContextService>());
+                container = c;
+            }
+        }
+
+        /// <summary>
+        /// Writes the "Application" section into this AppDomain's config file. It must run before
+        /// anything reads the section: Mono does not refresh a section once read.
+        /// </summary>
+        private static void WriteApplicationSection(string apiAddress, string connectMode, string language)
+        {
+            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
+            var config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
+            var section = config.Sections["Application"] as AppConfigurationSection;
+            if (section == null)
+            {
+                section = new AppConfigurationSection { Environment = new EnvironmentElement() };
+                config.Sections.Add("Application", section);
+            }
+            section.Environment.ApiAddress = apiAddress;
+            section.Environment.ConnectMode = connectMode;
+            section.Environment.Language = language;
+            config.Save(ConfigurationSaveMode.Modified);
+            ConfigurationManager.RefreshSection("Application");
+        }
+
+        /// <summary>
+        /// SocketService.Stop without the one path Mono cannot run: the disconnect handler that
+        /// closing the socket raises reads EnvironmentService.ShellView, an IShellView, whose
+        /// SetOwner takes a WPF Window (PresentationFramework is not on Mono; the Shell sets it).
+        /// The handler is detached from the client before Stop closes the socket.
+        /// </summary>
+        public static void StopSocketService(SocketService service)
+        {
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            object client = typeof(SocketService).GetField("_client", flags).GetValue(service);
+            if (client != null)
+            {
+                var handler = Delegate.CreateDelegate(typeof(EventHandler), service, typeof(SocketService).GetMethod("_client_Disconnected", flags));
+                client.GetType().GetEvent("Disconnected").RemoveEventHandler(client, handler);
+            }
+            service.Stop();
+        }
+
+        /// <summary>Polls until the condition holds or five seconds pass.</summary>
+        public static bool WaitUntil(Func<bool> condition)
+        {
+            var end = DateTime.Now.AddSeconds(5);
+            while (!condition())
+            {
+                if (DateTime.Now > end)
+                {
+                    return false;
+                }
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+    }
+
+    [CollectionDefinition(CoreTestHost.Collection)]
+    public class CoreCollection
+    {
+    }
+}
