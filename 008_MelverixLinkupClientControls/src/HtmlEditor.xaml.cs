@@ -319,7 +319,7 @@ namespace Melverix.Linkup.Client.Controls
             await webView.CoreWebView2.ExecuteScriptAsync(@"document.onkeydown = function(event){
                 if (event.keyCode == 13 && !event.shiftKey) {
                     event.preventDefault();
-                    window.chrome.webview.hostObjects.operate.SendMsg();
+                    window.chrome.webview.postMessage('info');
                 }
             };");
         }
