@@ -1,4 +1,3 @@
-using System;
 using Melverix.Linkup.Client.Core;
 
 namespace Melverix.Linkup.Client.Console

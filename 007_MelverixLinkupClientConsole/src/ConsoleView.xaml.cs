@@ -1,4 +1,3 @@
-using Prism.Ioc;
 using Prism.Events;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.SocketContract;
@@ -10,9 +9,8 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
-using System.Windows.Threading;
-using System.Xaml;
 using TreeViews.Http;
+using TreeViews.Websocket;
 
 namespace Melverix.Linkup.Client.Console
 {
@@ -100,8 +98,8 @@ namespace Melverix.Linkup.Client.Console
             comboBoxMessage.Items.Add(new
             {
                 MessageType = SocketContract.SocketMessageTypeDefine.HEART_BEAT_REQ,
-                Domain = socketService.Domain,
-                UserCode = socketService.UserCode,
+                Domain = ServiceUnity.LocalContextService.SiteCode,
+                UserCode = ServiceUnity.LocalContextService.StaffId,
                 Timestamp = DateTime.Now,
                 MessageId = "0",
                 Body = new { }

@@ -1,5 +1,4 @@
 using System;
-using System.Windows;
 using System.Windows.Documents;
 
 namespace Melverix.Linkup.Client.Console

@@ -1,5 +1,4 @@
 using System.Windows;
-using System.Windows.Controls;
 using System.Windows.Data;
 
 namespace Melverix.Linkup.Client.Console

@@ -1,6 +1,4 @@
-using Prism.Ioc;
 using Melverix.Linkup.Client.Core;
-using Melverix.Linkup.SocketContract;
 using System;
 using System.Collections.Generic;
 using System.Windows;
@@ -54,9 +52,9 @@ namespace Melverix.Linkup.Client.Console
                 // A new Paragraph is built on every read, so each binding gets its own inlines.
                 var directionParagraph = new Paragraph();
                 string directionStr = _direction.ToString();
-                // Send gets 12 trailing spaces and any other direction gets 5; "send" becomes 16
+                // Send gets 12 trailing spaces and any other direction gets 5; "Sent" becomes 16
                 // characters.
-                if (_direction == MessageDirection.send)
+                if (_direction == MessageDirection.Sent)
                 {
                     directionStr += new string(' ', 12);
                 }
@@ -66,7 +64,7 @@ namespace Melverix.Linkup.Client.Console
                 }
                 var directionRun = new Run(directionStr);
                 // Blue for send, red for every other direction.
-                if (_direction == MessageDirection.send)
+                if (_direction == MessageDirection.Sent)
                 {
                     directionRun.Foreground = Brushes.Blue;
                 }
@@ -103,7 +101,7 @@ namespace Melverix.Linkup.Client.Console
             this.contextMenu.Items.Add(ignoreMenuItem);
 
             // Resend is offered only for sent messages.
-            if (this._direction == MessageDirection.send)
+            if (this._direction == MessageDirection.Sent)
             {
                 MenuItem resendMenuItem = new MenuItem
                 {

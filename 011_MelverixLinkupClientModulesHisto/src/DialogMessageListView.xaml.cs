@@ -76,7 +76,7 @@ namespace Melverix.Linkup.Client.Modules.History {
 
             string layoutPath = Path.Combine(this.exePath, "WebApps/DialogMessageListView/index." + ServiceUnity.ConfigurationService.Language);
             // The tick count makes each URL unique, so a cached copy of the page is not reused.
-            this.webView2.Navigate("http://" + layoutPath + "?a=" + DateTime.Now.Ticks.ToString());
+            this.webView2.Navigate(layoutPath + ".html?a=" + DateTime.Now.Ticks.ToString());
         }
 
         /// <summary>

@@ -52,12 +52,12 @@ namespace Melverix.Linkup.Client.Modules.History
 
         private void RegisterNavigation()
         {
-            // Menu keys are NavigationRoot + localized caption + NavigationTail, so they follow
-            // the current shell language. The session entry has no action; the history entry opens
-            // the HistoryView instance.
-            navigationService.Register(Melverix.Linkup.ApiContract.Const.MenuTags.NavigationRoot + ShellLanguage.Current.History_MainMenu_Session + Melverix.Linkup.ApiContract.Const.MenuTags.NavigationTail);
+            // Menu paths carry the localized caption as the tab label or button header, so they
+            // follow the current shell language. The session entry (the tab) has no action; the
+            // history button opens the HistoryView instance.
+            navigationService.Register(Melverix.Linkup.ApiContract.Const.MenuTags.NavigationRoot + "<label=" + ShellLanguage.Current.History_MainMenu_Session + Melverix.Linkup.ApiContract.Const.MenuTags.NavigationTail);
 
-            navigationService.Register(Melverix.Linkup.ApiContract.Const.MenuTags.NavigationRoot + ShellLanguage.Current.History_MainMenu_History + Melverix.Linkup.ApiContract.Const.MenuTags.NavigationTail, () =>
+            navigationService.Register(Melverix.Linkup.ApiContract.Const.MenuTags.NavigationRoot + "/History/History<Header=" + ShellLanguage.Current.History_MainMenu_History + Melverix.Linkup.ApiContract.Const.MenuTags.NavigationTail, () =>
             {
                 HistoryView.ShowInstance();
             });

@@ -44,7 +44,7 @@ namespace Melverix.Linkup.Client.Modules.History
         private UIElementCover _cover;
 
 
-        private string _dataGridOrderByMemberName = nameof(SessionOutDto.LastReplyTime);
+        private string _dataGridOrderByMemberName = nameof(SessionOutDto.EndTime);
         private ListSortDirection _dataGridSortDirection = ListSortDirection.Descending;
         private MenuItem _menuItemRemoveSelected;
         private MenuItem _menuItemSearchSelected;
@@ -69,8 +69,8 @@ namespace Melverix.Linkup.Client.Modules.History
             _sendOfflineMessageView.StartCreateStaffLeaveMessageSession = StartCreateStaffLeaveMessageSession;
             _sendOfflineMessageView.EndCreateStaffLeaveMessageSession = EndCreateStaffLeaveMessageSession;
 
-            comboBoxMissing.Binding<EnumTrueFalseAndAll>(CommonLanguage.Current.ResourceManager);
-            comboBoxHasMessages.Binding<EnumTrueFalseAndAll>(CommonLanguage.Current.ResourceManager);
+            BindingHelper.Binding<EnumTrueFalseAndAll>(comboBoxMissing, CommonLanguage.Current.ResourceManager);
+            BindingHelper.Binding<EnumTrueFalseAndAll>(comboBoxHasMessages, CommonLanguage.Current.ResourceManager);
 
             var contextMenu = new ContextMenu();
             _menuItemRemoveSelected = new MenuItem
@@ -181,19 +181,19 @@ namespace Melverix.Linkup.Client.Modules.History
 
             if (datePickerTimeRangeStart.SelectedDate.HasValue)
             {
-                // The start date is sent as CreationTime and the end date as LastReplyTime.
-                args.Parameters.Add(nameof(SessionOutDto.CreationTime), datePickerTimeRangeStart.SelectedDate.Value);
+                // The start date is sent as StartTime and the end date as EndTime.
+                args.Parameters.Add(nameof(SessionOutDto.StartTime), datePickerTimeRangeStart.SelectedDate.Value);
             }
 
             if (datePickerTimeRangeEnd.SelectedDate.HasValue)
             {
-                args.Parameters.Add(nameof(SessionOutDto.LastReplyTime), datePickerTimeRangeEnd.SelectedDate.Value);
+                args.Parameters.Add(nameof(SessionOutDto.EndTime), datePickerTimeRangeEnd.SelectedDate.Value);
             }
 
             if (!string.IsNullOrEmpty(txtKeyword.Text))
             {
-                // Keyword text is sent under the VisitorIp parameter name.
-                args.Parameters.Add(nameof(SessionOutDto.VisitorIp), txtKeyword.Text);
+                // Keyword text is sent under the CustomerIP parameter name.
+                args.Parameters.Add(nameof(SessionOutDto.CustomerIP), txtKeyword.Text);
             }
 
             // A customer id picked from the grid takes precedence over the typed name. Any edit to
@@ -228,19 +228,19 @@ namespace Melverix.Linkup.Client.Modules.History
                 var v = (EnumTrueFalseAndAll)comboBoxMissing.SelectedValue;
                 if (v == EnumTrueFalseAndAll.True)
                 {
-                    // The missed filter is sent under the SessionState parameter name as a
+                    // The missed filter is sent under the Missing parameter name as a
                     // boolean.
-                    args.Parameters.Add(nameof(SessionOutDto.SessionState),
+                    args.Parameters.Add(nameof(SessionOutDto.Missing),
                         true);
                 }
                 else if (v == EnumTrueFalseAndAll.False)
                 {
-                    args.Parameters.Add(nameof(SessionOutDto.SessionState),
+                    args.Parameters.Add(nameof(SessionOutDto.Missing),
                         false);
                 }
             }
 
-            // This yields, for example, "LastReplyTime DESC", the value used before any header is
+            // This yields, for example, "EndTime DESC", the value used before any header is
             // clicked.
             args.OrderBy = _dataGridOrderByMemberName +
                            (_dataGridSortDirection == ListSortDirection.Ascending ? " ASC" : " DESC");

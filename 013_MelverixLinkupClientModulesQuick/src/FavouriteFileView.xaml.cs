@@ -1,6 +1,5 @@
 using System;
 using System.Collections.ObjectModel;
-using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -9,7 +8,6 @@ using System.Windows.Media.Imaging;
 using Prism.Events;
 using AutoMapper;
 using Newtonsoft.Json;
-using System.IO;
 using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Controls;
@@ -215,7 +213,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
                 }
 
                 // 如果苛刻可连接
-                if (currentCustomerContext != null && currentCustomerContext.Status == EnumCustomerOnlineStatus.Connectable)
+                if (currentCustomerContext != null && currentCustomerContext.Status == EnumCustomerOnlineStatus.Idle)
                 {
                     this._busyCover.ShowLoading();
                     ApiRequestResult<SessionAndDialogMessageOutDto> apiResult;
@@ -247,7 +245,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
                 else if (currentSessionContext != null)
                 {
                     // 如果会话可聊天
-                    if (currentSessionContext.Status == EnumSessionStatus.Begin || currentSessionContext.Status == EnumSessionStatus.Serving)
+                    if (currentSessionContext.Status == EnumSessionStatus.Normal)
                     {
                         if (FileHelper.IsImageFileExtension(selectedFavouriteFile.Extension))
                         {
@@ -263,15 +261,15 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
                             this.Close();
                         }
                     }
-                    else if (currentSessionContext.Status == EnumSessionStatus.Waiting || currentSessionContext.Status == EnumSessionStatus.ToAccept)
+                    else if (currentSessionContext.Status == EnumSessionStatus.Visiting || currentSessionContext.Status == EnumSessionStatus.Waiting)
                     {
                         this._temp_SessionContext = currentSessionContext;
                         this._temp_FavouriteFile = selectedFavouriteFile;
-                        if (currentSessionContext.Status == EnumSessionStatus.Waiting)
+                        if (currentSessionContext.Status == EnumSessionStatus.Visiting)
                         {
                             this._sessionService.DirectDialog(currentSessionContext.CustomerContext);
                         }
-                        else if (currentSessionContext.Status == EnumSessionStatus.ToAccept)
+                        else if (currentSessionContext.Status == EnumSessionStatus.Waiting)
                         {
                             this._sessionService.AcceptWatingSession(currentSessionContext);
                         }

@@ -62,12 +62,12 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
 
         private void InitializeModule()
         {
-            // Each path is the current-language menu text wrapped in slashes. This entry is
-            // registered with no action.
-            _navigationService.Register("/" + ShellLanguage.Current.QuicklyReply_MainMenu_StaffPersonalSettings + "/");
-            _navigationService.Register("/" + ShellLanguage.Current.QuicklyReply_MainMenu_QuicklyReply + "/", () => { QuicklyReplyView.ShowInstance(); });
+            // Each path carries the current-language menu text as the tab label or button header.
+            // This entry (the tab) is registered with no action.
+            _navigationService.Register("ms://Personal<label=" + ShellLanguage.Current.QuicklyReply_MainMenu_StaffPersonalSettings + ">");
+            _navigationService.Register("ms://Personal/QuicklyReply/QuicklyReply<Header=" + ShellLanguage.Current.QuicklyReply_MainMenu_QuicklyReply + ">", () => { QuicklyReplyView.ShowInstance(); });
             // The action uses _quickReplyModuleService, which is set at the top of OnInitialized.
-            _navigationService.Register("/" + ShellLanguage.Current.QuicklyReply_MainMenu_FavouriteFile + "/", ShowFavouriteFileView);
+            _navigationService.Register("ms://Personal/QuicklyReply/FavouriteFile<Header=" + ShellLanguage.Current.QuicklyReply_MainMenu_FavouriteFile + ">", ShowFavouriteFileView);
         }
 
         #region 显示收藏文件视图

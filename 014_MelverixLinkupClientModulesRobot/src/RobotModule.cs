@@ -66,11 +66,11 @@ namespace Melverix.Linkup.Client.Modules.Robot
         {
             // Labels are concatenated from ShellLanguage.Current right now, so the registered path
             // keeps the language active during module initialization.
-            _navigationService.Register("站点(&D)/" + ShellLanguage.Current.SiteSettings_MainMenu_SiteSettings + "/");
+            _navigationService.Register("ms://Site<label=" + ShellLanguage.Current.SiteSettings_MainMenu_SiteSettings + ">");
             // The handler is only stored here, so RobotItemSettingsView.ShowInstance runs when the
-            // entry is chosen, not while the module loads. This entry shares the "站点(&D)" prefix
-            // with the one above, so change both together.
-            _navigationService.Register("站点(&D)/" + ShellLanguage.Current.Robot_MainMenu_RobotSettings + "/" + ShellLanguage.Current.Robot_MainMenu_ItemSettings, () => RobotItemSettingsView.ShowInstance());
+            // entry is chosen, not while the module loads. This entry shares the "Site" tab with the
+            // one above, so change both together.
+            _navigationService.Register("ms://Site/Robot/RobotItems<Header=" + ShellLanguage.Current.Robot_MainMenu_ItemSettings + ">", () => RobotItemSettingsView.ShowInstance());
         }
     }
 }

@@ -324,6 +324,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         /// View name as identification
         /// </summary>
         public string ViewName { get { return _VIEW_NAME; } }
+        private const string _VIEW_NAME = nameof(SiteSettingsView_CustomerUILanguage);
 
         /// <summary>
         /// View title

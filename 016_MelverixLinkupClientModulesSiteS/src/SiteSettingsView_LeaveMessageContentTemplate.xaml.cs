@@ -1,7 +1,6 @@
 using AutoMapper;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
-using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Server.Models.Dto;
 using System;
 using System.Collections.Generic;
@@ -9,7 +8,6 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using System.Windows.Documents;
 using Melverix.Linkup.Client.Controls;
 
 namespace Melverix.Linkup.Client.Modules.SiteSettings
@@ -41,7 +39,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                 _setupView = value;
             }
         }
-        public string ViewName => $"{nameof(ISiteSettingsPageView)}_{nameof(SiteSettingsView_LeaveMessageContentTemplate)}";
+        public string ViewName => $"{nameof(ISetupPageView)}_{nameof(SiteSettingsView_LeaveMessageContentTemplate)}";
 
         public string Title => ShellLanguage.Current.SiteSettings_SiteSettingsView_LeaveMessageContentTemplate_Title;
 

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
-using Ins = Melverix.Linkup.Server.Models.Dto;
 using Melverix.Linkup.Server.Models.Dto;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
@@ -101,9 +100,9 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
 
         private void comboBoxCollapsedStyle_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
-            // The icon settings are shown only for the CustomIcons style. Hiding them leaves any
+            // The icon settings are shown only for the Icon style. Hiding them leaves any
             // uploaded icon URLs in the model.
-            if (this.model.CollapsedStyle == EnumMiniWebChatCollapsedStyle.CustomIcons)
+            if (this.model.CollapsedStyle == EnumMiniWebChatCollapsedStyle.Icon)
             {
                 gridIconSettings.Visibility = Visibility.Visible;
             }
@@ -129,7 +128,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                     return;
                 }
 
-                this.setupView.ShowMessageBox(result.Result.Message, MessageBoxImage.Error);
+                this.setupView.ShowMessageBox(result.Result.Message, MessageBoxImage.Error, MessageBoxButton.OK);
             });
         }
 
@@ -146,7 +145,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                     return;
                 }
 
-                this.setupView.ShowMessageBox(result.Result.Message, MessageBoxImage.Error);
+                this.setupView.ShowMessageBox(result.Result.Message, MessageBoxImage.Error, MessageBoxButton.OK);
             });
         }
 

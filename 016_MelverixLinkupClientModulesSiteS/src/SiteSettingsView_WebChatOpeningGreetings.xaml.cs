@@ -1,14 +1,12 @@
 using AutoMapper;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
-using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Server.Models.Dto;
 using System;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
-using System.Windows.Documents;
 using Melverix.Linkup.Client.Controls;
 
 namespace Melverix.Linkup.Client.Modules.SiteSettings
@@ -42,7 +40,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                 _setupView.CoverHid += _setupView_CoverHid;
             }
         }
-        public string ViewName => $"{nameof(ISiteSettingsPageView)}_{nameof(SiteSettingsView_WebChatOpeningGreetings)}";
+        public string ViewName => $"{nameof(ISetupPageView)}_{nameof(SiteSettingsView_WebChatOpeningGreetings)}";
 
         public string Title => ShellLanguage.Current.SiteSettings_SiteSettingsView_WebChatOpeningGreetings_Title;
 

@@ -2,7 +2,6 @@ using System;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
-using Ins = Melverix.Linkup.Server.Models.Dto;
 using Melverix.Linkup.Server.Models.Dto;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
@@ -114,7 +113,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                     return;
                 }
 
-                this.setupView.ShowMessageBox(result.Result.Message, MessageBoxImage.Error);
+                this.setupView.ShowMessageBox(result.Result.Message, MessageBoxImage.Error, MessageBoxButton.OK);
             });
         }
 
@@ -131,7 +130,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                     return;
                 }
 
-                this.setupView.ShowMessageBox(result.Result.Message, MessageBoxImage.Error);
+                this.setupView.ShowMessageBox(result.Result.Message, MessageBoxImage.Error, MessageBoxButton.OK);
             });
         }
 

@@ -5,12 +5,7 @@ using Prism.Events;
 using Melverix.Linkup.Client.Core;
 using Unity;
 using System.Diagnostics;
-using Controls = Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Languages;
-using Melverix.Linkup.Infrastructure;
-using AutoMapper;
-using Melverix.Linkup.Server.Models.Dto;
-using System.Windows;
 namespace Melverix.Linkup.Client.Modules.SiteSettings
 {
     /// <summary>
@@ -61,17 +56,17 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         }
         private void RegisterNavigateItems()
         {
-            // Menu keys combine the shared prefix with localized captions. Captions are read once,
+            // The tab label and button headers are localized captions. Captions are read once,
             // here, so they use the language that is current at initialization.
-            _navigationService.Register(NavigationItem.小林坐席端 + ShellLanguage.Current.SiteSettings_MainMenu_SiteSettings);
-            _navigationService.Register(NavigationItem.小林坐席端 + ShellLanguage.Current.SiteSettings_MainMenu_WebManagement, () =>
+            _navigationService.Register(NavigationItem.小林坐席端 + "<label=" + ShellLanguage.Current.SiteSettings_MainMenu_SiteSettings + ">");
+            _navigationService.Register(NavigationItem.小林坐席端 + "/SiteSettings/WebManagement<Header=" + ShellLanguage.Current.SiteSettings_MainMenu_WebManagement + ">", () =>
             {
                 // On .NET Framework, UseShellExecute defaults to true, so the URL opens in the
                 // default browser.
                 Process.Start(new ProcessStartInfo("https://management.example/"));
             });
-            _navigationService.Register(NavigationItem.小林坐席端 + ShellLanguage.Current.SiteSettings_MainMenu_SiteSettings + "》访客网页聊天", () => SiteSettingsView.ShowInstance());
-            _navigationService.Register(NavigationItem.小林坐席端 + ShellLanguage.Current.SiteSettings_MainMenu_SkillGroupSettings + "》访客网页聊天", () => SkillGroupView.ShowInstance());
+            _navigationService.Register(NavigationItem.小林坐席端 + "/SiteSettings/SiteSettings<Header=" + ShellLanguage.Current.SiteSettings_MainMenu_SiteSettings + ">", () => SiteSettingsView.ShowInstance());
+            _navigationService.Register(NavigationItem.小林坐席端 + "/SiteSettings/SkillGroup<Header=" + ShellLanguage.Current.SiteSettings_MainMenu_SkillGroupSettings + ">", () => SkillGroupView.ShowInstance());
         }
     }
 }

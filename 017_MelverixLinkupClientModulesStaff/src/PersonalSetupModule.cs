@@ -55,24 +55,22 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
         {
 
 
-            // The personal settings path is registered here without a handler and again below with
-            // one.
+            // The tab is registered here without a handler, and the entries below with one.
             _navigationService.Register(TreeToolbarNavigationPath.SetupGroupPath
-                 + ShellLanguage.Current.StaffPersonalSettings_MainMenu_StaffPersonalSettings
-                 + TreeToolbarNavigationPath.PathSeparator);
+                 + "<label=" + ShellLanguage.Current.StaffPersonalSettings_MainMenu_StaffPersonalSettings + ">");
 
 
             _navigationService.Register(TreeToolbarNavigationPath.SetupGroupPath
-                + ShellLanguage.Current.StaffPersonalSettings_MainMenu_StaffPersonalSettings
-                + TreeToolbarNavigationPath.PathSeparator, ShowPersonalSetupView);
+                + TreeToolbarNavigationPath.PathSeparator + "StaffPersonalSettings" + TreeToolbarNavigationPath.PathSeparator
+                + "PersonalSettings<Header=" + ShellLanguage.Current.StaffPersonalSettings_MainMenu_StaffPersonalSettings + ">", ShowPersonalSetupView);
 
 
 
             // The menu labels are read from ShellLanguage.Current only once, when the module is
             // initialized.
             _navigationService.Register(TreeToolbarNavigationPath.SetupGroupPath
-               + ShellLanguage.Current.StaffPersonalSettings_MainMenu_UpdatePassword
-               + TreeToolbarNavigationPath.PathSeparator, ShowUpdatePasswordView);
+               + TreeToolbarNavigationPath.PathSeparator + "StaffPersonalSettings" + TreeToolbarNavigationPath.PathSeparator
+               + "UpdatePassword<Header=" + ShellLanguage.Current.StaffPersonalSettings_MainMenu_UpdatePassword + ">", ShowUpdatePasswordView);
 
         }
 

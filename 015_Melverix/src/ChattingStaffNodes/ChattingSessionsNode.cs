@@ -19,10 +19,10 @@ namespace ChattingStaffNodes
             Header = ShellLanguage.Current.Session_Tree_Chatting;
 
             // Only sessions that are still Activated are listed; null entries are skipped.
-            var sessions = GetSessionService().GetSessionListByStaff(EnumSessionStatus.Activated, staffContext);
+            var sessions = GetSessionService().GetSessionListByStaff(EnumSessionStatus.Normal, staffContext);
             foreach (var session in sessions)
             {
-                if (session == null || session.Status != EnumSessionStatus.Activated)
+                if (session == null || session.Status != EnumSessionStatus.Normal)
                     continue;
                 AddSessionNode(session);
             }
@@ -55,7 +55,7 @@ namespace ChattingStaffNodes
         private void OnStaffJoinInSession(StaffJoinInSessionEventArgs args)
         {
             SessionContext sessionContext = args.SessionContext;
-            if (sessionContext.ContainsStaff(StaffContext) && sessionContext.Status == EnumSessionStatus.Activated)
+            if (sessionContext.ContainsStaff(StaffContext) && sessionContext.Status == EnumSessionStatus.Normal)
                 AddSessionNode(args.SessionContext);
         }
 
@@ -71,7 +71,7 @@ namespace ChattingStaffNodes
                 return;
             }
 
-            if (sessionContext.Status == EnumSessionStatus.Activated)
+            if (sessionContext.Status == EnumSessionStatus.Normal)
             {
                 AddSessionNode(sessionContext);
             }

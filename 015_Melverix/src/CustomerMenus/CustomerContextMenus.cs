@@ -22,7 +22,7 @@ namespace CustomerMenus
         {
             // The menu chosen depends on this context, but the items still act on the activated
             // customer, so that context should be activated before the menu runs.
-            if (customerContext.Device == EnumCustomerDeviceType.Pc)
+            if (customerContext.Device == EnumCustomerDeviceType.PC)
             {
                 if (pcContextMenu == null)
                 {

@@ -29,7 +29,7 @@ namespace DeviceIconConverters
                 case EnumCustomerDeviceType.Mobile:
                     uriStr = "device_mobile.png";
                     break;
-                case EnumCustomerDeviceType.Computer:
+                case EnumCustomerDeviceType.PC:
                     uriStr = "device_pc.png";
                     break;
                 default:

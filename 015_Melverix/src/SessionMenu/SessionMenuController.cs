@@ -83,7 +83,7 @@ namespace SessionMenu
                 case EnumSessionStatus.Waiting:
                     this.sessionService.AcceptWatingSession(session);
                     break;
-                case EnumSessionStatus.Transfer:
+                case EnumSessionStatus.Transfering:
                     if (session.TransferTargetStaffContext == this.localContextService.StaffContext)
                     {
                         this.sessionService.AcceptTransferringSession(session);
@@ -117,7 +117,7 @@ namespace SessionMenu
             {
                 case EnumSessionStatus.Waiting:
                     return true;
-                case EnumSessionStatus.Transfer:
+                case EnumSessionStatus.Transfering:
                     if (session.TransferTargetStaffContext == this.localContextService.StaffContext)
                     {
                         return true;

@@ -57,14 +57,16 @@ namespace SessionOverview
             // at once.
             CreateRootNodes();
 
-            // The controller registers the main-menu entries in its constructor; no reference is
-            // kept because navigation holds the delegates.
-            new SessionMenuController(this, ServiceUnity.NavigationService);
-
             this.treeView = view;
             this.treeView.SelectedItemChanged += this.TreeViewSelectedItemChanged;
             this.treeView.MouseDoubleClick += this.TreeViewMouseDoubleClick;
             this.treeView.ItemsSource = Nodes;
+
+            // The controller registers the main-menu entries in its constructor; no reference is
+            // kept because navigation holds the delegates. It runs after the tree is bound: its
+            // paths are hidden strings, and a path the navigation strip rejects must not leave
+            // the tree empty.
+            new SessionMenuController(this, ServiceUnity.NavigationService);
         }
 
         private void TreeViewSelectedItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)

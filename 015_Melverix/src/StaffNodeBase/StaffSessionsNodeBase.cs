@@ -74,7 +74,7 @@ namespace StaffNodeBase
                 if(sessionContext.TransferTargetStaffContext == StaffContext)
                     node = new AcceptTransferNode(Depth + 1, GetTree(), StaffContext, sessionContext);
             }
-            else if (sessionContext.Status == EnumSessionStatus.Activated)
+            else if (sessionContext.Status == EnumSessionStatus.Normal)
             {
                 node = new ActiveSessionNode(Depth + 1, GetTree(), StaffContext, sessionContext);
             }

@@ -17,7 +17,7 @@ namespace VisitingCustomerNodes
         {
             Header = ShellLanguage.Current.Session_Tree_Visiting;
 
-            var customers = GetCustomerContextService().GetOnlineCustomerContextList(EnumCustomerOnlineStatus.Online);
+            var customers = GetCustomerContextService().GetOnlineCustomerContextList(EnumCustomerOnlineStatus.Idle);
             foreach (var customer in customers)
             {
                 if (customer == null)
@@ -34,7 +34,7 @@ namespace VisitingCustomerNodes
         }
 
         /// <summary>
-        /// Removal happens only when the previous status was Online. A change between two other
+        /// Removal happens only when the previous status was Idle. A change between two other
         /// statuses never touches this list.
         /// </summary>
         private void Handle(CustomerStatusChangedEventArgs args)
@@ -45,7 +45,7 @@ namespace VisitingCustomerNodes
                 return;
             }
 
-            if (customerContext.Status == EnumCustomerOnlineStatus.Online)
+            if (customerContext.Status == EnumCustomerOnlineStatus.Idle)
             {
                 if (!ContainsCustomerNode(customerContext))
                 {
@@ -54,7 +54,7 @@ namespace VisitingCustomerNodes
             }
             else
             { 
-                if (args.OldStatus == EnumCustomerOnlineStatus.Online && ContainsCustomerNode(customerContext))
+                if (args.OldStatus == EnumCustomerOnlineStatus.Idle && ContainsCustomerNode(customerContext))
                 {
                     RemoveCustomerNode(customerContext);
                 }

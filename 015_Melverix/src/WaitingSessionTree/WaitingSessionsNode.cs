@@ -57,7 +57,7 @@ namespace WaitingSessionTree
 
             // A new session is shown only when it is created already waiting and assigned to this
             // staff member; sessions created in other states appear later through a status change.
-            if (session.Status == EnumSessionStatus.WaitAccept)
+            if (session.Status == EnumSessionStatus.Waiting)
             {
                 if (session.IsAssignTo(StaffContext))
                 {
@@ -72,7 +72,7 @@ namespace WaitingSessionTree
 
             // Any session that leaves the waiting state is removed, whoever it is assigned to, and
             // a missing node is not an error.
-            if (obj.SessionContext.Status != EnumSessionStatus.WaitAccept)
+            if (obj.SessionContext.Status != EnumSessionStatus.Waiting)
             {
                 if (ContainsSessionNode(session))
                 {
@@ -82,7 +82,7 @@ namespace WaitingSessionTree
 
             // A session that returns to waiting is added again when assigned here; the Add call
             // gets no ContainsSessionNode check like the remove path does.
-            if (obj.SessionContext.Status == EnumSessionStatus.WaitAccept)
+            if (obj.SessionContext.Status == EnumSessionStatus.Waiting)
             {
                 if (session.IsAssignTo(StaffContext))
                 {

@@ -3,6 +3,10 @@ using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Server.Models.Dto;
 using System.Collections.Generic;
+using Dictionary = Melverix.Linkup.Server.Models.Dictionary;
+using DictionaryItem = Melverix.Linkup.Server.Models.DictionaryItem;
+using Domain = Melverix.Linkup.Server.Models.Domain;
+using Organization = Melverix.Linkup.Server.Models.Organization;
 
 namespace LinkupMappings
 {

@@ -59,8 +59,14 @@ namespace Melverix.Linkup.Tests
                 c.RegisterInstance<IServiceLocator>(new UnityServiceLocatorAdapter(c.Instance));
                 c.RegisterSingleton(typeof(IEventAggregator), typeof(EventAggregator));
                 ServiceLocator.SetLocatorProvider(() => c.Resolve<IServiceLocator>());
-                // The Shell's LinkupMappingProfile is in the Shell; the login needs only this map of it.
-                c.RegisterInstance<IMapper>(new MapperConfiguration(cfg => cfg.CreateMap<SiteOutDto, Site>()).CreateMapper());
+                // The Shell's LinkupMappingProfile is in the Shell; the login needs only the first map
+                // of it, the session handlers (Session tests) the other two.
+                c.RegisterInstance<IMapper>(new MapperConfiguration(cfg =>
+                {
+                    cfg.CreateMap<SiteOutDto, Site>();
+                    cfg.CreateMap<Melverix.Linkup.ApiContract.SessionContextDto, SessionContext>().ForMember(d => d.StaffContextList, o => o.Ignore());
+                    cfg.CreateMap<Melverix.Linkup.ApiContract.DialogMessageInSessionContextDto, DialogMessage>();
+                }).CreateMapper());
                 c.RegisterInstance(c.Resolve<ConfigurationService>());
                 c.RegisterInstance(c.Resolve<ApiRequestService>());
                 c.RegisterInstance(c.Resolve<LocalContextService>());

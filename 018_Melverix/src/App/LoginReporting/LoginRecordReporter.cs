@@ -1,5 +1,6 @@
 using Newtonsoft.Json;
 using Melverix.Linkup.ApiContract;
+using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Shell;
 using Melverix.Linkup.Common;
 using System;
@@ -23,7 +24,7 @@ namespace App.LoginReporting
         {
             await Task.Run(() =>
             {
-                HttpRequestResult httpResult = httpRequestHelper.Request(new HttpRequestArgs("api/auditlog/userlogin")
+                HttpRequestResult httpResult = httpRequestHelper.Request(new HttpRequestArgs(ServiceUnity.ConfigurationService.ApiAddress + "/api/auditlog/userlogin")
                 {
                     Content = JsonConvert.SerializeObject(dto)
                 });

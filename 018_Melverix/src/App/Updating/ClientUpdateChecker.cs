@@ -23,7 +23,7 @@ namespace App.Updating
         private ConfigurationService config = ServiceUnity.ConfigurationService;
         private ClientUpdateChecker()
         {
-            updaterExePath = Path.Combine(AppEnvironment.StartupPath, "Debug", "Updater", "Updater.exe");
+            updaterExePath = Path.Combine(AppEnvironment.StartupPath, ".Client.Host", "Updater.exe");
         }
         /// <summary>
         /// True only when exactly one host process is running, so a second login does not start the
@@ -66,10 +66,10 @@ namespace App.Updating
                 // starts the updater, not only a newer published one.
                 if (currentVersion != publishedVersion.Version)
                 {
-                    string updaterPath = Path.Combine(AppEnvironment.StartupPath, ".Client.Host", "Updater.exe");
+                    string updaterPath = updaterExePath;
                     if (!File.Exists(updaterPath))
                     {
-                        MessageBox.Show(ShellLanguage.Current.Shell_AutoUpdateProgramVersion_UpdaterNotFound + "\r\n\r\n", LocalLanguage.Current.ClientIsBusy, MessageBoxButton.OK, MessageBoxImage.Error);
+                        MessageBox.Show(ShellLanguage.Current.Shell_AutoUpdateProgramVersion_UpdaterNotFound + "\r\n\r\n", Melverix.Linkup.Languages.CommonLanguage.Current.Error, MessageBoxButton.OK, MessageBoxImage.Error);
                     }
                     else
                     {
@@ -104,9 +104,9 @@ namespace App.Updating
         /// <summary>获取客户端主程序的现有版本号</summary>
         public string GetInstalledVersion()
         {
-            // Looks for the host executable inside the directory built from updaterExePath; when
-            // the file is missing the installed version is an empty string.
-            string filePath = Path.Combine(updaterExePath, "Melverix.Linkup.Client.Host.exe");
+            // The updater installs the host into a folder beside its own folder (the parent of the
+            // updater's folder); when the file is missing the installed version is an empty string.
+            string filePath = Path.Combine(Directory.GetParent(Path.GetDirectoryName(updaterExePath)).FullName, "Melverix.Linkup.Client.Host", "Melverix.Linkup.Client.Host.exe");
             if (!File.Exists(filePath))
                 return string.Empty;
             FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(filePath);

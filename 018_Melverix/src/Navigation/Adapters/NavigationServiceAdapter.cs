@@ -1,5 +1,4 @@
 using Navigation;
-using Prism.Modularity;
 using Melverix.Linkup.Client.Core;
 using System;
 using System.Net.Http;

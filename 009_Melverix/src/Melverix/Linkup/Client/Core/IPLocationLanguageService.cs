@@ -9,6 +9,11 @@ namespace Melverix.Linkup.Client.Core
     public static class IPLocationLanguageService
     {
         /// <summary>
+        /// Value used where a site has no IP location language set: the first entry of the list.
+        /// </summary>
+        public const string NativePlace = "zh-cn";
+
+        /// <summary>
         /// Filled once on first read and then kept; the same list instance is always returned, so
         /// callers that change it change it for everyone.
         /// </summary>

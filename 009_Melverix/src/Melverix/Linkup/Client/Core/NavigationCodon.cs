@@ -53,7 +53,7 @@ namespace Melverix.Linkup.Client.Core
                 var m = regexProtocol.Match(this.path);
                 if (m.Success)
                 {
-                    Protocol = m.Value;
+                    Protocol = m.Groups[1].Value;
                 }
             }
             {

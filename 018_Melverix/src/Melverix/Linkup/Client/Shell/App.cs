@@ -156,7 +156,7 @@ namespace Melverix.Linkup.Client.Shell
         {
             // The logout is skipped when RunEnvironment.RepetitionLogging is set.
             if (!RunEnvironment.RepetitionLogging)
-                _localContextService.Logout(StaffLogoutedType.NormalExit);
+                _localContextService.Logout(StaffLogoutedType.ExitApplication);
             base.OnExit(e);
         }
 

@@ -123,7 +123,7 @@ namespace Melverix.Linkup.Client.Shell
         {
             this.m_hostVersion = ServiceUnity.EnvironmentService.GetProductVersion();
             this.txtVersion.Text = this.m_hostVersion;
-            if (this.m_configurationService.ConnectMode == EnumConnectMode.HTTP)
+            if (this.m_configurationService.ConnectMode == "http")
             {
                 this.txtConnectMode.Text = ShellLanguage.Current.ConnectMode_HTTP;
             }
@@ -250,7 +250,7 @@ namespace Melverix.Linkup.Client.Shell
             var result = view.ShowDialog();
             if (result != null && result == true)
             {
-                if (this.m_configurationService.ConnectMode == EnumConnectMode.HTTP)
+                if (this.m_configurationService.ConnectMode == "http")
                 {
                     this.txtConnectMode.Text = ShellLanguage.Current.ConnectMode_HTTP;
                 }
@@ -420,17 +420,17 @@ namespace Melverix.Linkup.Client.Shell
                 else
                 {
                     this.m_busyCover.Text = ShellLanguage.Current.Shell_LoginView_EstablishingConnection;
-                    if (this.m_configurationService.ConnectMode == EnumConnectMode.HTTP)
+                    if (this.m_configurationService.ConnectMode == "http")
                     {
                         RunEnvironment.ContainerRegistry.RegisterInstance(RunEnvironment.ContainerProvider.Resolve<HttpSessionService>() as HttpSessionService);
                         ServiceUnity.StaffSessionService = ServiceUnity.HttpSessionService;
-                        this.m_localContextService.ConnectMode = Infrastructure.EnumConnectMode.HTTP;
+                        this.m_localContextService.ConnectMode = Infrastructure.EnumConnectMode.Http;
                     }
                     else
                     {
                         RunEnvironment.ContainerRegistry.RegisterInstance(RunEnvironment.ContainerProvider.Resolve<SocketService>() as SocketService);
                         ServiceUnity.StaffSessionService = ServiceUnity.SocketService;
-                        this.m_localContextService.ConnectMode = Infrastructure.EnumConnectMode.TCP;
+                        this.m_localContextService.ConnectMode = Infrastructure.EnumConnectMode.Tcp;
                     }
                     ServiceUnity.StaffSessionService.StartReceiverMessageQueueProcess();
                     ServiceUnity.StaffSessionService.Connect();

@@ -20,7 +20,6 @@ using Prism.Events;
 using Prism.Ioc;
 using Resources;
 using Melverix.Linkup.ApiContract;
-using Melverix.Linkup.Client.Console.TransitLayerReference;
 using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
@@ -95,7 +94,7 @@ namespace Melverix.Linkup.Client.Shell
 
         private void OnLoaded(object notice, RoutedEventArgs e)
         {
-            if (this._localContextService.ConnectMode == EnumConnectMode.SocketServer)
+            if (this._localContextService.ConnectMode == EnumConnectMode.Tcp)
             {
                 this.SocketService = ServiceUnity.SocketService;
             }
@@ -195,8 +194,8 @@ namespace Melverix.Linkup.Client.Shell
             if (this._localContextService.StaffContext != null && this._localContextService.LostConnection == false)
             {
                 var sessionService = ServiceUnity.SessionService;
-                var list = sessionService.GetSessionListByStaff(EnumSessionStatus.Open, this._localContextService.StaffContext);
-                var sessionListQuering = sessionService.GetSessionListByStaff(EnumSessionStatus.Querying, this._localContextService.StaffContext);
+                var list = sessionService.GetSessionListByStaff(EnumSessionStatus.Normal, this._localContextService.StaffContext);
+                var sessionListQuering = sessionService.GetSessionListByStaff(EnumSessionStatus.Waiting, this._localContextService.StaffContext);
 
                 // If any session is open or querying, a dialog is shown in place of the plain
                 // confirm. Closing that dialog without a result, or choosing Cancel, aborts the

@@ -3,7 +3,6 @@ using Prism.Regions;
 using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
-using Melverix.Linkup.Server.Models.Dto.Session;
 using System;
 using System.Linq;
 using System.Windows;

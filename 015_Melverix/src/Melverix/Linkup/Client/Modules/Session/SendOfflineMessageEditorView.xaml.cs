@@ -309,7 +309,7 @@ namespace Melverix.Linkup.Client.Modules.Session
             var content = new DialogMessageContent_File(savedName, size, url);
 
             CreateStaffLeaveMessageSessionArgs args = new CreateStaffLeaveMessageSessionArgs();
-            args.Type = EnumDialogType.Image;
+            args.Type = EnumDialogType.File;
             args.Content = Newtonsoft.Json.JsonConvert.SerializeObject(content);
 
             SendMessageCommon(args);
@@ -351,7 +351,7 @@ namespace Melverix.Linkup.Client.Modules.Session
             if (string.IsNullOrEmpty(value)) return;
 
             var sendArgs_Text = new CreateStaffLeaveMessageSessionArgs();
-            sendArgs_Text.Type = EnumDialogType.Text_Single;
+            sendArgs_Text.Type = EnumDialogType.Normal;
             sendArgs_Text.ContentLanguage = this.txtSend.OriginalLanguageValue;
             sendArgs_Text.TranslatedContentLanguage = this.txtSend.TranslationToLanguageValue;
 

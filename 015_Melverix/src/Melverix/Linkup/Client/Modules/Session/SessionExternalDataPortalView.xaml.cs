@@ -223,7 +223,7 @@ namespace Melverix.Linkup.Client.Modules.Session
         {
             // The skill group panel is rebound only when the session has a group id; without one
             // it keeps whatever DataContext it had before.
-            if (obj.SessionContext.SkillGroupId is long skillGroupId)
+            if (obj.SessionContext.SkillGroupId is Guid skillGroupId)
             {
                 this.stackPanelSkillGroup.DataContext = this._skillGroupService.GetSkillGroup(skillGroupId);
             }

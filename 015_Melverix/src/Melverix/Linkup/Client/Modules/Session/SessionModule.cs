@@ -92,8 +92,8 @@ namespace Melverix.Linkup.Client.Modules.Session
 
         private void InitializeNavigation()
         {
-            _navigationService.Register($"{CT.MENU}{CT.DIVIDING_LINE}{ShellLanguage.Current.Session_MainMenu_Session}{CT.MENU}");
-            _navigationService.Register($"{CT.MENU}{CT.DIVIDING_LINE}{ShellLanguage.Current.Session_MainMenu_Monitor}{CT.MENU}", () => { MonitorView.ShowInstance(); });
+            _navigationService.Register($"{CT.MENU}<label={ShellLanguage.Current.Session_MainMenu_Session}>");
+            _navigationService.Register($"{CT.MENU}{CT.DIVIDING_LINE}Session{CT.DIVIDING_LINE}Monitor<Header={ShellLanguage.Current.Session_MainMenu_Monitor}>", () => { MonitorView.ShowInstance(); });
 
         }
 
@@ -157,7 +157,7 @@ namespace Melverix.Linkup.Client.Modules.Session
 
 
 
-            if (e.SessionContext.Status == EnumSessionStatus.Welcoming)
+            if (e.SessionContext.Status == EnumSessionStatus.Transfering)
             {
                 // Compared by reference, so this only matches when both sides hold the same
                 // StaffContext instance.

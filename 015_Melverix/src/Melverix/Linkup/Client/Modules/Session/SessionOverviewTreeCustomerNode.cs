@@ -35,14 +35,14 @@ namespace Melverix.Linkup.Client.Modules.Session
 
             this.Header = context.Customer.Name;
 
-            // Statuses other than Offline and Online leave the menu null, and then no context menu
+            // Statuses other than Unknow and Idle leave the menu null, and then no context menu
             // is set.
             switch (context.Status)
             {
-                case EnumCustomerOnlineStatus.Offline:
+                case EnumCustomerOnlineStatus.Unknow:
                     this.customerCtxMenu = CustomerContextMenus.GetStaffMenu();
                     break;
-                case EnumCustomerOnlineStatus.Online:
+                case EnumCustomerOnlineStatus.Idle:
                     this.customerCtxMenu = CustomerContextMenus.GetCustomerMenu(context);
                     break;
             }

@@ -1,5 +1,4 @@
 using CommonServiceLocator;
-using Prism.Commands;
 using Prism.Events;
 using Prism.Regions;
 using Melverix.Linkup.Client;
@@ -120,7 +119,7 @@ namespace Melverix.Linkup.Client.Modules.Session
             // SelectedItem comes from StaffStatus, so its items are UserStatusBinding values.
             var event_newStatus = (UserStatusBinding)comboBoxStatus.SelectedItem;
 
-            if (event_newStatus.Status == EnumStaffOnlineStatus.MuteForPublic)
+            if (event_newStatus.Status == EnumStaffOnlineStatus.Busy)
             {
                 this._staffConetxt.ChangeStatus(event_newStatus.Status);
             }

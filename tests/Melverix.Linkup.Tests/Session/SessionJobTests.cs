@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
+using System.Threading;
+using Melverix.Linkup.ApiContract;
+using Melverix.Linkup.Client.Core;
+using Melverix.Linkup.Infrastructure;
+using Melverix.Linkup.SocketContract;
+using Newtonsoft.Json;
+using Newtonsoft.Json.Linq;
+using Prism.Ioc;
+using Xunit;
+
+namespace Melverix.Linkup.Tests.Session
+{
+    /// <summary>
+    /// The chat and auto-accept jobs of the Session module, through Core's services registered as
+    /// the Shell's App.RegisterTypes registers them.
+    /// </summary>
+    [Collection(CoreTestHost.Collection)]
+    public class SessionJobTests
+    {
+        private readonly StaffContext staff = new StaffContext { Staff = new Staff { Id = Guid.NewGuid() } };
+
+        public SessionJobTests()
+        {
+            CoreTestHost.EnsureStarted();
+            var c = CoreTestHost.Container;
+            if (!c.IsRegistered<SessionContextService>())
+            {
+                c.RegisterInstance(c.Resolve<SessionContextService>());
+                c.RegisterInstance(c.Resolve<StaffContextService>());
+                c.RegisterInstance(c.Resolve<CustomerContextService>());
+                c.RegisterInstance(c.Resolve<SkillGroupService>());
+                ServiceUnity.EventAggregator.GetEvent<RegisterTypesDoneEvent>().Publish();
+            }
+            var local = ServiceUnity.LocalContextService;
+            local.Site = new Site { Id = Guid.NewGuid() };
+            local.StaffContext = staff;
+            local.StaffId = staff.Staff.Id;
+        }
+
+        [Fact]
+        public void SendingTextToTheActiveSessionQueuesADialogMessagePackage()
+        {
+            var service = new SocketService(ServiceUnity.EventAggregator, ServiceUnity.ConfigurationService, ServiceUnity.LocalContextService);
+            ServiceUnity.StaffSessionService = service;
+            var session = new SessionContext { Id = Guid.NewGuid() };
+            try
+            {
+                // What DialogView sends for untranslated text.
+                ServiceUnity.SessionService.SendDialogMessage(session, "hello", "en-US", false, null, null);
+
+                var queue = (ConcurrentQueue<SocketPackage>)typeof(SocketService).GetField("_sendingMessageQueue", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
+                Assert.True(queue.TryPeek(out var package));
+                Assert.Equal(MessageType.DialogMessage, package.MessageType);
+                Assert.Equal(staff.Staff.Id, package.StaffId);
+                var message = JObject.Parse(Decrypt(package.Content))["content"]["dialogMessage"];
+                Assert.Equal("hello", (string)message["content"]);
+                Assert.Equal(session.Id, (Guid)message["sessionId"]);
+                Assert.Equal(staff.Staff.Id, (Guid)message["staffId"]);
+                Assert.Equal((int)EnumDialogType.Normal, (int)message["type"]);
+            }
+            finally
+            {
+                CoreTestHost.StopSocketService(service);
+            }
+        }
+
+        [Fact]
+        public void AReceivedDialogMessageJoinsItsSessionAndIsPublishedForTheChatScreen()
+        {
+            var customer = new CustomerContext { Customer = new Customer { Id = Guid.NewGuid() } };
+            ServiceUnity.CustomerContext.AddCustomerContext(customer);
+            var sessionId = Guid.NewGuid();
+            var created = new SessionCreatedMessage();
+            created.Content.SessionContext = new SessionContextDto { Id = sessionId, CustomerId = customer.CustomerId, Status = EnumSessionStatus.Normal };
+            var received = new DialogMessageMessage { SentTime = 1 };
+            received.Content.DialogMessage = new DialogMessageInSessionContextDto { Id = Guid.NewGuid(), SessionId = sessionId, Content = "hi", CustomerId = customer.CustomerId };
+            var queue = new ConcurrentQueue<HttpPackage>(new[] { Package(created, MessageType.SessionCreated) });
+            var loaded = new ManualResetEventSlim();
+            Func<LoopbackRequest, string> respond = r =>
+            {
+                var list = new List<HttpPackage>();
+                if (queue.TryDequeue(out var p)) list.Add(p);
+                else if (loaded.IsSet && received != null) { list.Add(Package(received, MessageType.DialogMessageReceived)); received = null; }
+                return JsonConvert.SerializeObject(new NormalResult<HttpSessionPostMessageResult> { Data = new HttpSessionPostMessageResult { PackageList = list } });
+            };
+            DialogMessagePushedEventArgs pushed = null;
+            Action<DialogMessagePushedEventArgs> onPushed = e => pushed = e;
+            ServiceUnity.EventAggregator.GetEvent<DialogMessagePushedEvent>().Subscribe(onPushed);
+            using (var api = new LoopbackApi(respond))
+            {
+                ServiceUnity.ConfigurationService.ApiAddress = api.Address;
+                var service = CoreTestHost.Container.Resolve<HttpSessionService>();
+                ServiceUnity.StaffSessionService = service;
+                service.StartReceiverMessageQueueProcess();
+                try
+                {
+                    SessionContext session = null;
+                    Assert.True(CoreTestHost.WaitUntil(() => (session = ServiceUnity.SessionService.GetSessionContext(sessionId)) != null));
+                    // Live messages are taken once the session's transcript has loaded.
+                    session.DialogMessageLoadedSuccessful = true;
+                    loaded.Set();
+
+                    Assert.True(CoreTestHost.WaitUntil(() => pushed != null));
+                    Assert.Same(session, pushed.SessionContext);
+                    Assert.Equal("hi", pushed.Message.Content);
+                    Assert.True(session.DialogMessageList.Contains(pushed.Message.Id));
+                }
+                finally
+                {
+                    service.Stop();
+                }
+            }
+            GC.KeepAlive(onPushed);
+        }
+
+        /// <summary>
+        /// Skipped: SessionModule itself. Mono cannot load the type (its fields are WPF views,
+        /// PresentationFramework is not on Mono), so its SessionStatusChangedEvent handler cannot run
+        /// here. This runs the rule's Core part for the event's session: Waiting, outside the fake
+        /// queue, assigned to the staff (IsAssignTo), auto-accept on, then the accept call it makes.
+        /// </summary>
+        [Fact]
+        public void AWaitingSessionAssignedToTheStaffIsAcceptedOnTheServer()
+        {
+            using (var api = new LoopbackApi(r => "{\"successful\":true}"))
+            {
+                ServiceUnity.ConfigurationService.ApiAddress = api.Address;
+                var local = ServiceUnity.LocalContextService;
+                local.AutoAcceptSession = true;
+                var session = new SessionContext { Id = Guid.NewGuid(), Status = EnumSessionStatus.Waiting };
+                Assert.True(session.Status == EnumSessionStatus.Waiting && !session.InFakeCustomerWaitingQueue && local.AutoAcceptSession && session.IsAssignTo(local.StaffContext));
+
+                ServiceUnity.SessionService.AcceptWatingSession(session);
+
+                Assert.True(api.Requests.TryDequeue(out var request));
+                // The endpoint is a hidden string: the stand-in gives its index.
+                Assert.Equal("/api/5734", request.Path);
+                Assert.Equal(session.Id, (Guid)JObject.Parse(request.Body)["sessionId"]);
+            }
+        }
+
+        private static HttpPackage Package(MessageBase message, MessageType type)
+        {
+            var package = new HttpPackage();
+            package.SetContent(message);
+            package.MessageType = type;
+            return package;
+        }
+
+        /// <summary>The socket's content cipher: AES-256-CBC with the all-zero key and IV, Base64.</summary>
+        private static string Decrypt(string base64)
+        {
+            using (var aes = new RijndaelManaged { Key = new byte[32], IV = new byte[16] })
+            using (var reader = new StreamReader(new CryptoStream(new MemoryStream(Convert.FromBase64String(base64)), aes.CreateDecryptor(), CryptoStreamMode.Read), Encoding.UTF8))
+            {
+                return reader.ReadToEnd();
+            }
+        }
+    }
+}
