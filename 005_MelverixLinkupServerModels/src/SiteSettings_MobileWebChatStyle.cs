@@ -71,8 +71,8 @@ namespace Melverix.Linkup.Server.Models
             ThemeGeneralColor = "#79BCFF";
             ThemeSecondaryColor = "#ECF5FF";
             ButtonColor = "#79BCFF";
-            // The constructor sets ChatWindowTitle, while the DefaultValue attribute names
-            // NotDisplay. Code-created objects show the title, but the attribute states otherwise.
+            // The constructor sets OnlyTitle, while the DefaultValue attribute names
+            // OnlyLogo. Code-created objects show the title, but the attribute states otherwise.
             // Keep them aligned when either one changes.
             LogoAndTitleDisplayMode = EnumWebChatLogoAndTitleDisplayMode.OnlyTitle;
             // The back button is hidden by default. This matches the bool's own default, false.

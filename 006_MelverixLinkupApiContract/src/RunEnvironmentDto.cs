@@ -41,7 +41,7 @@ namespace Melverix.Linkup.ApiContract
         /// </summary>
         public string GetRelativePath_File(string uploadPath, System.Guid siteId, bool withHostAddress)
         {
-            string path = $"{uploadPath?.TrimEnd('/')}/{siteId}";
+            string path = $"/{uploadPath?.Trim('/')}/{siteId}";
             return withHostAddress ? HostAddress + path : path;
         }
     }

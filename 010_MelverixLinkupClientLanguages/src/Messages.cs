@@ -16,14 +16,6 @@ namespace Melverix.Linkup.Client.Languages
         }
 
         /// <summary>
-        /// The paging arguments last given to Refresh.
-        /// </summary>
-        public object Args
-        {
-            get { return _args; }
-        }
-
-        /// <summary>
         /// Raises a change of every property, so texts bound to it are read again in the language
         /// now current.
         /// </summary>

@@ -1,7 +1,7 @@
 // A small stand-in for the Prism library's regions (Prism.Regions), written for this project:
 // a region holds views and the active ones, both as observable collections; the region manager
 // finds regions by name. No WPF types here; the WPF side is in RegionManager.cs and
-// RegionAdapters.cs.
+// StandardRegionAdapters.cs.
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

@@ -1,5 +1,4 @@
 using System;
-using System.Configuration;
 using System.Reflection;
 using System.Threading;
 using AutoMapper;
@@ -16,8 +15,9 @@ using Xunit;
 namespace Melverix.Linkup.Tests
 {
     /// <summary>
-    /// Sets up, once per test run, what the Shell's App does before Core's services run: the
-    /// "Application" config section that ConfigurationService reads, App's JSON defaults, a Unity
+    /// Sets up, once per test run, what the Shell's App does before Core's services run (the
+    /// "Application" config section that ConfigurationService reads is in this project's App.config,
+    /// there before anything reads the config file): App's JSON defaults, a Unity
     /// container behind ServiceLocator.Current (ServiceUnity reaches every service through it), and
     /// the services registered in App.RegisterTypes' order that the Core tests use. Other tests
     /// may register more on <see cref="Container"/> before ServiceUnity first reads them. ServiceUnity
@@ -44,7 +44,6 @@ namespace Melverix.Linkup.Tests
                 {
                     return;
                 }
-                WriteApplicationSection("http://127.0.0.1:9", "tcp", "en-US");
                 // As App's constructor sets them.
                 var setting = new JsonSerializerSettings();
                 JsonConvert.DefaultSettings = () =>
@@ -75,27 +74,6 @@ namespace Melverix.Linkup.Tests
         }
 
         /// <summary>
-        /// Writes the "Application" section into this AppDomain's config file. It must run before
-        /// anything reads the section: Mono does not refresh a section once read.
-        /// </summary>
-        private static void WriteApplicationSection(string apiAddress, string connectMode, string language)
-        {
-            var map = new ExeConfigurationFileMap { ExeConfigFilename = AppDomain.CurrentDomain.SetupInformation.ConfigurationFile };
-            var config = ConfigurationManager.OpenMappedExeConfiguration(map, ConfigurationUserLevel.None);
-            var section = config.Sections["Application"] as AppConfigurationSection;
-            if (section == null)
-            {
-                section = new AppConfigurationSection { Environment = new EnvironmentElement() };
-                config.Sections.Add("Application", section);
-            }
-            section.Environment.ApiAddress = apiAddress;
-            section.Environment.ConnectMode = connectMode;
-            section.Environment.Language = language;
-            config.Save(ConfigurationSaveMode.Modified);
-            ConfigurationManager.RefreshSection("Application");
-        }
-
-        /// <summary>
         /// SocketService.Stop without the one path Mono cannot run: the disconnect handler that
         /// closing the socket raises reads EnvironmentService.ShellView, an IShellView, whose
         /// SetOwner takes a WPF Window (PresentationFramework is not on Mono; the Shell sets it).
@@ -111,6 +89,17 @@ namespace Melverix.Linkup.Tests
                 client.GetType().GetEvent("Disconnected").RemoveEventHandler(client, handler);
             }
             service.Stop();
+        }
+
+        /// <summary>
+        /// HttpSessionService.Stop, then waits for its receive thread to end. Stop only sets a flag
+        /// the thread reads before its 500 ms sleep, so the thread may post once more, to the API
+        /// address the next test sets, and hand that test's packages to this stopped dispatcher.
+        /// </summary>
+        public static void StopHttpSessionService(HttpSessionService service)
+        {
+            service.Stop();
+            ((Thread)typeof(HttpSessionService).GetField("_receiverProcessThread", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service))?.Join();
         }
 
         /// <summary>Polls until the condition holds or five seconds pass.</summary>

@@ -60,7 +60,7 @@ namespace Melverix.Linkup.Tests.Core
                 }
                 finally
                 {
-                    service.Stop();
+                    CoreTestHost.StopHttpSessionService(service);
                 }
                 // (1+2+3+4) * 1013 - 1986, the sent time echoed, and the staff token.
                 Assert.Equal(8144, (int)answer["content"]["randomNumberResult"]);

@@ -75,7 +75,8 @@ namespace Melverix.Linkup.Tests.Session
         [Fact]
         public void AReceivedDialogMessageJoinsItsSessionAndIsPublishedForTheChatScreen()
         {
-            var customer = new CustomerContext { Customer = new Customer { Id = Guid.NewGuid() } };
+            // Online: CustomerContextService's 10 s sweep drops offline customers with no status time, and their sessions.
+            var customer = new CustomerContext { Customer = new Customer { Id = Guid.NewGuid() }, Online = true };
             ServiceUnity.CustomerContext.AddCustomerContext(customer);
             var sessionId = Guid.NewGuid();
             var created = new SessionCreatedMessage();
@@ -115,7 +116,7 @@ namespace Melverix.Linkup.Tests.Session
                 }
                 finally
                 {
-                    service.Stop();
+                    CoreTestHost.StopHttpSessionService(service);
                 }
             }
             GC.KeepAlive(onPushed);

@@ -9,8 +9,18 @@ using Xunit;
 
 namespace Melverix.Linkup.Tests.Shell
 {
+    /// <summary>
+    /// In the Core collection: a SessionContext it maps reads ServiceUnity and ApiUnity when built,
+    /// and ApiUnity keeps for the whole run the ApiRequestService there is when it is first used.
+    /// </summary>
+    [Collection(CoreTestHost.Collection)]
     public class LinkupMappingProfileTests
     {
+        public LinkupMappingProfileTests()
+        {
+            CoreTestHost.EnsureStarted();
+        }
+
         /// <summary>
         /// The mapper as App.RegisterTypes builds it maps what each module's API wrapper returns
         /// (the profile is internal to the Shell; it is made as the Shell makes it).

@@ -26,14 +26,14 @@ namespace App.Updating
             updaterExePath = Path.Combine(AppEnvironment.StartupPath, ".Client.Host", "Updater.exe");
         }
         /// <summary>
-        /// True only when exactly one host process is running, so a second login does not start the
+        /// True only when exactly one client process is running, so a second login does not start the
         /// updater.
         /// </summary>
         private bool IsSingleLogin()
         {
             try
             {
-                Process[] processArray = Process.GetProcessesByName("Melverix.Linkup.Client.Host");
+                Process[] processArray = Process.GetProcessesByName(Process.GetCurrentProcess().ProcessName);
                 return processArray.Length == 1;
             }
             catch
@@ -45,7 +45,7 @@ namespace App.Updating
         }
         public void Check()
         {
-            // Returns at once when other host instances are running; no request is made.
+            // Returns at once when other client instances are running; no request is made.
             if (!IsSingleLogin())
                 return;
             ApiRequestResult<PublishedClientVersionDto> apiResult = null;

@@ -96,7 +96,7 @@ namespace Melverix.Linkup.Client.Core
             {
                 var staffContext = ServiceUnity.StaffContext.GetStaffContext(item.StaffId);
                 // A staff member without a context counts as offline; any status other than
-                // Offline counts as online.
+                // Unknow counts as online.
                 if (staffContext != null && staffContext.Status != Infrastructure.EnumStaffOnlineStatus.Unknow)
                 {
                     return true;

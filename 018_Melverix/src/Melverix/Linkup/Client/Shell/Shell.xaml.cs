@@ -137,7 +137,7 @@ namespace Melverix.Linkup.Client.Shell
 
             this._eventAggregator.GetEvent<ShellLoadedEvent>().Publish();
 
-            // The socket detail report every 10 seconds runs only in SocketServer mode. It fires
+            // The socket detail report every 10 seconds runs only in the Tcp connect mode. It fires
             // on a pool thread.
             if (this.SocketService != null)
             {
@@ -722,7 +722,7 @@ namespace Melverix.Linkup.Client.Shell
         /// <summary>
         /// Waits 3 seconds on a pool thread before reconnecting, so repeated SocketErrorEvent calls
         /// do not retry in a tight loop. SocketService is only set in OnLoaded when ConnectMode is
-        /// SocketServer; this method reads it without a null check.
+        /// Tcp; this method reads it without a null check.
         /// </summary>
         private void RefreshConnection()
         {
