@@ -13,11 +13,6 @@ namespace Melverix.Linkup.Tests.Core
     [Collection(CoreTestHost.Collection)]
     public class ApiRequestServiceTests
     {
-        public ApiRequestServiceTests()
-        {
-            CoreTestHost.EnsureStarted();
-        }
-
         [Fact]
         public void WrapperPostsCamelCaseJsonWithContextHeadersToApiPathAndReturnsData()
         {

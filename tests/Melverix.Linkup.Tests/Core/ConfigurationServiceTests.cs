@@ -9,59 +9,49 @@ namespace Melverix.Linkup.Tests.Core
 {
     public class ConfigurationServiceTests
     {
-        [Fact]
-        public void ConstructorKeepsTheConfiguredAddressAndLanguage()
+        /// <summary>
+        /// The configured language picks both parts' language classes; one with no class falls back
+        /// to English. (The address and connect mode it reads are checked by ShellStartTests and
+        /// SettingsUpdaterTests.)
+        /// </summary>
+        [Theory]
+        [InlineData("ru-RU", typeof(Melverix.Linkup.Client.Languages.ru_RU), typeof(Melverix.Linkup.Languages.ru_RU))]
+        [InlineData("xx-XX", typeof(Melverix.Linkup.Client.Languages.en_US), typeof(Melverix.Linkup.Languages.en_US))]
+        public void ConstructorPicksTheConfiguredLanguageOrEnglish(string language, Type shell, Type common)
         {
-            var loaded = LoadInFreshDomain("http://127.0.0.1:7/", "ru-RU");
+            var loaded = LoadInFreshDomain(language);
 
-            Assert.Equal("http://127.0.0.1:7", loaded[0]);
-            Assert.Equal("http", loaded[1]);
-            Assert.Equal(typeof(Melverix.Linkup.Client.Languages.ru_RU).FullName, loaded[2]);
-            Assert.Equal(typeof(Melverix.Linkup.Languages.ru_RU).FullName, loaded[3]);
-        }
-
-        [Fact]
-        public void UnknownConfiguredLanguageFallsBackToEnglish()
-        {
-            var loaded = LoadInFreshDomain("http://127.0.0.1:7", "xx-XX");
-
-            Assert.Equal(typeof(Melverix.Linkup.Client.Languages.en_US).FullName, loaded[2]);
-            Assert.Equal(typeof(Melverix.Linkup.Languages.en_US).FullName, loaded[3]);
+            Assert.Equal(shell.FullName, loaded[0]);
+            Assert.Equal(common.FullName, loaded[1]);
         }
 
         /// <summary>
         /// Builds a ConfigurationService in a new AppDomain whose config file holds the Shell's
-        /// "Application" section with these values (ConfigurationManager reads a file once per
-        /// AppDomain, and Mono does not refresh a section once read).
+        /// "Application" section with this language.
         /// </summary>
-        private static string[] LoadInFreshDomain(string apiAddress, string language)
+        private static object[] LoadInFreshDomain(string language)
         {
             string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".config");
             File.WriteAllText(path,
                 "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><configSections>" +
                 "<section name=\"Application\" type=\"Melverix.Linkup.Client.Core.AppConfigurationSection, Melverix.Linkup.Client.Core\" />" +
-                "</configSections><Application><environment apiAddress=\"" + apiAddress + "\" connectMode=\"http\" language=\"" + language + "\" />" +
+                "</configSections><Application><environment apiAddress=\"http://127.0.0.1:7\" connectMode=\"http\" language=\"" + language + "\" />" +
                 "</Application></configuration>");
-            var domain = AppDomain.CreateDomain("config", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = path });
             try
             {
-                var probe = (ConfigurationProbe)domain.CreateInstanceAndUnwrap(typeof(ConfigurationProbe).Assembly.FullName, typeof(ConfigurationProbe).FullName);
-                return probe.Load();
+                return CoreTestHost.InConfiguredDomain(path, ReadLanguages, "shell", "common");
             }
             finally
             {
-                AppDomain.Unload(domain);
                 File.Delete(path);
             }
         }
 
-        private class ConfigurationProbe : MarshalByRefObject
+        private static void ReadLanguages()
         {
-            public string[] Load()
-            {
-                var service = new ConfigurationService();
-                return new[] { service.ApiAddress, service.ConnectMode, ShellLanguage.Current.GetType().FullName, CommonLanguage.Current.GetType().FullName };
-            }
+            new ConfigurationService();
+            AppDomain.CurrentDomain.SetData("shell", ShellLanguage.Current.GetType().FullName);
+            AppDomain.CurrentDomain.SetData("common", CommonLanguage.Current.GetType().FullName);
         }
     }
 }

@@ -1,11 +1,17 @@
 using System;
+using System.IO;
+using System.Linq;
+using System.Net.Sockets;
 using System.Reflection;
+using System.Security.Cryptography;
+using System.Text;
 using System.Threading;
 using AutoMapper;
 using CommonServiceLocator;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Service;
 using Melverix.Linkup.Server.Models.Dto;
+using Melverix.Linkup.SocketContract;
 using Newtonsoft.Json;
 using Prism.Events;
 using Prism.Ioc;
@@ -116,10 +122,77 @@ namespace Melverix.Linkup.Tests
             }
             return true;
         }
+
+        /// <summary>The services' content cipher: AES-256-CBC, all-zero key and IV, UTF-8, Base64.</summary>
+        public static string Crypt(string text, bool encrypt)
+        {
+            using (var aes = new RijndaelManaged { Key = new byte[32], IV = new byte[16] })
+            {
+                var input = encrypt ? Encoding.UTF8.GetBytes(text) : Convert.FromBase64String(text);
+                var transform = encrypt ? aes.CreateEncryptor() : aes.CreateDecryptor();
+                var output = transform.TransformFinalBlock(input, 0, input.Length);
+                // The services write the text with a UTF-8 preamble; a StreamReader drops it as theirs does.
+                return encrypt ? Convert.ToBase64String(output) : new StreamReader(new MemoryStream(output), Encoding.UTF8).ReadToEnd();
+            }
+        }
+
+        /// <summary>Sends a package framed as SocketService's peer frames it.</summary>
+        public static void WriteFrame(NetworkStream stream, SocketPackage package)
+        {
+            var bytes = SocketPackageConverter.GetBytes(package);
+            stream.Write(bytes, 0, bytes.Length);
+        }
+
+        /// <summary>Reads one frame as SocketService's length resolver does.</summary>
+        public static SocketPackage ReadFrame(NetworkStream stream)
+        {
+            stream.ReadTimeout = 5000;
+            var head = ReadExactly(stream, 4);
+            var result = SocketPackageConverter.FromBytes(head.Concat(ReadExactly(stream, BitConverter.ToInt16(head, 2))).ToArray());
+            Assert.True(result.Successful);
+            return result.SocketPackage;
+        }
+
+        private static byte[] ReadExactly(NetworkStream stream, int length)
+        {
+            var buffer = new byte[length];
+            int read = 0;
+            while (read < length)
+            {
+                int n = stream.Read(buffer, read, length - read);
+                Assert.True(n > 0);
+                read += n;
+            }
+            return buffer;
+        }
+
+        /// <summary>
+        /// Runs the callback in a new AppDomain whose config file is the one given, as it is for the
+        /// Shell (ConfigurationManager reads a file once per AppDomain, and Mono does not refresh a
+        /// section once read), and returns what it stored under the keys.
+        /// </summary>
+        public static object[] InConfiguredDomain(string configFile, CrossAppDomainDelegate callback, params string[] keys)
+        {
+            var domain = AppDomain.CreateDomain("config", null, new AppDomainSetup { ApplicationBase = AppDomain.CurrentDomain.BaseDirectory, ConfigurationFile = configFile });
+            try
+            {
+                domain.DoCallBack(callback);
+                return keys.Select(domain.GetData).ToArray();
+            }
+            finally
+            {
+                AppDomain.Unload(domain);
+            }
+        }
     }
 
+    /// <summary>xunit makes this fixture once, before the collection's first test: it starts the host.</summary>
     [CollectionDefinition(CoreTestHost.Collection)]
-    public class CoreCollection
+    public class CoreCollection : ICollectionFixture<CoreCollection>
     {
+        public CoreCollection()
+        {
+            CoreTestHost.EnsureStarted();
+        }
     }
 }

@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Net;
 using System.Net.Sockets;
-using System.Security.Cryptography;
-using System.Text;
 using System.Threading;
 using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Client.Core;
@@ -26,7 +23,6 @@ namespace Melverix.Linkup.Tests.Core
     {
         public StaffSessionDispatchTests()
         {
-            CoreTestHost.EnsureStarted();
             ServiceUnity.LocalContextService.Site = new Site { Id = Guid.NewGuid() };
             ServiceUnity.LocalContextService.Token = "token-3";
         }
@@ -89,7 +85,7 @@ namespace Melverix.Linkup.Tests.Core
                 using (var peer = server.AcceptTcpClient())
                 {
                     var stream = peer.GetStream();
-                    Write(stream, new SocketPackage { MessageType = MessageType.Connected, Content = "{}" });
+                    CoreTestHost.WriteFrame(stream, new SocketPackage { MessageType = MessageType.Connected, Content = "{}" });
                     Assert.True(connected.Wait(5000));
 
                     // Each needs an ACK: only the first goes out until the server acknowledges it.
@@ -97,7 +93,7 @@ namespace Melverix.Linkup.Tests.Core
                     {
                         service.Send(new DialogMessageMessage());
                     }
-                    var first = Read(stream);
+                    var first = CoreTestHost.ReadFrame(stream);
                     Assert.Equal(MessageType.DialogMessage, first.MessageType);
                     Assert.Equal(1, first.SerialNumber);
                     Assert.True(first.NeedAck);
@@ -107,7 +103,7 @@ namespace Melverix.Linkup.Tests.Core
                     ack.Content.SerialNumber = 3;
                     var ackPackage = new SocketPackage();
                     ackPackage.SetContent(ack);
-                    Write(stream, ackPackage);
+                    CoreTestHost.WriteFrame(stream, ackPackage);
 
                     Assert.True(CoreTestHost.WaitUntil(() => service.GetSocketDetail().SendingMessageQueueCount == 0));
                     Assert.Equal(3, service.GetSocketDetail().LastReceivedAckToStaffPackageSerialNumber);
@@ -132,48 +128,10 @@ namespace Melverix.Linkup.Tests.Core
                 if (package != null)
                 {
                     string content = (string)package["content"];
-                    return JObject.Parse((bool)package["encrypted"] ? Decrypt(content) : content);
+                    return JObject.Parse((bool)package["encrypted"] ? CoreTestHost.Crypt(content, false) : content);
                 }
             }
             return null;
-        }
-
-        /// <summary>The services' content cipher: AES-256-CBC with the all-zero key and IV, Base64.</summary>
-        private static string Decrypt(string base64)
-        {
-            using (var aes = new RijndaelManaged { Key = new byte[32], IV = new byte[16] })
-            using (var reader = new StreamReader(new CryptoStream(new MemoryStream(Convert.FromBase64String(base64)), aes.CreateDecryptor(), CryptoStreamMode.Read), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
-            }
-        }
-
-        private static void Write(NetworkStream stream, SocketPackage package)
-        {
-            var bytes = SocketPackageConverter.GetBytes(package);
-            stream.Write(bytes, 0, bytes.Length);
-        }
-
-        private static SocketPackage Read(NetworkStream stream)
-        {
-            stream.ReadTimeout = 5000;
-            var head = ReadExactly(stream, new byte[4]);
-            var body = ReadExactly(stream, new byte[BitConverter.ToInt16(head, 2)]);
-            var result = SocketPackageConverter.FromBytes(head.Concat(body).ToArray());
-            Assert.True(result.Successful);
-            return result.SocketPackage;
-        }
-
-        private static byte[] ReadExactly(NetworkStream stream, byte[] buffer)
-        {
-            int read = 0;
-            while (read < buffer.Length)
-            {
-                int n = stream.Read(buffer, read, buffer.Length - read);
-                Assert.True(n > 0);
-                read += n;
-            }
-            return buffer;
         }
     }
 }

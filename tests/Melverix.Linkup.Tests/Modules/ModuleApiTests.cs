@@ -14,11 +14,6 @@ namespace Melverix.Linkup.Tests.Modules
     [Collection(CoreTestHost.Collection)]
     public class ModuleApiTests
     {
-        public ModuleApiTests()
-        {
-            CoreTestHost.EnsureStarted();
-        }
-
         [Fact]
         public void QuicklyReplyListComesWithCategoriesAndTheirItems()
         {

@@ -16,11 +16,6 @@ namespace Melverix.Linkup.Tests.Modules
     [Collection(CoreTestHost.Collection)]
     public class SiteAndPersonalSettingsApiTests
     {
-        public SiteAndPersonalSettingsApiTests()
-        {
-            CoreTestHost.EnsureStarted();
-        }
-
         [Fact]
         public void WebChatStylePageReadsAndSavesSiteSettings()
         {

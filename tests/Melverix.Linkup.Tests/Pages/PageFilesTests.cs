@@ -27,6 +27,11 @@ namespace Melverix.Linkup.Tests.Pages
                 Path.Combine(root, @"Plugins\DialogMessageContent_Text\WebPageContent\index.html"),     // DialogMessageView
                 Path.Combine(root, "page/kest/kp/tabooWarning.html"),                                   // TabooWordsWarningView
                 Path.Combine(root, "page/kest/kp/freeversiontabooWarning.html"),                        // FreeVersionTabooWordsWarningView
+                Path.Combine(root, "Plugins/DialogMessageContent_Text/WebPageContent/messages.js"),      // shared by the message pages
+                Path.Combine(root, "Plugins/DialogMessageContent_Text/WebPageContent/messages.css"),
+                Path.Combine(root, "Dialog/dialog.js"),                                                 // the Dialog/Web_<lang> pages
+                Path.Combine(root, "Html/Session_TrackList/tracklist.js"),
+                Path.Combine(root, "WebApps/DialogMessageListView/dialogmessagelist.js"),
             };
             foreach (string language in Languages)
             {

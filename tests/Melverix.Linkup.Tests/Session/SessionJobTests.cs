@@ -1,11 +1,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
-using System.IO;
 using System.Linq;
 using System.Reflection;
-using System.Security.Cryptography;
-using System.Text;
 using System.Threading;
 using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Client.Core;
@@ -29,7 +26,6 @@ namespace Melverix.Linkup.Tests.Session
 
         public SessionJobTests()
         {
-            CoreTestHost.EnsureStarted();
             var c = CoreTestHost.Container;
             if (!c.IsRegistered<SessionContextService>())
             {
@@ -60,7 +56,7 @@ namespace Melverix.Linkup.Tests.Session
                 Assert.True(queue.TryPeek(out var package));
                 Assert.Equal(MessageType.DialogMessage, package.MessageType);
                 Assert.Equal(staff.Staff.Id, package.StaffId);
-                var message = JObject.Parse(Decrypt(package.Content))["content"]["dialogMessage"];
+                var message = JObject.Parse(CoreTestHost.Crypt(package.Content, false))["content"]["dialogMessage"];
                 Assert.Equal("hello", (string)message["content"]);
                 Assert.Equal(session.Id, (Guid)message["sessionId"]);
                 Assert.Equal(staff.Staff.Id, (Guid)message["staffId"]);
@@ -154,16 +150,6 @@ namespace Melverix.Linkup.Tests.Session
             package.SetContent(message);
             package.MessageType = type;
             return package;
-        }
-
-        /// <summary>The socket's content cipher: AES-256-CBC with the all-zero key and IV, Base64.</summary>
-        private static string Decrypt(string base64)
-        {
-            using (var aes = new RijndaelManaged { Key = new byte[32], IV = new byte[16] })
-            using (var reader = new StreamReader(new CryptoStream(new MemoryStream(Convert.FromBase64String(base64)), aes.CreateDecryptor(), CryptoStreamMode.Read), Encoding.UTF8))
-            {
-                return reader.ReadToEnd();
-            }
         }
     }
 }

@@ -16,11 +16,6 @@ namespace Melverix.Linkup.Tests.Shell
     [Collection(CoreTestHost.Collection)]
     public class LinkupMappingProfileTests
     {
-        public LinkupMappingProfileTests()
-        {
-            CoreTestHost.EnsureStarted();
-        }
-
         /// <summary>
         /// The mapper as App.RegisterTypes builds it maps what each module's API wrapper returns
         /// (the profile is internal to the Shell; it is made as the Shell makes it).

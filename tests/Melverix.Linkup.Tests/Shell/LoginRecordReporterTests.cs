@@ -9,11 +9,6 @@ namespace Melverix.Linkup.Tests.Shell
     [Collection(CoreTestHost.Collection)]
     public class LoginRecordReporterTests
     {
-        public LoginRecordReporterTests()
-        {
-            CoreTestHost.EnsureStarted();
-        }
-
         /// <summary>
         /// Shell.OnLoaded's login report reaches the configured API address (it was posted to a
         /// relative URL with no base address and always failed).

@@ -16,25 +16,13 @@ namespace Melverix.Linkup.Tests.Shell
         [Fact]
         public void ShippedConfigFileGivesEnvironmentAndSixModulesInDependencyOrder()
         {
-            var setup = new AppDomainSetup
-            {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Melverix.Linkup.Client.Shell.exe.config"),
-            };
-            var domain = AppDomain.CreateDomain("shell-config", null, setup);
-            try
-            {
-                domain.DoCallBack(ReadConfiguration);
-                Assert.Equal("https://linkup-server.example", domain.GetData("apiAddress"));
-                Assert.Equal("tcp", domain.GetData("connectMode"));
-                Assert.Equal("en-US", domain.GetData("language"));
-                Assert.Equal("QuicklyReplyModule=True;SessionModule=True;HistoryModule=True;RobotModule=True;SystemSetupModule=True;PersonalSetupModule=True",
-                    domain.GetData("modules"));
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-            }
+            var data = CoreTestHost.InConfiguredDomain(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Melverix.Linkup.Client.Shell.exe.config"),
+                ReadConfiguration, "apiAddress", "connectMode", "language", "modules");
+
+            Assert.Equal("https://linkup-server.example", data[0]);
+            Assert.Equal("tcp", data[1]);
+            Assert.Equal("en-US", data[2]);
+            Assert.Equal("QuicklyReplyModule=True;SessionModule=True;HistoryModule=True;RobotModule=True;SystemSetupModule=True;PersonalSetupModule=True", data[3]);
         }
 
         private static void ReadConfiguration()

@@ -12,18 +12,12 @@ namespace Melverix.Linkup.Tests.Updaters
     /// </summary>
     public class SettingsUpdaterTests
     {
-        private const string ShellConfig =
-            "<?xml version=\"1.0\" encoding=\"utf-8\"?>\n<configuration>\n  <configSections>\n" +
-            "    <section name=\"Application\" type=\"Melverix.Linkup.Client.Core.AppConfigurationSection, Melverix.Linkup.Client.Core\" />\n" +
-            "  </configSections>\n  <Application>\n" +
-            "    <environment apiAddress=\"http://127.0.0.1:1\" connectMode=\"tcp\" language=\"en-US\" />\n" +
-            "  </Application>\n</configuration>\n";
-
         private static readonly string ConfigPath = Path.Combine(new DirectoryInfo(AppDomain.CurrentDomain.BaseDirectory).Parent.FullName, "Melverix.Linkup.Client.Shell.exe.config");
 
         private static void RunUpdater(string argument)
         {
-            File.WriteAllText(ConfigPath, ShellConfig);
+            // A copy of the Shell's shipped config file (the tests reference the Shell).
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Melverix.Linkup.Client.Shell.exe.config"), ConfigPath, true);
             Assembly.Load("Melverix.Linkup.Client.Updater").EntryPoint.Invoke(null, new object[] { new[] { argument } });
         }
 
@@ -33,8 +27,8 @@ namespace Melverix.Linkup.Tests.Updaters
         /// </summary>
         [Theory]
         [InlineData("apiaddress:http://127.0.0.1:8080", "http://127.0.0.1:8080 tcp en-US")]
-        [InlineData("connectmode:http", "http://127.0.0.1:1 http en-US")]
-        [InlineData("language:zh-CHS", "http://127.0.0.1:1 tcp zh-CHS")]
+        [InlineData("connectmode:http", "https://linkup-server.example http en-US")]
+        [InlineData("language:zh-CHS", "https://linkup-server.example tcp zh-CHS")]
         public void Main_WritesJustThatEnvironmentAttribute(string argument, string environment)
         {
             RunUpdater(argument);
@@ -66,7 +60,7 @@ namespace Melverix.Linkup.Tests.Updaters
 
             string after = File.ReadAllText(ConfigPath);
             File.Delete(ConfigPath);
-            Assert.Equal(ShellConfig, after);
+            Assert.Equal(File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Melverix.Linkup.Client.Shell.exe.config")), after);
         }
     }
 }

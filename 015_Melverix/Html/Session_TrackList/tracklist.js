@@ -1,0 +1,15 @@
+var rows = document.getElementById('rows');
+var MessageHandle = {
+    Initialize: function () {
+        rows.innerHTML = '';
+    },
+    LoadTrackList: function (list) {
+        rows.innerHTML = '';
+        list.forEach(function (t) { MessageHandle.PushTrack(t); });
+    },
+    PushTrack: function (t) {
+        rows.insertAdjacentHTML('beforeend', '<tr><td>' + esc(String(t.VisitedTime || '').replace('T', ' ').substr(0, 19)) +
+            '</td><td>' + esc(t.Title) + '</td><td>' + esc(t.Url) + '</td></tr>');
+    }
+};
+document.addEventListener('DOMContentLoaded', function () { post('DomContentLoaded'); });
