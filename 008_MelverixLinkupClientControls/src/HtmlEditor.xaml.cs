@@ -296,13 +296,21 @@ namespace Melverix.Linkup.Client.Controls
             // without separators, apart from the newline after the first one.
             if (Crashed != null)
             {
-                var content = "错误: " + Environment.NewLine;
-                content += "错误类型:" + e.ProcessFailedKind.ToString();
-                content += "原因:" + e.Reason.ToString();
-                content += "最后的退出码:" + e.ExitCode.ToString();
-                content += "帮助描述:" + e.ProcessDescription;
-                Crashed.Invoke(content);
+                Crashed.Invoke(ProcessFailedText(e));
             }
+        }
+
+        /// <summary>
+        /// The crash text shown for a failed browser process; WebView2Wrap uses it too.
+        /// </summary>
+        internal static string ProcessFailedText(CoreWebView2ProcessFailedEventArgs e)
+        {
+            var content = "错误: " + Environment.NewLine;
+            content += "错误类型:" + e.ProcessFailedKind.ToString();
+            content += "原因:" + e.Reason.ToString();
+            content += "最后的退出码:" + e.ExitCode.ToString();
+            content += "帮助描述:" + e.ProcessDescription;
+            return content;
         }
 
 

@@ -94,15 +94,7 @@ namespace Melverix.Linkup.Client.Controls
         }
         private void CoreWebView2_ProcessFailed(object sender, CoreWebView2ProcessFailedEventArgs e)
         {
-            if (Crashed != null)
-            {
-                var content = "错误: " + Environment.NewLine;
-                content += "错误类型:" + e.ProcessFailedKind.ToString();
-                content += "原因:" + e.Reason.ToString();
-                content += "最后的退出码:" + e.ExitCode.ToString();
-                content += "帮助描述:" + e.ProcessDescription;
-                Crashed.Invoke(content);
-            }
+            Crashed?.Invoke(HtmlEditor.ProcessFailedText(e));
         }
         /// <summary>
         /// A function name ("clear", "clear()", "MessageHandle.Initialize();") is called with the
