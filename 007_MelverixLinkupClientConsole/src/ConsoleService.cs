@@ -1,3 +1,4 @@
+using System;
 using Melverix.Linkup.Client.Core;
 
 namespace Melverix.Linkup.Client.Console

@@ -1,3 +1,4 @@
+using Prism.Ioc;
 using Prism.Events;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.SocketContract;
@@ -9,6 +10,8 @@ using System.Windows.Controls;
 using System.Windows.Documents;
 using System.Windows.Input;
 using System.Windows.Media;
+using System.Windows.Threading;
+using System.Xaml;
 using TreeViews.Http;
 using TreeViews.Websocket;
 

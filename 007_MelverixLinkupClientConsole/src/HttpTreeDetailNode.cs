@@ -1,4 +1,5 @@
 using System;
+using System.Windows;
 using System.Windows.Documents;
 
 namespace Melverix.Linkup.Client.Console

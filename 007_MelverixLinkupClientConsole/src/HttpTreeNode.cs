@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using System.Windows.Media;
 using Melverix.Linkup.Client.Core;
 
 namespace Melverix.Linkup.Client.Console

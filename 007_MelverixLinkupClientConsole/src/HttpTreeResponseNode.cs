@@ -1,4 +1,5 @@
 using Newtonsoft.Json.Linq;
+using System;
 using System.ComponentModel;
 using System.Windows.Documents;
 

@@ -1,4 +1,6 @@
+using Prism.Ioc;
 using Melverix.Linkup.Client.Core;
+using Melverix.Linkup.SocketContract;
 using System;
 using System.Collections.Generic;
 using System.Windows;

@@ -3,6 +3,7 @@ using Prism.Regions;
 using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;

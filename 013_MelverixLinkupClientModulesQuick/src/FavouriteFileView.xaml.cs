@@ -1,5 +1,6 @@
 using System;
 using System.Collections.ObjectModel;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows;
 using System.Windows.Controls;
@@ -8,6 +9,7 @@ using System.Windows.Media.Imaging;
 using Prism.Events;
 using AutoMapper;
 using Newtonsoft.Json;
+using System.IO;
 using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Controls;

@@ -1,4 +1,6 @@
+using System;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Data;
 using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;

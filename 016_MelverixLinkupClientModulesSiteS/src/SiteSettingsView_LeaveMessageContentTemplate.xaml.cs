@@ -1,6 +1,7 @@
 using AutoMapper;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
+using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Server.Models.Dto;
 using System;
 using System.Collections.Generic;
@@ -8,6 +9,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using System.Windows.Documents;
 using Melverix.Linkup.Client.Controls;
 
 namespace Melverix.Linkup.Client.Modules.SiteSettings

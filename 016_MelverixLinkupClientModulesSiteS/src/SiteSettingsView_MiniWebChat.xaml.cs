@@ -2,6 +2,7 @@ using System;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
+using Ins = Melverix.Linkup.Server.Models.Dto;
 using Melverix.Linkup.Server.Models.Dto;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;

@@ -1,14 +1,18 @@
 using AutoMapper;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
+using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Infrastructure;
 using Melverix.Linkup.Languages;
 using Melverix.Linkup.Server.Models.Dto;
 using System;
+using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows;
+using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Data;
+using System.Windows.Media;
 using static Melverix.Linkup.Client.Core.UIReflectionHelper;
 
 using System.Windows.Forms;

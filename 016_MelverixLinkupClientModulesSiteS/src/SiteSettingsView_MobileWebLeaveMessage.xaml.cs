@@ -2,6 +2,7 @@ using AutoMapper;
 using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
+using Melverix.Linkup.Common;
 using Melverix.Linkup.Server.Models.Dto;
 using System;
 using System.Collections.Generic;

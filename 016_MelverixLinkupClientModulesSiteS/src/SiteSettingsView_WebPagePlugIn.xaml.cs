@@ -2,6 +2,7 @@ using AutoMapper;
 using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
+using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Server.Models.Dto;
 using System;
 using System.Text;
@@ -9,6 +10,7 @@ using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Data;
+using static Melverix.Linkup.Client.Core.UIReflectionHelper;
 
 namespace Melverix.Linkup.Client.Modules.SiteSettings
 {

@@ -5,7 +5,12 @@ using Prism.Events;
 using Melverix.Linkup.Client.Core;
 using Unity;
 using System.Diagnostics;
+using Controls = Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Languages;
+using Melverix.Linkup.Infrastructure;
+using AutoMapper;
+using Melverix.Linkup.Server.Models.Dto;
+using System.Windows;
 namespace Melverix.Linkup.Client.Modules.SiteSettings
 {
     /// <summary>

@@ -1,8 +1,11 @@
+using Prism.Events;
 using Melverix.Linkup.Client.Core;
+using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Languages;
 using System;
 using System.ComponentModel;
 using System.Windows;
+using System.Windows.Controls;
 
 namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
 {

@@ -4,6 +4,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
 using Melverix.Linkup.Client.Core;
+using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Languages;
 using Melverix.Linkup.Server.Models.Dto;
 

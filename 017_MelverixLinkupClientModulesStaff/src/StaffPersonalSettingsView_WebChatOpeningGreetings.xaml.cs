@@ -3,7 +3,9 @@ using Melverix.Linkup.Client.Languages;
 using Melverix.Linkup.Server.Models.Dto;
 using System;
 using System.Windows;
+using System.Windows.Controls;
 using System.Threading.Tasks;
+using WindowsPath = global::System.IO.Path;
 
 namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
 {

@@ -37,7 +37,7 @@ namespace ApiModels
         public ApiRequest(string path)
         {
             _path = path;
-            this.Url = _config.GetBaseUrl() + "&url=" + path;
+            this.Url = _config.GetBaseUrl() + "/api/" + path;
         }
     }
 }

@@ -136,8 +136,7 @@ namespace ApiClients
                 return ret;
             }
 
-            // Appends to an existing query if there is one, so the "&url=" form built by
-            // ApiRequest stays valid.
+            // Appends to an existing query if there is one.
             if (url.Contains("?"))
                 url += "&";
             else
@@ -221,7 +220,7 @@ namespace ClientServices
         /// <param name="type">客户端类型</param>
         public TypedServiceResult<PublishedClientVersionDto> GetPublishedVersion(string type)
         {
-            // The endpoint path is turned into a query parameter on the base URL, not a URL path.
+            // The endpoint path follows the base URL's "/api/".
             var info = new ApiRequest("PublishedClientVersionShell/GetLatestVersion");
             // A null type throws from Dictionary.Add before any request is sent.
             info.QueryParameters.Add("modelType", type);

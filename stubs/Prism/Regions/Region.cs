@@ -36,8 +36,6 @@ namespace Prism.Regions
         IRegion this[string regionName] { get; }
 
         void Add(IRegion region);
-
-        bool ContainsRegionWithName(string regionName);
     }
 
     public interface IRegionManager
@@ -117,11 +115,6 @@ namespace Prism.Regions
             if (regions.ContainsKey(region.Name))
                 throw new ArgumentException($"A region named '{region.Name}' is already registered.");
             regions.Add(region.Name, region);
-        }
-
-        public bool ContainsRegionWithName(string regionName)
-        {
-            return regions.ContainsKey(regionName);
         }
 
         public IEnumerator<IRegion> GetEnumerator() => regions.Values.GetEnumerator();

@@ -119,6 +119,56 @@ namespace Melverix.Linkup.Tests.Session
         }
 
         /// <summary>
+        /// The session tree's nodes (015) derive from WPF types, which Mono cannot load; they drop a
+        /// session's node on SessionDestroyedEvent, so this checks that event for the removed session.
+        /// </summary>
+        [Fact]
+        public void AReceivedSessionRemovedTakesTheSessionOffAndTellsTheSessionTree()
+        {
+            var customer = new CustomerContext { Customer = new Customer { Id = Guid.NewGuid() }, Online = true };
+            ServiceUnity.CustomerContext.AddCustomerContext(customer);
+            var sessionId = Guid.NewGuid();
+            var created = new SessionCreatedMessage();
+            created.Content.SessionContext = new SessionContextDto { Id = sessionId, CustomerId = customer.CustomerId, Status = EnumSessionStatus.Normal };
+            var removed = new SessionRemovedMessage();
+            removed.Content.SessionId = sessionId;
+            removed.Content.CustomerId = customer.CustomerId;
+            var queue = new ConcurrentQueue<HttpPackage>(new[] { Package(created, MessageType.SessionCreated), Package(removed, MessageType.SessionRemoved) });
+            Func<LoopbackRequest, string> respond = r =>
+            {
+                var list = new List<HttpPackage>();
+                if (queue.TryDequeue(out var p)) list.Add(p);
+                return JsonConvert.SerializeObject(new NormalResult<HttpSessionPostMessageResult> { Data = new HttpSessionPostMessageResult { PackageList = list } });
+            };
+            SessionContext shown = null;
+            Action<SessionCreatedEventArgs> onCreated = e => shown = e.SessionContext.Id == sessionId ? e.SessionContext : shown;
+            SessionDestroyedEventArgs destroyed = null;
+            Action<SessionDestroyedEventArgs> onDestroyed = e => destroyed = e;
+            ServiceUnity.EventAggregator.GetEvent<SessionCreatedEvent>().Subscribe(onCreated);
+            ServiceUnity.EventAggregator.GetEvent<SessionDestroyedEvent>().Subscribe(onDestroyed);
+            using (var api = new LoopbackApi(respond))
+            {
+                ServiceUnity.ConfigurationService.ApiAddress = api.Address;
+                var service = CoreTestHost.Container.Resolve<HttpSessionService>();
+                ServiceUnity.StaffSessionService = service;
+                service.StartReceiverMessageQueueProcess();
+                try
+                {
+                    Assert.True(CoreTestHost.WaitUntil(() => destroyed != null));
+                    Assert.NotNull(shown);
+                    Assert.Same(shown, destroyed.SessionContext);
+                    Assert.Null(ServiceUnity.SessionService.GetSessionContext(sessionId));
+                }
+                finally
+                {
+                    CoreTestHost.StopHttpSessionService(service);
+                }
+            }
+            GC.KeepAlive(onCreated);
+            GC.KeepAlive(onDestroyed);
+        }
+
+        /// <summary>
         /// Skipped: SessionModule itself. Mono cannot load the type (its fields are WPF views,
         /// PresentationFramework is not on Mono), so its SessionStatusChangedEvent handler cannot run
         /// here. This runs the rule's Core part for the event's session: Waiting, outside the fake

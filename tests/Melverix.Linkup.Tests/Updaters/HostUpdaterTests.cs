@@ -1,4 +1,3 @@
-using System.Diagnostics;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
@@ -24,7 +23,8 @@ namespace Melverix.Linkup.Tests.Updaters
         /// <summary>
         /// CheckForUpdates downloads when GetInstalledVersion() differs from the published version
         /// (its continuation also holds a MessageBox, which Mono cannot load, so the two sides are
-        /// read here as it reads them).
+        /// read here as it reads them). The request goes from the plain API address the Shell
+        /// hands over; the server publishes the x.y.z the exe was built as.
         /// </summary>
         [Fact]
         public void InstalledVersion_ComparedWithPublished_EqualWhenInstalledMatches_EmptyWhenMissing()
@@ -34,17 +34,17 @@ namespace Melverix.Linkup.Tests.Updaters
             Directory.CreateDirectory(install);
             string installedExe = Path.Combine(install, ResourceStrings.Strings.Get(546));
             File.Copy(typeof(UpdateManager).Assembly.Location, installedExe);
-            string installed = FileVersionInfo.GetVersionInfo(installedExe).ProductVersion;
+            string builtAs = typeof(UpdateManager).Assembly.GetName().Version.ToString(3);
             UpdateManager manager = UpdateManager.GetInstance();
             SetField(manager, "installDirectory", install);
 
-            using (var api = new LoopbackApi(r => "{\"Successful\":true,\"Data\":{\"Version\":\"" + installed + "\",\"Url\":\"http://127.0.0.1:1/package\"}}"))
+            using (var api = new LoopbackApi(r => "{\"Successful\":true,\"Data\":{\"Version\":\"" + builtAs + "\",\"Url\":\"http://127.0.0.1:1/package\"}}"))
             {
-                AppConfig.GetInstance().SetBaseUrl(api.Address + "/updater?site=1");
+                AppConfig.GetInstance().SetBaseUrl(api.Address);
                 var published = VersionService.Instance.GetPublishedVersion(ResourceStrings.Strings.Get(772));
 
                 Assert.True(api.Requests.TryPeek(out LoopbackRequest request));
-                Assert.Equal("PublishedClientVersionShell/GetLatestVersion", request.Query["url"]);
+                Assert.Equal("/api/PublishedClientVersionShell/GetLatestVersion", request.Path);
                 Assert.Equal(ResourceStrings.Strings.Get(772), request.Query["modelType"]);
                 Assert.True(published.IsSuccessful);
                 Assert.Equal(published.Result.Data.Version, manager.GetInstalledVersion());

@@ -1,4 +1,5 @@
 using Navigation;
+using Prism.Modularity;
 using Melverix.Linkup.Client.Core;
 using System;
 using System.Net.Http;

@@ -1,7 +1,10 @@
+using System;
 using System.Windows;
 using AutoMapper;
 using Prism.Events;
+using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;
+using Melverix.Linkup.Client.Languages;
 using Melverix.Linkup.Client.Modules.StaffPersonalSettings;
 using Melverix.Linkup.Server.Models.Dto;
 

@@ -1,4 +1,5 @@
 using System.Windows;
+using Melverix.Linkup.Client.Languages;
 
 namespace Melverix.Linkup.Client.Core
 {
@@ -10,6 +11,8 @@ namespace Melverix.Linkup.Client.Core
         public MultiLanguagesGridEditView()
         {
             InitializeComponent();
+            this.Title = ShellLanguage.Current.Core_MultiLanguagesGridEditView_Title;
+            btnOK.Content = ShellLanguage.Current.OK;
         }
 
         public void SetData(string jsonData)

@@ -116,9 +116,14 @@ namespace Melverix.Linkup.Client.Core
         /// <param name="sessionId"></param>
         internal void RemoveSession(Guid sessionId)
         {
-            // This only drops the session from the local collection and sends nothing to the
-            // server.
-            this._sessionCollection.Remove(sessionId);
+            // This drops the session from the local collection, sends nothing to the server, and
+            // publishes the removed session to the session tree.
+            var session = this._sessionCollection.Remove(sessionId);
+            if (session != null)
+            {
+                _eventAggregator.GetEvent<SessionDestroyedEvent>().Publish(
+                    new SessionDestroyedEventArgs(session));
+            }
         }
 
         /// <summary>

@@ -1,5 +1,6 @@
 using System.Windows;
 using System.Windows.Controls;
+using Melverix.Linkup.Client.Languages;
 
 namespace Melverix.Linkup.Client.Shell
 {
@@ -13,6 +14,10 @@ namespace Melverix.Linkup.Client.Shell
         public TalkingWarningWhenExitView()
         {
             InitializeComponent();
+            this.Title = ShellLanguage.Current.Shell_TalkingWarningWhenExitView_Title;
+            btnEndSession.Content = ShellLanguage.Current.Shell_TalkingWarningWhenExitView_EndSession;
+            btnKeepSession.Content = ShellLanguage.Current.Shell_TalkingWarningWhenExitView_KeepSession;
+            btnCancel.Content = ShellLanguage.Current.Shell_TalkingWarningWhenExitView_Cancel;
         }
 
         

@@ -26,8 +26,8 @@ namespace Melverix.Linkup.Client.Shell
 
             // Value is the culture code that is handed to the updater. Name is the text shown in
             // the list.
-            this._selectItems.Add(new SelectItem() { Name = "zh-CN", Value = "zh-CN" });
-            this._selectItems.Add(new SelectItem() { Name = "中文", Value = "zh-TW" });
+            this._selectItems.Add(new SelectItem() { Name = "zh-CN", Value = "zh-CHS" });
+            this._selectItems.Add(new SelectItem() { Name = "中文", Value = "zh-CHT" });
             this._selectItems.Add(new SelectItem() { Name = "English", Value = "en-US" });
             this._selectItems.Add(new SelectItem() { Name = "日本語", Value = "ja-JP" });
             this._selectItems.Add(new SelectItem() { Name = "한국어", Value = "ko-KR" });

@@ -3,6 +3,7 @@ using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;
 using System.Windows;
 using System.Windows.Input;
+using Melverix.Linkup.Client.Languages;
 
 namespace Melverix.Linkup.Client.Modules.Session
 {
@@ -22,6 +23,9 @@ namespace Melverix.Linkup.Client.Modules.Session
         public CustomerEditView(IEventAggregator eventAggregator)
         {
             InitializeComponent();
+            this.Title = ShellLanguage.Current.Session_CustomerEditView_Title;
+            btnOK.Content = ShellLanguage.Current.OK;
+            btnCancel.Content = ShellLanguage.Current.Cancel;
 
             _busyCoverAdapter = new BusyCoverAdapter(rootGrid);
 

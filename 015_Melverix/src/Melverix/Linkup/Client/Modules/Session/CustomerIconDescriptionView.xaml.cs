@@ -1,6 +1,7 @@
 using System;
 using System.Windows;
 using System.Windows.Controls;
+using Melverix.Linkup.Client.Languages;
 
 namespace Melverix.Linkup.Client.Modules.Session
 {
@@ -23,6 +24,7 @@ namespace Melverix.Linkup.Client.Modules.Session
         public CustomerIconDescriptionView()
         {
             InitializeComponent();
+            btnCancel.Content = ShellLanguage.Current.Close;
             state = this.WindowState;
         }
         #endregion

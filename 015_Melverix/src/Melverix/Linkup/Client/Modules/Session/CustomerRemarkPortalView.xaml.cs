@@ -29,6 +29,7 @@ namespace Melverix.Linkup.Client.Modules.Session
         public CustomerRemarkPortalView(IRegionManager regionManager, IEventAggregator eventAggregator)
         {
             this.InitializeComponent();
+            this.btnOK.Content = ShellLanguage.Current.Session_CustomerRemarkPortalView_Save;
             this._busyCoverAdapter = new BusyCoverAdapter(rootGrid);
             this._regionManager = regionManager;
             this._eventAggregator = eventAggregator;

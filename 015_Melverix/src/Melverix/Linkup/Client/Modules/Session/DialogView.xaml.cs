@@ -56,6 +56,7 @@ namespace Melverix.Linkup.Client.Modules.Session
 
             this._eventAggregator.GetEvent<SessionActivatedEvent>().Subscribe(SessionActivatedEvent_Handler, ThreadOption.UIThread);
             this._eventAggregator.GetEvent<SessionInvalidEvent>().Subscribe(SessionInvalidEvent_Handler, ThreadOption.UIThread);
+            this._eventAggregator.GetEvent<QuicklyReplyPushEvent>().Subscribe(QuicklyReplyPushEvent_Handler, ThreadOption.UIThread);
         }
 
         /// <summary>
@@ -210,6 +211,14 @@ namespace Melverix.Linkup.Client.Modules.Session
         {
             dialogContentView.ClearSession();
             UpdateButtonUI();
+        }
+
+        /// <summary>
+        /// A chosen quick reply goes into the send box as if typed; the staff sends it.
+        /// </summary>
+        private void QuicklyReplyPushEvent_Handler(QuicklyReplyPushEventArgs e)
+        {
+            txtSend.SetContent(e.QuicklyReply.Content);
         }
 
         /// <summary>

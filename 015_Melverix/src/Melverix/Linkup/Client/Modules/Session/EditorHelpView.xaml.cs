@@ -1,4 +1,5 @@
 using System.Windows;
+using Melverix.Linkup.Client.Languages;
 
 namespace Melverix.Linkup.Client.Modules.Session
 {
@@ -36,6 +37,8 @@ namespace Melverix.Linkup.Client.Modules.Session
         public EditorHelpView()
         {
             InitializeComponent();
+            this.Title = ShellLanguage.Current.Session_EditorHelpView_Title;
+            btnClose.Content = ShellLanguage.Current.Session_EditorHelpView_Close;
         }
 
         /// <summary>
