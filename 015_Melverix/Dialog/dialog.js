@@ -16,7 +16,7 @@ function clearMessageAll() {
     chatMain.innerHTML = '';
 }
 function appendShowMessage(m) {
-    var old = messageElement(m.Id);
+    var old = messageElement(m.id);
     if (old) { old.outerHTML = messageHtml(m); return; }
     chatMain.insertAdjacentHTML('beforeend', messageHtml(m));
     toBottom();
@@ -28,8 +28,8 @@ function receiveTranslatedChatMessage(args) {
     setTranslated(args);
 }
 function appendShowTrackMessage(t) {
-    chatMain.insertAdjacentHTML('beforeend', '<div class="msg system">' + texts.visited + ' <a href="' + esc(t.Url) + '">' +
-        esc(t.Title || t.Url) + '</a> ' + time(t.VisitedTime) + '</div>');
+    chatMain.insertAdjacentHTML('beforeend', '<div class="msg system">' + texts.visited + ' <a href="' + esc(t.url) + '">' +
+        esc(t.title || t.url) + '</a> ' + time(t.visitedTime) + '</div>');
     toBottom();
 }
 onClick({ image: 'OPEN_IMAGE', messageImage: 'OPEN_DIALOGMESSAGEIMAGE', messageFile: 'OPEN_DIALOGMESSAGEFILE', detail: 'OPEN_DIALOGMESSAGE', link: 'OPEN_FILEPATH' });

@@ -4,9 +4,9 @@ function clear() {
 }
 function loadData(sessions) {
     list.innerHTML = sessions.length == 0 ? '<div class="msg system">' + texts.empty + '</div>' : sessions.map(function (s) {
-        return '<div class="session" data-id="' + s.Id + '"><div class="msg system">' + time(s.StartTime) + ' ' +
-            esc(s.StaffNickName || s.StaffName || '') + ' ' + esc(s.CustomerName || '') + '</div>' +
-            (s.DialogMessage || []).map(messageHtml).join('') + '</div>';
+        return '<div class="session" data-id="' + s.id + '"><div class="msg system">' + time(s.startTime) + ' ' +
+            esc(s.staffNickName || s.staffName || '') + ' ' + esc(s.customerName || '') + '</div>' +
+            (s.dialogMessage || []).map(messageHtml).join('') + '</div>';
     }).join('');
 }
 function focus(sessionId) {

@@ -8,8 +8,8 @@ var MessageHandle = {
         list.forEach(function (t) { MessageHandle.PushTrack(t); });
     },
     PushTrack: function (t) {
-        rows.insertAdjacentHTML('beforeend', '<tr><td>' + esc(String(t.VisitedTime || '').replace('T', ' ').substr(0, 19)) +
-            '</td><td>' + esc(t.Title) + '</td><td>' + esc(t.Url) + '</td></tr>');
+        rows.insertAdjacentHTML('beforeend', '<tr><td>' + esc(String(t.visitedTime || '').replace('T', ' ').substr(0, 19)) +
+            '</td><td>' + esc(t.title) + '</td><td>' + esc(t.url) + '</td></tr>');
     }
 };
 document.addEventListener('DOMContentLoaded', function () { post('DomContentLoaded'); });

@@ -24,28 +24,28 @@ function clean(html) {
 function time(t) {
     return t ? String(t).replace('T', ' ').substr(0, 19) : '';
 }
-// Image and file messages hold JSON ({Type:"image",Url} / {Type:"File",Name,Size,Url}); the others hold HTML.
+// Image and file messages hold JSON ({type:"image",url} / {type:"File",name,size,url}); the others hold HTML.
 function body(m) {
     var c = null;
-    try { c = JSON.parse(m.Content); } catch (e) { }
-    if (c && c.Type == 'image') { return '<img class="dm-image" src="' + esc(c.Url) + '">'; }
-    if (c && c.Type == 'File') { return '<a href="#" class="dm-file">' + esc(c.Name) + '</a> (' + esc(c.Size) + ')'; }
-    return clean(m.Content);
+    try { c = JSON.parse(m.content); } catch (e) { }
+    if (c && c.type == 'image') { return '<img class="dm-image" src="' + esc(c.url) + '">'; }
+    if (c && c.type == 'File') { return '<a href="#" class="dm-file">' + esc(c.name) + '</a> (' + esc(c.size) + ')'; }
+    return clean(m.content);
 }
 function messageHtml(m) {
-    var kind = m.StaffId ? 'staff' : m.CustomerId ? 'customer' : 'system';
-    var who = m.StaffId ? (m.StaffNickName || m.StaffName) : m.CustomerName;
-    return '<div class="msg ' + kind + (m.Removed ? ' removed' : '') + '" data-id="' + m.Id + '">' +
-        '<div class="meta">' + esc(who) + ' ' + time(m.SentTime) + '</div>' +
+    var kind = m.staffId ? 'staff' : m.customerId ? 'customer' : 'system';
+    var who = m.staffId ? (m.staffNickName || m.staffName) : m.customerName;
+    return '<div class="msg ' + kind + (m.removed ? ' removed' : '') + '" data-id="' + m.id + '">' +
+        '<div class="meta">' + esc(who) + ' ' + time(m.sentTime) + '</div>' +
         '<div class="content">' + body(m) + '</div>' +
-        '<div class="translated">' + (m.Translated ? clean(m.TranslatedContent) : '') + '</div></div>';
+        '<div class="translated">' + (m.translated ? clean(m.translatedContent) : '') + '</div></div>';
 }
 function messageElement(id) {
     return document.querySelector('.msg[data-id="' + id + '"]');
 }
 function setTranslated(args) {
-    var e = messageElement(args.DialogMessageId);
-    if (e) { e.querySelector('.translated').innerHTML = args.Translated ? clean(args.TranslatedContent) : ''; }
+    var e = messageElement(args.dialogMessageId);
+    if (e) { e.querySelector('.translated').innerHTML = args.translated ? clean(args.translatedContent) : ''; }
 }
 function setRemoved(id) {
     var e = messageElement(id);
