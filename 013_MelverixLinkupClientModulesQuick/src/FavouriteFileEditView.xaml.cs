@@ -188,7 +188,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
         #region 验证
 
         public bool Validate() {
-            // Name and Remark use Explicit binding, so their text is pushed to the object only
+            // Name and Description use Explicit binding, so their text is pushed to the object only
             // here.
             var result = ValidateHelper.UpdateSource(this);
             return result.Success;
