@@ -57,6 +57,11 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         {
             InitializeComponent();
 
+            checkBoxEnabled.Content = Languages.ShellLanguage.Current.SiteSettings_SiteSettingsView_FakeCustomerWaitingQueue;
+            txtQueueSize.Text = Languages.ShellLanguage.Current.SiteSettings_SiteSettingsView_FakeCustomerWaitingQueue_QueueSize;
+            txtQueueSizeTo.Text = Languages.ShellLanguage.Current.SiteSettings_SiteSettingsView_FakeCustomerWaitingQueue_QueueSizeTo;
+            txtQueueSize2.Text = Languages.ShellLanguage.Current.SiteSettings_SiteSettingsView_FakeCustomerWaitingQueue_QueueSize2;
+
             // 初始化忙碌覆蓋物件, 用來顯示擋板文字和訊息
             _busyCover = new BusyCoverAdapter(this.rootGrid);
         }

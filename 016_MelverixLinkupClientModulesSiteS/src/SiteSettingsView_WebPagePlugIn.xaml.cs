@@ -91,6 +91,12 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         {
             InitializeComponent();
 
+            this.txtTitleHeader.Text = ShellLanguage.Current.SiteSettings_SiteSettingsView_WebPagePlugIn_Title2;
+            this.txtUrlHeader.Text = ShellLanguage.Current.SiteSettings_SiteSettingsView_WebPagePlugIn_Url;
+            this.checkBoxPlugIn1.Content = ShellLanguage.Current.SiteSettings_SiteSettingsView_WebPagePlugIn_Page1;
+            this.checkBoxPlugIn2.Content = ShellLanguage.Current.SiteSettings_SiteSettingsView_WebPagePlugIn_Page2;
+            this.checkBoxPlugIn3.Content = ShellLanguage.Current.SiteSettings_SiteSettingsView_WebPagePlugIn_Page3;
+
             {
                 // Builds the read-only list of URL parameters a host page can append. The first
                 // gets "?" and the rest "&", one per line, e.g. "?customerId…" then

@@ -40,6 +40,13 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
         {
             InitializeComponent();
 
+            txtBubble.Text = ShellLanguage.Current.StaffPersonalSettings_StaffPersonalSettingsView_Remind_Bubble;
+            txtShowView.Text = ShellLanguage.Current.StaffPersonalSettings_StaffPersonalSettingsView_Remind_ShowView;
+            txtSound.Text = ShellLanguage.Current.StaffPersonalSettings_StaffPersonalSettingsView_Remind_Sound;
+            txtNewCustomer.Text = ShellLanguage.Current.StaffPersonalSettings_StaffPersonalSettingsView_Remind_NewCustomer;
+            txtNewMessage.Text = ShellLanguage.Current.StaffPersonalSettings_StaffPersonalSettingsView_Remind_NewMessage;
+            txtNewSession.Text = ShellLanguage.Current.StaffPersonalSettings_StaffPersonalSettingsView_Remind_NewChat;
+
             _busyHelper = new Controls.BusyCoverAdapter(rootGrid);
         }
 
