@@ -3,6 +3,7 @@ using System.Windows;
 using AutoMapper;
 using Melverix.Linkup.Client.Controls;
 using Melverix.Linkup.Client.Core;
+using Melverix.Linkup.Client.Languages;
 using Melverix.Linkup.Server.Models.Dto;
 
 namespace Melverix.Linkup.Client.Modules.SiteSettings
@@ -43,6 +44,10 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
 		public SkillGroupEditView()
 		{
 			this.InitializeComponent();
+
+			this.Title = ShellLanguage.Current.SiteSettings_SkillGroupEditView_Title;
+			this.btnOK.Content = ShellLanguage.Current.SiteSettings_SkillGroupEditView_OK;
+			this.btnCancel.Content = ShellLanguage.Current.SiteSettings_SkillGroupEditView_Cancel;
 
 			this.busyCoverAdapter = new BusyCoverAdapter(this.rootGrid);
 

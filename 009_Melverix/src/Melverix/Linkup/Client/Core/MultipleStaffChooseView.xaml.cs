@@ -58,6 +58,13 @@ namespace Melverix.Linkup.Client.Core
         public MultipleStaffChooseView()
         {
             InitializeComponent();
+
+            Title = ShellLanguage.Current.Core_MultipleStaffChooseView_Title;
+            btnOK.Content = ShellLanguage.Current.Core_MultipleStaffChooseView_OK;
+            btnCancel.Content = ShellLanguage.Current.Core_MultipleStaffChooseView_Cancel;
+            columnSelect.Header = ShellLanguage.Current.Core_MultipleStaffChooseView_DataGrid_Select;
+            columnEmployee.Header = ShellLanguage.Current.Core_MultipleStaffChooseView_DataGrid_Employee;
+            columnStatus.Header = ShellLanguage.Current.Core_MultipleStaffChooseView_DataGrid_Status;
         }
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
