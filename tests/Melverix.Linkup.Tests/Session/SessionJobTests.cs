@@ -71,15 +71,10 @@ namespace Melverix.Linkup.Tests.Session
         [Fact]
         public void AReceivedDialogMessageJoinsItsSessionAndIsPublishedForTheChatScreen()
         {
-            // Online: CustomerContextService's 10 s sweep drops offline customers with no status time, and their sessions.
-            var customer = new CustomerContext { Customer = new Customer { Id = Guid.NewGuid() }, Online = true };
-            ServiceUnity.CustomerContext.AddCustomerContext(customer);
-            var sessionId = Guid.NewGuid();
-            var created = new SessionCreatedMessage();
-            created.Content.SessionContext = new SessionContextDto { Id = sessionId, CustomerId = customer.CustomerId, Status = EnumSessionStatus.Normal };
+            var created = SessionCreatedPackage(out Guid sessionId, out Guid customerId);
             var received = new DialogMessageMessage { SentTime = 1 };
-            received.Content.DialogMessage = new DialogMessageInSessionContextDto { Id = Guid.NewGuid(), SessionId = sessionId, Content = "hi", CustomerId = customer.CustomerId };
-            var queue = new ConcurrentQueue<HttpPackage>(new[] { Package(created, MessageType.SessionCreated) });
+            received.Content.DialogMessage = new DialogMessageInSessionContextDto { Id = Guid.NewGuid(), SessionId = sessionId, Content = "hi", CustomerId = customerId };
+            var queue = new ConcurrentQueue<HttpPackage>(new[] { created });
             var loaded = new ManualResetEventSlim();
             Func<LoopbackRequest, string> respond = r =>
             {
@@ -91,30 +86,19 @@ namespace Melverix.Linkup.Tests.Session
             DialogMessagePushedEventArgs pushed = null;
             Action<DialogMessagePushedEventArgs> onPushed = e => pushed = e;
             ServiceUnity.EventAggregator.GetEvent<DialogMessagePushedEvent>().Subscribe(onPushed);
-            using (var api = new LoopbackApi(respond))
+            ReceiveOverHttp(respond, () =>
             {
-                ServiceUnity.ConfigurationService.ApiAddress = api.Address;
-                var service = CoreTestHost.Container.Resolve<HttpSessionService>();
-                ServiceUnity.StaffSessionService = service;
-                service.StartReceiverMessageQueueProcess();
-                try
-                {
-                    SessionContext session = null;
-                    Assert.True(CoreTestHost.WaitUntil(() => (session = ServiceUnity.SessionService.GetSessionContext(sessionId)) != null));
-                    // Live messages are taken once the session's transcript has loaded.
-                    session.DialogMessageLoadedSuccessful = true;
-                    loaded.Set();
+                SessionContext session = null;
+                Assert.True(CoreTestHost.WaitUntil(() => (session = ServiceUnity.SessionService.GetSessionContext(sessionId)) != null));
+                // Live messages are taken once the session's transcript has loaded.
+                session.DialogMessageLoadedSuccessful = true;
+                loaded.Set();
 
-                    Assert.True(CoreTestHost.WaitUntil(() => pushed != null));
-                    Assert.Same(session, pushed.SessionContext);
-                    Assert.Equal("hi", pushed.Message.Content);
-                    Assert.True(session.DialogMessageList.Contains(pushed.Message.Id));
-                }
-                finally
-                {
-                    CoreTestHost.StopHttpSessionService(service);
-                }
-            }
+                Assert.True(CoreTestHost.WaitUntil(() => pushed != null));
+                Assert.Same(session, pushed.SessionContext);
+                Assert.Equal("hi", pushed.Message.Content);
+                Assert.True(session.DialogMessageList.Contains(pushed.Message.Id));
+            });
             GC.KeepAlive(onPushed);
         }
 
@@ -125,15 +109,11 @@ namespace Melverix.Linkup.Tests.Session
         [Fact]
         public void AReceivedSessionRemovedTakesTheSessionOffAndTellsTheSessionTree()
         {
-            var customer = new CustomerContext { Customer = new Customer { Id = Guid.NewGuid() }, Online = true };
-            ServiceUnity.CustomerContext.AddCustomerContext(customer);
-            var sessionId = Guid.NewGuid();
-            var created = new SessionCreatedMessage();
-            created.Content.SessionContext = new SessionContextDto { Id = sessionId, CustomerId = customer.CustomerId, Status = EnumSessionStatus.Normal };
+            var created = SessionCreatedPackage(out Guid sessionId, out Guid customerId);
             var removed = new SessionRemovedMessage();
             removed.Content.SessionId = sessionId;
-            removed.Content.CustomerId = customer.CustomerId;
-            var queue = new ConcurrentQueue<HttpPackage>(new[] { Package(created, MessageType.SessionCreated), Package(removed, MessageType.SessionRemoved) });
+            removed.Content.CustomerId = customerId;
+            var queue = new ConcurrentQueue<HttpPackage>(new[] { created, Package(removed, MessageType.SessionRemoved) });
             Func<LoopbackRequest, string> respond = r =>
             {
                 var list = new List<HttpPackage>();
@@ -146,24 +126,13 @@ namespace Melverix.Linkup.Tests.Session
             Action<SessionDestroyedEventArgs> onDestroyed = e => destroyed = e;
             ServiceUnity.EventAggregator.GetEvent<SessionCreatedEvent>().Subscribe(onCreated);
             ServiceUnity.EventAggregator.GetEvent<SessionDestroyedEvent>().Subscribe(onDestroyed);
-            using (var api = new LoopbackApi(respond))
+            ReceiveOverHttp(respond, () =>
             {
-                ServiceUnity.ConfigurationService.ApiAddress = api.Address;
-                var service = CoreTestHost.Container.Resolve<HttpSessionService>();
-                ServiceUnity.StaffSessionService = service;
-                service.StartReceiverMessageQueueProcess();
-                try
-                {
-                    Assert.True(CoreTestHost.WaitUntil(() => destroyed != null));
-                    Assert.NotNull(shown);
-                    Assert.Same(shown, destroyed.SessionContext);
-                    Assert.Null(ServiceUnity.SessionService.GetSessionContext(sessionId));
-                }
-                finally
-                {
-                    CoreTestHost.StopHttpSessionService(service);
-                }
-            }
+                Assert.True(CoreTestHost.WaitUntil(() => destroyed != null));
+                Assert.NotNull(shown);
+                Assert.Same(shown, destroyed.SessionContext);
+                Assert.Null(ServiceUnity.SessionService.GetSessionContext(sessionId));
+            });
             GC.KeepAlive(onCreated);
             GC.KeepAlive(onDestroyed);
         }
@@ -191,6 +160,39 @@ namespace Melverix.Linkup.Tests.Session
                 // The endpoint is a hidden string: the stand-in gives its index.
                 Assert.Equal("/api/5734", request.Path);
                 Assert.Equal(session.Id, (Guid)JObject.Parse(request.Body)["sessionId"]);
+            }
+        }
+
+        /// <summary>A SessionCreated package for a new session of a new online customer.</summary>
+        private static HttpPackage SessionCreatedPackage(out Guid sessionId, out Guid customerId)
+        {
+            // Online: CustomerContextService's 10 s sweep drops offline customers with no status time, and their sessions.
+            var customer = new CustomerContext { Customer = new Customer { Id = Guid.NewGuid() }, Online = true };
+            ServiceUnity.CustomerContext.AddCustomerContext(customer);
+            sessionId = Guid.NewGuid();
+            customerId = customer.CustomerId;
+            var created = new SessionCreatedMessage();
+            created.Content.SessionContext = new SessionContextDto { Id = sessionId, CustomerId = customerId, Status = EnumSessionStatus.Normal };
+            return Package(created, MessageType.SessionCreated);
+        }
+
+        /// <summary>Runs <c>whileRunning</c> while the HTTP session service polls a loopback server that answers with <c>respond</c>.</summary>
+        private static void ReceiveOverHttp(Func<LoopbackRequest, string> respond, Action whileRunning)
+        {
+            using (var api = new LoopbackApi(respond))
+            {
+                ServiceUnity.ConfigurationService.ApiAddress = api.Address;
+                var service = CoreTestHost.Container.Resolve<HttpSessionService>();
+                ServiceUnity.StaffSessionService = service;
+                service.StartReceiverMessageQueueProcess();
+                try
+                {
+                    whileRunning();
+                }
+                finally
+                {
+                    CoreTestHost.StopHttpSessionService(service);
+                }
             }
         }
 
