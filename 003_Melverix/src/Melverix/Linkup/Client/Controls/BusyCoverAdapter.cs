@@ -157,6 +157,8 @@ namespace Melverix.Linkup.Client.Controls
             {
                 // Added last and therefore drawn above earlier children even before the ZIndex
                 // below is applied.
+                if (System.Windows.Media.VisualTreeHelper.GetParent(BusyCoverMain) is Panel oldPanel)
+                    oldPanel.Children.Remove(BusyCoverMain);
                 grid.Children.Add(BusyCoverMain);
                 // With no row or column definitions the grid has a single cell, so the default
                 // span of 1 already covers it. For example, 3 rows give a RowSpan of 3 from row 0.
