@@ -583,9 +583,8 @@ namespace Downloads
             string text = Path.Combine(this.DownloadPath, e.RelativeDirectory);
             string text2 = Path.Combine(this.DownloadPath, e.RelativeDirectory, e.FileName);
             // The request asks for bytes from StartPoint to the end, so this response's
-            // ContentLength is only the remaining part. Convert.ToInt32 throws OverflowException
-            // for offsets above int.MaxValue, and that exception is not inside the try below.
-            HttpWebResponse httpWebResponse = this.GetResponse(e.Url, Convert.ToInt32(e.StartPoint));
+            // ContentLength is only the remaining part.
+            HttpWebResponse httpWebResponse = this.GetResponse(e.Url, e.StartPoint);
             if (httpWebResponse == null)
             {
                 return flag;
@@ -599,6 +598,13 @@ namespace Downloads
             {
                 long contentLength = httpWebResponse.ContentLength;
                 long startPoint = e.StartPoint;
+                // A server that ignores the range sends the whole file, so the local copy is
+                // rewritten from the beginning.
+                if (startPoint != 0L && httpWebResponse.StatusCode != HttpStatusCode.PartialContent)
+                {
+                    this.downloadedBytes -= startPoint;
+                    startPoint = 0L;
+                }
                 // A start point of 0 means no usable local copy, so Create truncates whatever is
                 // there. Otherwise Append adds the ranged bytes after the existing ones.
                 if (startPoint == 0L)
@@ -674,7 +680,7 @@ namespace Downloads
             return this.GetResponse(url, 0);
         }
 
-        private HttpWebResponse GetResponse(string url, int from)
+        private HttpWebResponse GetResponse(string url, long from)
         {
             HttpWebResponse httpWebResponse = null;
             try
