@@ -163,10 +163,11 @@ namespace ApiClients
 
                 // Writing the request stream happens before GetResponse; non-2xx statuses throw
                 // WebException and come back as Error.
-                using (Stream newStream = request.GetRequestStream())
-                {
-                    ms.WriteTo(newStream);
-                }
+                if (!string.Equals(request.Method, "GET", StringComparison.OrdinalIgnoreCase))
+                    using (Stream newStream = request.GetRequestStream())
+                    {
+                        ms.WriteTo(newStream);
+                    }
                 webresponse = (HttpWebResponse)request.GetResponse();
 
                 stream = webresponse.GetResponseStream();
