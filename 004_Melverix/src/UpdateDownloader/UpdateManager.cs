@@ -99,14 +99,20 @@ namespace UpdateDownloader
                 /// 不存在
                 return;
             }
+            String _stagingDirectory = installDirectory + ".new";
+            if (Directory.Exists(_stagingDirectory))
+            {
+                Directory.Delete(_stagingDirectory, true);
+            }
+
+            ZipArchive _za = ZipFile.Open(_downFilePath, ZipArchiveMode.Read);
+            ZipFileExtensions.ExtractToDirectory(_za, _stagingDirectory);
+            _za.Dispose();
             if (Directory.Exists(installDirectory))
             {
                 Directory.Delete(installDirectory, true);
             }
-
-            ZipArchive _za = ZipFile.Open(_downFilePath, ZipArchiveMode.Read);
-            ZipFileExtensions.ExtractToDirectory(_za, installDirectory);
-            _za.Dispose();
+            Directory.Move(_stagingDirectory, installDirectory);
             Directory.Delete(downloadDirectory, true);
         }
 
