@@ -66,7 +66,7 @@ namespace Melverix.Linkup.Client.Console
         {
             InitializeComponent();
 
-            if (ServiceUnity.Container.IsRegistered(typeof(IConsoleService)))
+            if (!ServiceUnity.Container.IsRegistered(typeof(IConsoleService)))
             {
                 ServiceUnity.Container.RegisterInstance(typeof(IConsoleService), ConsoleService.Instance);
             }
