@@ -20,8 +20,8 @@ namespace Melverix.Linkup.Client.Controls
         }
 
         /// <summary>
-        /// Changing Grid only adds the cover to the new grid; nothing here removes it from a
-        /// previous one, and WPF throws if an element is added while it still has another parent.
+        /// Changing Grid moves the cover from its previous grid to the new one, since WPF throws
+        /// if an element is added while it still has another parent.
         /// </summary>
         public static readonly DependencyProperty GridProperty =
             DependencyProperty.Register("Grid", typeof(Grid), typeof(BusyCoverAdapter), new PropertyMetadata(null, OnGridPropertyChanged));
@@ -170,13 +170,12 @@ namespace Melverix.Linkup.Client.Controls
         /// </summary>
         public void ShowLoading(string text)
         {
-            // Sets the cover's own IsBusy to true, but ApplyIsBusy then copies the adapter's
-            // IsBusy over it; if that is false the cover ends up hidden again, which is why
-            // callers must keep IsBusy as noted above.
+            // Sets the adapter's IsBusy to true, which ApplyIsBusy copies to the cover; callers
+            // keep IsBusy false beforehand as noted above so the change is raised.
             _busyCover.Animation = true;
             _busyCover.Text = text;
             _busyCover.ChildContent = null;
-            _busyCover.IsBusy = true;
+            IsBusy = true;
             ApplyIsBusy();
         }
 
@@ -201,6 +200,8 @@ namespace Melverix.Linkup.Client.Controls
         /// </summary>
         private void ApplyGrid()
         {
+            (_busyCover.Parent as Panel)?.Children.Remove(_busyCover);
+
             if (Grid is not Grid grid)
             {
                 return;
