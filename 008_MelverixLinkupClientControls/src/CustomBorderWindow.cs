@@ -324,7 +324,7 @@ namespace Melverix.Linkup.Client.Controls
             else
             {
                 ReleaseCapture();
-                SendMessage(((HwndSource)PresentationSource.FromVisual(this)).Handle, 274, 61463, 0);
+                SendMessage(((HwndSource)PresentationSource.FromVisual(this)).Handle, 274, 61458, 0);
             }
         }
         private void Maximize()
@@ -424,7 +424,7 @@ namespace Melverix.Linkup.Client.Controls
             int bottom = (int)(Top + Height);
             // lParam holds screen x in the low word and y in the high word; for example 0x00C80064
             // gives x=100, y=200.
-            int x = lParam.ToInt32() & 0xFFFF;
+            int x = (short)(lParam.ToInt32() & 0xFFFF);
             int y = lParam.ToInt32() >> 16;
 
             // Corners are tested first with a 6-unit band, so they take precedence over the 2-unit
