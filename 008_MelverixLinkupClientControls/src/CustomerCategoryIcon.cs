@@ -1,3 +1,4 @@
+using System;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -60,7 +61,14 @@ namespace Melverix.Linkup.Client.Controls
 
             if (this.rectangle != null)
             {
-                this.rectangle.Fill = new SolidColorBrush((Color)ColorConverter.ConvertFromString(color));
+                try
+                {
+                    this.rectangle.Fill = new SolidColorBrush((Color)ColorConverter.ConvertFromString(color));
+                }
+                catch (FormatException)
+                {
+                    this.rectangle.Fill = null;
+                }
             }
             base.Visibility = Visibility.Visible;
         }
