@@ -361,6 +361,7 @@ namespace Melverix.Linkup.Client.Controls
                 mTotalBytes += size; //首先将服务器返回的总长度赋值给mTotalBytes
 
                 FileInfo file = new FileInfo(Path.Combine(DownloadPath, fileInfo.RelativeDirectory, fileInfo.FileName));
+                fileInfo.StartPoint = 0;
                 // The delete comes before the resume check below, so an overridden file always
                 // restarts at offset 0 and is never appended to.
                 if (file.Exists && Override) //检查本地文件是否已存在（存在覆盖的情况下）
@@ -433,9 +434,9 @@ namespace Melverix.Linkup.Client.Controls
 
             string directory = Path.Combine(DownloadPath, downloadinfo.RelativeDirectory);
             string localname = Path.Combine(DownloadPath, downloadinfo.RelativeDirectory, downloadinfo.FileName);
-            // StartPoint is converted to int, so a resume offset above int.MaxValue (about 2 GB)
-            // makes Convert throw OverflowException.
-            HttpWebResponse response = RequestFile(downloadinfo.Url, Convert.ToInt32(downloadinfo.StartPoint));
+            // StartPoint is passed as a long, so a resume offset above int.MaxValue (about 2 GB)
+            // is sent as is.
+            HttpWebResponse response = RequestFile(downloadinfo.Url, downloadinfo.StartPoint);
             if (response == null) { return success; }
 
             if (!Directory.Exists(directory))
@@ -450,6 +451,11 @@ namespace Melverix.Linkup.Client.Controls
                 // the full size.
                 long totalBytes = response.ContentLength;
                 long startPoint = downloadinfo.StartPoint;
+                if (startPoint > 0 && response.StatusCode != HttpStatusCode.PartialContent)
+                {
+                    mReadBytes -= startPoint;
+                    startPoint = 0;
+                }
                 // An offset of 0 truncates any existing file. A non-zero offset appends after the
                 // bytes already on disk.
                 if (startPoint == 0)
@@ -532,7 +538,7 @@ namespace Melverix.Linkup.Client.Controls
             return RequestFile(url, 0);
         }
 
-        private HttpWebResponse RequestFile(string url, int startPoint)
+        private HttpWebResponse RequestFile(string url, long startPoint)
         {
             HttpWebResponse response = null;
 
@@ -554,8 +560,7 @@ namespace Melverix.Linkup.Client.Controls
                     req.Proxy = new WebProxy(ProxyURL);
                 }
                 // This asks the server to send data from this byte onward. A server that ignores
-                // Range sends the whole file, and that file is then appended after the existing
-                // bytes.
+                // Range sends the whole file, and the local file is then rewritten from the start.
                 req.AddRange(startPoint);
                 response = (HttpWebResponse)req.GetResponse();
             }
