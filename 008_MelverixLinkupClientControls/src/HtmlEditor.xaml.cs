@@ -604,20 +604,29 @@ namespace Melverix.Linkup.Client.Controls
             if (Translate != null)
             {
                 // The browser is hidden and the mask label shown while a translation runs. Only
-                // the dispatched callback below restores them, so if Translate throws inside the
-                // task the editor stays masked.
+                // the dispatched callback below restores them, including when Translate throws
+                // inside the task.
                 webView.Visibility = Visibility.Hidden;
                 lblMask.Visibility = Visibility.Visible;
 
                 // Work runs off the UI thread so a slow Translate callback does not freeze the
                 // window. The callback is invoked on a pool thread, and every control change is
-                // marshalled back through the dispatcher. Translate is read again inside the task,
-                // so clearing it after the null check above can still reach a null invocation.
+                // marshalled back through the dispatcher. Translate is captured before the task
+                // starts, so clearing it after the null check above does not affect this run.
+                var translate = Translate;
                 Task.Run(() =>
                 {
                     if (Application.Current != null)
                     {
-                        var res = Translate(originalLanguages.Value, translationLanguages.Value);
+                        HtmlEditorTranslateResult res;
+                        try
+                        {
+                            res = translate(originalLanguages.Value, translationLanguages.Value);
+                        }
+                        catch (Exception ex)
+                        {
+                            res = new HtmlEditorTranslateResult { Successful = false, ResultContent = ex.Message };
+                        }
                         Application.Current.Dispatcher.Invoke(() =>
                         {
                             webView.Visibility = Visibility.Visible;
