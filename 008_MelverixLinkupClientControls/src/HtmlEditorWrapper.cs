@@ -69,15 +69,14 @@ namespace Melverix.Linkup.Client.Controls
             }, null);
         }
         /// <summary>
-        /// Uses the C# code generator to escape the text as a string literal, then strips the outer
+        /// Uses the JSON serializer to escape the text as a string literal, then strips the outer
         /// quotes so it can sit inside the script's double-quoted string.
         /// </summary>
         private string CodePrimitiveExpressionPreValue(string str)
         {
             using (var writer = new StringWriter())
             {
-                this._cp.GenerateCodeFromExpression(new CodePrimitiveExpression(str), writer, null);
-                var ret = writer.ToString();
+                var ret = JsonConvert.SerializeObject(str);
                 if (!string.IsNullOrEmpty(ret))
                 {
                     ret = ret.TrimStart('"');
@@ -107,7 +106,8 @@ namespace Melverix.Linkup.Client.Controls
             return sb.ToString();
         }
         /// <summary>
-        /// Letters, digits and - _ \ / . stay as they are; any other character is written as %XX.
+        /// Letters, digits and - _ \ / . stay as they are; any other character is written as %XX,
+        /// or as %uXXXX when above 0xFF.
         /// </summary>
         public string Escape2(string str)
         {
@@ -115,7 +115,8 @@ namespace Melverix.Linkup.Client.Controls
             foreach (var item in str)
             {
                 sb.Append(Char.IsLetterOrDigit(item) ||
-                  item == '-' || item == '_' || item == '\\' || item == '/' || item == '.' ? item.ToString() : Uri.HexEscape(item));
+                  item == '-' || item == '_' || item == '\\' || item == '/' || item == '.' ? item.ToString() :
+                  item > 0xFF ? "%u" + ((int)item).ToString("X4") : Uri.HexEscape(item));
             }
             return sb.ToString();
         }
@@ -268,6 +269,10 @@ namespace Melverix.Linkup.Client.Controls
         public void InsertImage(HtmlEditorInsertImageArgs args)
         {
             if (IsDispose == true)
+            {
+                return;
+            }
+            if (this._loadCompleted == false)
             {
                 return;
             }
