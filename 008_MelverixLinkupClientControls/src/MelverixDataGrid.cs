@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 
@@ -15,16 +16,16 @@ namespace Melverix.Linkup.Client.Controls
         public MelverixDataGrid()
         {
             DefaultStyleKey = typeof(MelverixDataGrid);
-            MouseDown += DataGridMouseDown;
+            PreviewMouseDown += DataGridMouseDown;
         }
 
         /// <summary>
-        /// Acts only when the sender is a row; with the handler on the grid itself the sender is
-        /// this grid, so the method returns at once.
+        /// Acts only when the press lands inside a row; presses elsewhere in the grid are
+        /// ignored.
         /// </summary>
         private void DataGridMouseDown(object sender, MouseButtonEventArgs e)
         {
-            if (!(sender is DataGridRow dataGridRow))
+            if (!(ItemsControl.ContainerFromElement(this, e.OriginalSource as DependencyObject) is DataGridRow dataGridRow))
             {
                 return;
             }
@@ -34,6 +35,7 @@ namespace Melverix.Linkup.Client.Controls
                 bool isSelected = dataGridRow.IsSelected;
                 dataGridRow.IsSelected = !isSelected;
                 dataGrid.Focus();
+                e.Handled = true;
                 return;
             }
             // Collects containers of selected DataRowView items, stopping at the first item of any
