@@ -116,16 +116,23 @@ public partial class MetroButton : Button
         }
 
         if (this.IsEnabled)
+        {
             Part_Image.Source = this.ImageSource;
+            Part_Image.Opacity = 1;
+        }
         else if (this.DisabledImageSource is null)
         {
             // With no disabled picture given, the source is converted to 16-bit grey on the fly.
-            // The cast yields null for an ImageSource that is not a BitmapSource, such as a
-            // drawing image.
-            FormatConvertedBitmap fcb = new FormatConvertedBitmap(this.ImageSource as BitmapSource, PixelFormats.Gray16, null, 0);
-            Part_Image.Source = fcb;
-            // This opacity is never reset on re-enable, so a button that was once disabled keeps
-            // the image at 0.7 within the button's own opacity of 1.
+            // An ImageSource that is not a BitmapSource, such as a drawing image, is shown as is.
+            if (this.ImageSource is BitmapSource bitmapSource)
+            {
+                FormatConvertedBitmap fcb = new FormatConvertedBitmap(bitmapSource, PixelFormats.Gray16, null, 0);
+                Part_Image.Source = fcb;
+            }
+            else
+                Part_Image.Source = this.ImageSource;
+            // This opacity is reset when the button is enabled again; while disabled the image
+            // sits at 0.7 within the button's own opacity.
             Part_Image.Opacity = 0.7;
         }
         else
