@@ -26,13 +26,13 @@ namespace Melverix.Linkup.Client.Controls
             {
                 if (_PART_RepeatButtonSub != null)
                 {
-                    _PART_RepeatButtonSub.Click -= PART_RepeatButtonAdd_Click;
+                    _PART_RepeatButtonSub.Click -= PART_RepeatButtonSub_Click;
                     _PART_RepeatButtonSub = null;
                 }
                 if (value != null)
                 {
                     _PART_RepeatButtonSub = value;
-                    _PART_RepeatButtonSub.Click += PART_RepeatButtonAdd_Click;
+                    _PART_RepeatButtonSub.Click += PART_RepeatButtonSub_Click;
                 }
             }
         }
@@ -46,13 +46,13 @@ namespace Melverix.Linkup.Client.Controls
             {
                 if (_PART_RepeatButtonAdd != null)
                 {
-                    _PART_RepeatButtonAdd.Click -= PART_RepeatButtonSub_Click;
+                    _PART_RepeatButtonAdd.Click -= PART_RepeatButtonAdd_Click;
                     _PART_RepeatButtonAdd = null;
                 }
                 if (value != null)
                 {
                     _PART_RepeatButtonAdd = value;
-                    _PART_RepeatButtonAdd.Click += PART_RepeatButtonSub_Click;
+                    _PART_RepeatButtonAdd.Click += PART_RepeatButtonAdd_Click;
                 }
             }
         }
