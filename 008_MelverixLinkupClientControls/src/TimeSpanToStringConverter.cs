@@ -17,9 +17,8 @@ namespace Melverix.Linkup.Client.Controls
             TimeSpan? timeSpan = value as TimeSpan?;
             if (timeSpan != null)
             {
-                // Anything over 60 minutes returns the fixed text "XHour". Exactly 60 minutes
-                // falls to the next branch, where Minutes is 0, so it shows as "0:0".
-                if (timeSpan.Value.TotalMinutes > 60)
+                // Anything of 60 minutes or more returns the fixed text "XHour".
+                if (timeSpan.Value.TotalMinutes >= 60)
                 {
                     result = "XHour";
                 }
