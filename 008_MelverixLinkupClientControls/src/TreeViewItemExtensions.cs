@@ -12,8 +12,11 @@ namespace Melverix.Linkup.Client.Controls
         // Extension method
         public static int GetDepth(this TreeViewItem item)
         {
-            // Counts how many TreeViewItem ancestors the item has by walking logical parents and
-            // skipping any containers in between.
+            // Counts how many TreeViewItem ancestors the item has by walking owning item containers,
+            // or else logical parents, skipping any containers in between.
+            TreeViewItem owner = ItemsControl.ItemsControlFromItemContainer(item) as TreeViewItem;
+            if (owner != null)
+                return GetDepth(owner) + 1;
             FrameworkElement element = item;
             while (element.Parent != null)
             {
