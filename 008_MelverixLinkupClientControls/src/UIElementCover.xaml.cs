@@ -70,8 +70,8 @@ namespace Melverix.Linkup.Client.Controls
         }
 
         /// <summary>
-        /// Setting this adds the cover to the grid's children; setting it again adds it again, and
-        /// the old grid keeps it.
+        /// Setting this adds the cover to the grid's children; setting it again to another grid
+        /// moves it there from its old panel.
         /// </summary>
         public static readonly DependencyProperty GridProperty =
             DependencyProperty.Register(nameof(Grid),
@@ -201,6 +201,7 @@ namespace Melverix.Linkup.Client.Controls
             var grid = this.Grid;
             if (grid != null)
             {
+                (this.Parent as Panel)?.Children.Remove(this);
                 grid.Children.Add(this);
 
                 if (grid.RowDefinitions.Count > 0)
