@@ -48,6 +48,9 @@ namespace Melverix.Linkup.Client.Controls
         public UploadResult Request(UploadArgs args)
         {
             UploadResult R = new UploadResult();
+            Stream R2 = null;
+            try
+            {
             HttpWebRequest R1 = HttpWebRequest.Create(args.Url) as HttpWebRequest;
             R1.Method = "POST";
             // 300000 ms is 5 minutes.
@@ -64,9 +67,6 @@ namespace Melverix.Linkup.Client.Controls
             // body and so is safe to use as the boundary.
             var Boundary = Guid.NewGuid().ToString().Replace("-", "");
             R1.ContentType = "multipart/form-data; boundary=" + Boundary;
-            Stream R2 = null;
-            try
-            {
                 // The request stream is opened before any parts are written; every part goes
                 // straight into it.
                 R2 = R1.GetRequestStream();
@@ -82,7 +82,7 @@ namespace Melverix.Linkup.Client.Controls
                             foreach (string T in args.Parameter.Keys)
                             {
                                 R4.Write("--" + Boundary + NewLine);
-                                R4.Write("Content-Disposition: form-data; " + " name=\"{0}\"{1}", T,NewLine);
+                                R4.Write("Content-Disposition: form-data; " + " name=\"{0}\"{1}{1}", T,NewLine);
                                 R4.Write(args.Parameter[T]);
                                 R4.Write(NewLine);
                             }
@@ -124,7 +124,7 @@ namespace Melverix.Linkup.Client.Controls
                         Uploader.WriteString(R2, "Content-Type:application/octet-stream" + NewLine + NewLine);
                         int BufferSize = 4096;
                         byte[] Buffer = new byte[BufferSize];
-                        using (FileStream R4 = System.IO.File.Open(T, FileMode.Open))
+                        using (FileStream R4 = System.IO.File.Open(T, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
                         {
                             int ReadBytes = 0;
                             do
