@@ -198,9 +198,9 @@ namespace Melverix.Linkup.Client.Controls
         internal void Render(ref int pos, StringBuilder sb)
         {
             Start = Start + pos;
-            // The "(,|$)" suffix is added and any trailing comma is trimmed; the rendered length
+            // The "," suffix is added and any trailing comma is trimmed; the rendered length
             // can differ from the pattern length.
-            string newValue = parent.dateTimer.GetDateTime().ToString(Format + "(,|$)").TrimEnd(',');
+            string newValue = parent.dateTimer.GetDateTime().ToString(Format + ",").TrimEnd(',');
             sb.Remove(Start, Length);
             sb.Insert(Start, newValue);
             // The difference is passed on so later blocks move their Start by the same amount.
