@@ -103,11 +103,12 @@ namespace FilteredDispatching
             }
             catch (Exception e)
             {
-                throw new Exception(
+                Console.Error.WriteLine(
                     "JObject Error:" + e.Message
                     + Environment.NewLine + "MessageType:" + state.GetSocketPackage().MessageType.ToString()
                     + Environment.NewLine + "Encrypted:" + state.GetSocketPackage().Encrypted.ToString()
-                    + Environment.NewLine + "Content:" + state.GetSocketPackage().Content, e);
+                    + Environment.NewLine + "Content:" + state.GetSocketPackage().Content
+                    + Environment.NewLine + e);
             }
             Queue.TryDequeue(out var value);
 
