@@ -25,6 +25,7 @@ namespace Melverix.Linkup.Client.Core
         private IMapper Mapper = ServiceUnity.Mapper;
         private object LockOn1 = new object();
         private object LockOn2 = new object();
+        private object LockOn3 = new object();
 
         #region 属性字段
 
@@ -527,23 +528,26 @@ namespace Melverix.Linkup.Client.Core
                 }
                 WebpageVisitationTrackLoading = true;
                 var apiResult = SessionContextApi.GetCustomerWebpageVisitationTrackListList(new GetCustomerWebpageVisitationTrackListListArgs() { CustomerId= CustomerId });
-                if (apiResult.Successful)
+                lock (LockOn3)
                 {
-                    // 数据集转换
-                    var tracks = Mapper.Map<List<CustomerWebpageVisitationTrack>>(apiResult.NormalResult.Data);
-                    foreach (var item1 in tracks)
+                    if (apiResult.Successful)
                     {
-                        CustomerWebpageVisitationTrackList.Add(item1);
+                        // 数据集转换
+                        var tracks = Mapper.Map<List<CustomerWebpageVisitationTrack>>(apiResult.NormalResult.Data);
+                        foreach (var item1 in tracks)
+                        {
+                            CustomerWebpageVisitationTrackList.Add(item1);
+                        }
                     }
+                    // 加载的网页浏览记录已经放入CustomerWebpageVisitationTrackList，这段时间推送过来的网页浏览记录缓存在CustomerWebpageVisitationTrackLoadingBuffer
+                    foreach (var item2 in CustomerWebpageVisitationTrackLoadingBuffer.Values)
+                    {
+                        CustomerWebpageVisitationTrackList.Add(item2);
+                    }
+                    CustomerWebpageVisitationTrackLoadingBuffer.Clear();
+                    WebpageVisitationTrackLoading = false;
+                    WebpageVisitationTrackLoaded = true;
                 }
-                // 加载的网页浏览记录已经放入CustomerWebpageVisitationTrackList，这段时间推送过来的网页浏览记录缓存在CustomerWebpageVisitationTrackLoadingBuffer
-                foreach (var item2 in CustomerWebpageVisitationTrackLoadingBuffer.Values)
-                {
-                    CustomerWebpageVisitationTrackList.Add(item2);
-                }
-                CustomerWebpageVisitationTrackLoadingBuffer.Clear();
-                WebpageVisitationTrackLoading = false;
-                WebpageVisitationTrackLoaded = true;
                 EventAggregator.GetEvent<CustomerWebpageVisitationTrackLoadedEvent>().Publish(new CustomerWebpageVisitationTrackLoadedEventArgs(this));
             }
 
@@ -559,7 +563,18 @@ namespace Melverix.Linkup.Client.Core
             {
                 return;
             }
-            CustomerWebpageVisitationTrackList.Add(track);
+            lock (LockOn3)
+            {
+                if (WebpageVisitationTrackLoading)
+                {
+                    CustomerWebpageVisitationTrackLoadingBuffer.Add(track);
+                    return;
+                }
+                else
+                {
+                    CustomerWebpageVisitationTrackList.Add(track);
+                }
+            }
             // 网页访问记录推送事件
             EventAggregator.GetEvent<CustomerWebpageVisitationTrackPushedEvent>().Publish(new CustomerWebpageVisitationTrackPushedEventArgs(this, track));
         }
