@@ -133,7 +133,7 @@ namespace Melverix.Linkup.Client.Core
             // The page is a local file next to the executable; the rnd query uses the current
             // ticks so each navigation gets a distinct URL.
             var htmlPath = Path.Combine(_dir, @"Plugins\DialogMessageContent_Text\WebPageContent\index.html");
-            _webview2.Navigate($"file:///{htmlPath}/?rnd={DateTime.Now.Ticks.ToString()}");
+            _webview2.Navigate($"file:///{htmlPath}?rnd={DateTime.Now.Ticks.ToString()}");
         }
         
 
