@@ -179,6 +179,7 @@ namespace Melverix.Linkup.Client.Core
             {
                 UnregisterHotKey(hwndSource.Handle, indenfitier);
                 mappingCollection.Remove(item);
+                hotKeyTable.Remove(indenfitier);
             }
             Register(hotKeyCodon);
         }
@@ -195,6 +196,7 @@ namespace Melverix.Linkup.Client.Core
             {
                 UnregisterHotKey(hwndSource.Handle, indenfitier);
                 mappingCollection.Remove(item);
+                hotKeyTable.Remove(indenfitier);
             }
         }
 
@@ -219,7 +221,7 @@ namespace Melverix.Linkup.Client.Core
             {
                 if (hotKeyCodon == null) return;
                 // 检测是否已经注册
-                if (hotKeyTable.Contains(hotKeyCodon)) return;
+                if (hotKeyTable.Contains(hotKeyCodon.Identifier)) return;
 
                 // The key is added to the table before the OS call, so an id whose registration
                 // failed still sits in the table and later Register calls skip it.
