@@ -135,8 +135,9 @@ namespace Melverix.Linkup.Client.Core
             Site = mapper.Map<Site>(result.NormalResult.Data.Site);
 
 
-            // Keys from all roles are merged without duplicates. The list is never cleared in this
-            // class, so keys from an earlier login remain.
+            // Keys from all roles are merged without duplicates. The list is cleared first, so keys
+            // from an earlier login do not remain.
+            userAuthorizationKeys.Clear();
             if (staffOut.Role != null && staffOut.Role.Count > 0)
             {
                 foreach (var item in staffOut.Role)
