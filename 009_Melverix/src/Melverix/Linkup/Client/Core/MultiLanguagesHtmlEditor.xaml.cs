@@ -93,9 +93,9 @@ namespace Melverix.Linkup.Client.Core
             }
             else
             {
-                // Plain non-JSON text is stored as "zh_CN" and loaded into the editor whichever
+                // Plain non-JSON text is stored as "zh-CN" and loaded into the editor whichever
                 // language is selected.
-                var _config = languageValueItems.FirstOrDefault(c => c.Language == "zh_CN");
+                var _config = languageValueItems.FirstOrDefault(c => c.Language == "zh-CN");
                 if (_config != null)
                 {
                     _config.Value = jsonData;
