@@ -94,9 +94,9 @@ namespace Melverix.Linkup.Client.Core
             }
             else
             {
-                // Plain non-JSON text is stored as "zh_CN" and shown directly, whichever language
+                // Plain non-JSON text is stored as "zh-CN" and shown directly, whichever language
                 // is currently selected.
-                var _config = languageValueItems.FirstOrDefault(c => c.Language == "zh_CN");
+                var _config = languageValueItems.FirstOrDefault(c => c.Language == "zh-CN");
                 if (_config != null)
                 {
                     _config.Value = jsonData;
