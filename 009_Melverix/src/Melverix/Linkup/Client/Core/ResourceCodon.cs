@@ -19,7 +19,7 @@ namespace Melverix.Linkup.Client.Core
         public System.IO.Stream GetStream()
         {
             if (!Exist) return null;
-            return System.IO.File.Open(Name, System.IO.FileMode.Open);
+            return System.IO.File.Open(Name, System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite);
         }
 
         /// <summary>
