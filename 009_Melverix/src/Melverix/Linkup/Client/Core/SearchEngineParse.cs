@@ -24,12 +24,10 @@ namespace Melverix.Linkup.Client.Core
             {
                 Name = "百度搜索"
             };
-            // The marker is compared by plain substring in Parse, not as a regex, so it only
-            // matches a URL that literally contains this text, including the caret and pattern
-            // characters.
+            // The marker is matched as a regular expression against the decoded URL in Parse.
             baidu.SetDomainMarker(@"^(http|https)://www.baidu.com*");
-            // Marker "w" also matches inside "wd=", the query name in this entry's Url.
-            baidu.SetKeywordMarker("w");
+            // Marker "wd" is the query name in this entry's Url.
+            baidu.SetKeywordMarker("wd");
             // This engine separates words with spaces; the other engines keep the default '+'.
             baidu.SetKeywordSeparator(' ');
             baidu.Url = "https://www.baidu.com/s?wd={0}";
@@ -110,7 +108,7 @@ namespace Melverix.Linkup.Client.Core
 
             foreach (var item in _searchEngineList)
             {
-                if (url.Contains(item.GetDomainMarker()))
+                if (Regex.IsMatch(url, item.GetDomainMarker()))
                 {
                     // Takes the text after "marker=" up to the next '&' or the end, e.g.
                     // "q=a+b&x=1" gives "a+b". The marker is not escaped and is matched anywhere,
