@@ -28,7 +28,7 @@ namespace MessageHandlers.CustomerUILanguageUpdated
                 return;
             }
 
-            // Stale messages are dropped, but LastUpdatedTime stays unchanged after applying this
+            // Stale messages are dropped, and LastUpdatedTime is advanced after applying this
             // one.
             if (customerContext.LastUpdatedTime >= message.SentTime)
             {
@@ -36,6 +36,7 @@ namespace MessageHandlers.CustomerUILanguageUpdated
             }
 
             customerContext.Customer.CustomerUILanguage = content.CustomerUILanguage;
+            customerContext.LastUpdatedTime = message.SentTime;
         }
     }
 }
