@@ -94,7 +94,15 @@ namespace PacketDispatching
                     {
                         if (model != null)
                         {
-                            Dispatch(model);
+                            try
+                            {
+                                Dispatch(model);
+                            }
+                            catch (Exception ex)
+                            {
+                                System.Diagnostics.Debug.WriteLine(ex.Message);
+                                Queue.TryDequeue(out var failed);
+                            }
                         }
                     }
 
