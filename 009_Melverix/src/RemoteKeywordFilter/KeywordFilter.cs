@@ -114,18 +114,27 @@ namespace RemoteKeywordFilter
                 LoadDefaultKeywords();
                 return;
             }
-            var c65 = Newtonsoft.Json.JsonConvert.DeserializeObject<Melverix.Linkup.ApiContract.NormalResult<string>>(c64.Content);
+            Melverix.Linkup.ApiContract.NormalResult<string> c65;
+            try
+            {
+                c65 = Newtonsoft.Json.JsonConvert.DeserializeObject<Melverix.Linkup.ApiContract.NormalResult<string>>(c64.Content);
+            }
+            catch
+            {
+                LoadDefaultKeywords();
+                return;
+            }
             // Server-side failure in the result envelope also falls back.
-            if (!c65.Successful)
+            if (c65 == null || !c65.Successful)
             {
                 LoadDefaultKeywords();
                 return;
             }
             try
             {
-                // Decrypted text is comma separated; a trailing comma is trimmed first so no empty
-                // entry is produced, e.g. "a,b," gives ["a","b"].
-                string[] c66 = cipher.Decrypt(c65.Data).TrimEnd(',').Split(',');
+                // Decrypted text is comma separated; empty entries are dropped,
+                // e.g. "a,,b," gives ["a","b"].
+                string[] c66 = cipher.Decrypt(c65.Data).TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 // Replaces the array reference in one assignment, so readers see either the old
                 // list or the whole new one.
                 keywords = c66;
