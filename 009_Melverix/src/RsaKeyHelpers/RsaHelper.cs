@@ -108,7 +108,7 @@ namespace RsaKeyHelpers
         }
 
         /// <summary>
-        /// 每 64 个字符为一段分别加密，各段的十六进制结果之间以 '@' 分隔
+        /// 每段至多 64 个字符且编码后字节数小于模数长度，分别加密，各段的十六进制结果之间以 '@' 分隔
         /// </summary>
         private static string EncryptBlocks(string text, RsaEngine exponent, RsaEngine modulus)
         {
@@ -125,7 +125,7 @@ namespace RsaKeyHelpers
             }
             string block = "";
             StringBuilder builder = new StringBuilder();
-            for (int index = 0; index < blockCount; index++)
+            for (int index = 0; remaining > 0; index++)
             {
                 if (remaining >= 64)
                 {
@@ -135,7 +135,12 @@ namespace RsaKeyHelpers
                 {
                     blockLength = remaining;
                 }
-                block = text.Substring(index * 64, blockLength);
+                block = text.Substring(text.Length - remaining, blockLength);
+                while (Encoding.GetEncoding(StringLookup.Get(14018)).GetByteCount(block) >= modulus.GetBytes().Length)
+                {
+                    blockLength--;
+                    block = text.Substring(text.Length - remaining, blockLength);
+                }
                 RsaEngine value = new RsaEngine(Encoding.GetEncoding(StringLookup.Get(14018)).GetBytes(block));
                 string encrypted = value.ModPow(exponent, modulus).ToHexString();
                 builder.Append(encrypted).Append(StringLookup.Get(14034));
