@@ -54,12 +54,16 @@ namespace Melverix.Linkup.Client.Modules.History {
             this.pagingBarArgs.PageSize = 5;
             this.pagingBar.Load(this.pagingBarArgs);
             this.pagingBar.PagingAction = this.PagingBar_Paging;
+            if (this.eventAggregator != null && this.messageRemovedSubscriptionToken == null) {
+                this.RegisterEvent();
+            }
         }
         private void UserControl_Unloaded(object sender, RoutedEventArgs e) {
-            // These tokens come from the constructor, so unloading ends updates for this instance.
+            // Unloading ends updates for this instance until it is loaded again.
             this.eventAggregator.GetEvent<DialogMessageRemovedEvent>().Unsubscribe(this.messageRemovedSubscriptionToken);
             this.eventAggregator.GetEvent<DialogMessageTranslatedEvent>().Unsubscribe(this.dialogMessageTranslatedSubscriptionToken);
             this.eventAggregator.GetEvent<LeaveMessageSessionCreatedEvent>().Unsubscribe(this.messageSessionCreatedSubscriptionToken);
+            this.messageRemovedSubscriptionToken = null;
         }
         private void RegisterEvent() {
             this.messageRemovedSubscriptionToken = this.eventAggregator.GetEvent<DialogMessageRemovedEvent>().Subscribe(this.OnDialogMessageRemoved, ThreadOption.UIThread);
