@@ -169,6 +169,8 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
         #region 设置数据
 
         public void SetData(FavouriteFile data) {
+            _tempName = string.Empty;
+            _tempUrl = string.Empty;
             _favouriteFile = data;
 
             if(_favouriteFile != null) {
