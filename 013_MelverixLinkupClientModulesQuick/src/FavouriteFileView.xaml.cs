@@ -532,7 +532,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         private ApiRequestResult<SessionAndDialogMessageOutDto> SendToCustomer_DirectCreateImageSession(string imageName)
         {
             CreateStaffLeaveMessageSessionArgs createStaffLeaveMessageSessionArgs = new CreateStaffLeaveMessageSessionArgs();
-            createStaffLeaveMessageSessionArgs.Type = EnumDialogType.File;
+            createStaffLeaveMessageSessionArgs.Type = EnumDialogType.Image;
             // The message content is the JSON of the image content object.
             createStaffLeaveMessageSessionArgs.Content = JsonConvert.SerializeObject(new DialogMessageContent_Image(imageName));
             // Needs CustomerId set; BtnSend_Click returns before calling when it is null.
