@@ -713,8 +713,11 @@ namespace Melverix.Linkup.Client.Modules.Robot
                     if (item == o)
                     {
                         var container = this.treeView.ItemContainerGenerator.ContainerFromItem(item) as TreeViewItem;
-                        container.IsExpanded = true;
-                        container.Focus();
+                        if (container != null)
+                        {
+                            container.IsExpanded = true;
+                            container.Focus();
+                        }
                         break;
                     }
                 }
@@ -748,7 +751,7 @@ namespace Melverix.Linkup.Client.Modules.Robot
                 errorList.Add(errorInfo);
             }
             validationErrorMonitor.ErrorList = errorList;
-            return result.Success;
+            return result.Success && content.Length <= 4000;
         }
 
         private void ExpandAll()
