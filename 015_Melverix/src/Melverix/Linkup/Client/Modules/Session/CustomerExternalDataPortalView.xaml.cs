@@ -120,9 +120,8 @@ namespace Melverix.Linkup.Client.Modules.Session
             {
                 return;
             }
-            // This sets DataContext, not ItemsSource, so the rows shown come from the ItemsSource
-            // set at activation.
-            this.txtDataGrid.DataContext = args.CustomerContext.ExternalDataItemList;
+            // This sets ItemsSource, so the rows shown come from the updated list.
+            this.txtDataGrid.ItemsSource = args.CustomerContext.ExternalDataItemList;
         }
 
         #endregion
