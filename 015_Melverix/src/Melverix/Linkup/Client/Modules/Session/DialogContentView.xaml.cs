@@ -382,7 +382,7 @@ namespace Melverix.Linkup.Client.Modules.Session
                     }
                     try
                     {
-                        Process.Start(new ProcessStartInfo(data));
+                        Process.Start(new ProcessStartInfo(data) { UseShellExecute = true });
                     }
                     catch { }
                     return;
