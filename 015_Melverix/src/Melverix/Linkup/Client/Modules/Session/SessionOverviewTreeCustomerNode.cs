@@ -58,9 +58,10 @@ namespace Melverix.Linkup.Client.Modules.Session
                 return;
             }
 
-            // Fails with a null menu for customers whose status had no case above; the menu's Data
+            // Customers whose status had no case above have no menu; otherwise the menu's Data
             // is refreshed on each selection so its commands act on this customer.
-            this.customerCtxMenu.Data = this.customerContext;
+            if (this.customerCtxMenu != null)
+                this.customerCtxMenu.Data = this.customerContext;
             CustomerService.ActivateCustomerContext(this.customerContext);
         }
 
