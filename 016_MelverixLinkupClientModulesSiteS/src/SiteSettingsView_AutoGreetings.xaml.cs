@@ -114,7 +114,14 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             result.View = this;
 
             //If no data loaded or no updated from view, do not update anything
-            if (!this._FormLoaded || !this._SourceUpdated)
+            if (!this._FormLoaded)
+            {
+                callback(result);
+                return;
+            }
+
+            var greetings = await this.txtContent.GetData();
+            if (!this._SourceUpdated && Equals(greetings, this._Model.Greetings))
             {
                 callback(result);
                 return;
@@ -123,7 +130,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             var inDto = this._Mapper.Map<SiteSettings_AutoGreetingsInDto>(this._Model);
             // Replaces the mapped model value with the editor content. The API call and the
             // callback run only after this await completes.
-            inDto.Greetings = await this.txtContent.GetData();
+            inDto.Greetings = greetings;
 
             //Run
             var apiResult = this._ApiUnity.Site.UpdateSiteSettings_AutoGreetings(inDto);
