@@ -95,7 +95,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         private void viewOnSoureceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
         {
             // Raised when a binding writes a control's value back to the model. Until this
-            // happens, Save sends nothing.
+            // happens, or an icon is uploaded or a title editor changes, Save sends nothing.
             hasEditorData = true;
         }
 
@@ -126,6 +126,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                 {
                     // Only the URL of the first returned item is kept in the model.
                     this.model.IconImageWhenStaffOnline = result.Result.Data.ResultItemList[0].Url;
+                    hasEditorData = true;
                     return;
                 }
 
@@ -143,6 +144,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                 if (result.Result.Successful)
                 {
                     this.model.IconImageWhenNoStaffOnline = result.Result.Data.ResultItemList[0].Url;
+                    hasEditorData = true;
                     return;
                 }
 
@@ -159,6 +161,14 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             // These defaults make a page with nothing to save report success.
             SetupViewSaveResult result = new SetupViewSaveResult() { Success = true, Complete = true };
             result.View = this;
+
+            // The title editors are not bound, so their changes are detected against the model.
+            if (modelInited
+                && (!Equals(this.txtTitleWhenStaffOnline.GetData(), this.model.TitleWhenStaffOnline)
+                    || !Equals(this.txtTitleWhenNoStaffOnline.GetData(), this.model.TitleWhenNoStaffOnline)))
+            {
+                hasEditorData = true;
+            }
 
             // 如果未初始化则直接调用回掉并返回
             if (!modelInited || !hasEditorData)
