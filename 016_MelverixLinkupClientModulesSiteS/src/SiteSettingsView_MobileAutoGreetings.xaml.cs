@@ -88,17 +88,23 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         {
             var result = new SetupViewSaveResult() { Success = true, Complete = true };
             result.View = this;
-            // Only binding changes set the flag. Greeting edits are sent only if some binding
-            // raised SourceUpdated.
-            if (!_IsDataInit || !_IsUserChanged)
+            // Only binding changes set the flag. Greeting edits are detected by comparing the
+            // editor content with the loaded greetings.
+            if (!_IsDataInit)
+            {
+                callback.Invoke(result);
+                return;
+            }
+            // The await resumes on the captured UI context, so the update call and the cover
+            // changes below run on the UI thread.
+            var greetings = await this.txtContent.GetData();
+            if (!_IsUserChanged && object.Equals(greetings, _ViewModel.Greetings))
             {
                 callback.Invoke(result);
                 return;
             }
             var input = _Mapper.Map<SiteSettings_MobileAutoGreetingsInDto>(_ViewModel);
-            // The await resumes on the captured UI context, so the update call and the cover
-            // changes below run on the UI thread.
-            input.Greetings = await this.txtContent.GetData();
+            input.Greetings = greetings;
             var apiRequestResult = _ApiUnity.Site.UpdateSiteSettings_MobileAutoGreetings(input);
             result.Success = apiRequestResult.Successful;//保存错误时一定返回false
             result.ViewAPIResult = apiRequestResult;
