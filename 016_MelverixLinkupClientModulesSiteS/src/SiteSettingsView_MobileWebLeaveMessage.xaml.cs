@@ -85,6 +85,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             // not edit.
             _siteSettings = _mapper.Map<SiteSettings_MobileWebLeaveMessage>(apiResult.NormalResult.Data);
             txtContent.SetData(_siteSettings.Notice);
+            this.txtContent.Visibility = Visibility.Visible;
             _busyCoverAdapter.IsBusy = false;
             // Set last, so InCase and Save count the page as loaded only once the editor holds the
             // server text.
@@ -157,12 +158,13 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         private void SetupView_CoverShowed(object sender, EventArgs e)
         {
             // The editor is hidden while the setup view's cover is up and shown again when the
-            // cover hides.
+            // cover hides, unless a failed load left its message on screen.
             this.txtContent.Visibility = Visibility.Collapsed;
         }
 
         private void SetupView_CoverHid(object sender, EventArgs e)
         {
+            if (!_inited && _busyCoverAdapter.IsBusy) return;
             this.txtContent.Visibility = Visibility.Visible;
         }
     }
