@@ -37,7 +37,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             {
                 _setupView = value;
                 // The HTML editor is collapsed while the setup view's cover is shown and restored
-                // when the cover hides.
+                // when the cover hides, unless a failed load left its message on screen.
                 _setupView.CoverShowed += _setupView_CoverShowed;
                 _setupView.CoverHid += _setupView_CoverHid;
             }
@@ -79,6 +79,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             // as loaded.
             this.PageModel = mapper.Map<SiteSettings_WebChatOpeningGreetings>(response.NormalResult.Data);
             this.txtContent.SetData(this.PageModel.Greetings);
+            this.txtContent.Visibility = Visibility.Visible;
 
             busyCoverAdapter.IsBusy = false;
             intoCase = true;
@@ -150,6 +151,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         }
         private void _setupView_CoverHid(object sender, EventArgs e)
         {
+            if (!intoCase && busyCoverAdapter.IsBusy) return;
             this.txtContent.Visibility = Visibility.Visible;
         }
 
