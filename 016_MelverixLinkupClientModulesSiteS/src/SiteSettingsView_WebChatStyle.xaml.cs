@@ -94,7 +94,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         private void viewOnSoureceUpdated(object sender, System.Windows.Data.DataTransferEventArgs e)
         {
             // Raised when a binding writes a control's value back to the model. Until this
-            // happens, Save sends nothing.
+            // happens, an image is uploaded or the title grid changes, Save sends nothing.
             hasEditorData = true;
         }
 
@@ -111,6 +111,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                 {
                     // Only the URL of the first returned item is kept in the model.
                     this.model.LogoImage = result.Result.Data.ResultItemList[0].Url;
+                    hasEditorData = true;
                     return;
                 }
 
@@ -128,6 +129,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                 if (result.Result.Successful)
                 {
                     this.model.BackgroundImage = result.Result.Data.ResultItemList[0].Url;
+                    hasEditorData = true;
                     return;
                 }
 
@@ -172,7 +174,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             result.View = this;
 
             // 如果未初始化则直接调用回掉并返回
-            if (!modelInited || !hasEditorData)
+            if (!modelInited || (!hasEditorData && Equals(this.dataGridTitle.GetData(), this.model.ChatWindowTitle)))
             {
                 // The page was never loaded or has no edits, so there is no API call and the
                 // caller still gets a successful result.
