@@ -37,7 +37,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             {
                 _setupView = value;
                 // The HTML editor is collapsed while the setup view's cover shows and made visible
-                // again when it hides.
+                // again when it hides, unless a failed load left its message on screen.
                 _setupView.CoverShowed += _setupView_CoverShowed;
                 _setupView.CoverHid += _setupView_CoverHid;
             }
@@ -78,6 +78,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             // The mapped model seeds the post in Save, so only Notice is taken from the editor.
             this.PageModel = mapper.Map<SiteSettings_WebLeaveMessage>(response.NormalResult.Data);
             this.txtContent.SetData(this.PageModel.Notice);
+            this.txtContent.Visibility = Visibility.Visible;
 
             busyCoverAdapter.IsBusy = false;
             intoCase = true;
@@ -137,6 +138,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         }
         private void _setupView_CoverHid(object sender, EventArgs e)
         {
+            if (!intoCase && busyCoverAdapter.IsBusy) return;
             this.txtContent.Visibility = Visibility.Visible;
         }
 
