@@ -28,7 +28,8 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
             {
                 _setupView = value;
                 // The editor is hidden while the setup view shows its cover and shown again when
-                // the cover hides. The handlers are attached each time this setter runs.
+                // the cover hides, unless a failed load left its message on screen. The handlers
+                // are attached each time this setter runs.
                 _setupView.CoverShowed += _setupView_CoverShowed;
                 _setupView.CoverHid += _setupView_CoverHid;
             }
@@ -76,6 +77,7 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
             _entity = mapper.Map<StaffPersonalSettings_WebChatOpeningGreetings>(result.NormalResult.Data);
 
             txtContent.SetData(_entity.Greetings);
+            txtContent.Visibility = Visibility.Visible;
 
             _busyHelper.IsBusy = false;
             // Set only after the editor holds the server data. Save depends on this flag.
@@ -88,6 +90,7 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
         }
         private void _setupView_CoverHid(object sender, EventArgs e)
         {
+            if (!_inCase && _busyHelper.IsBusy) return;
             txtContent.Visibility = Visibility.Visible;
         }
 
