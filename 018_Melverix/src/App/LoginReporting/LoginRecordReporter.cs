@@ -22,6 +22,8 @@ namespace App.LoginReporting
         /// </summary>
         public async void ReportStaffLogin(StaffRunningLogInDto dto)
         {
+            try
+            {
             await Task.Run(() =>
             {
                 HttpRequestResult httpResult = httpRequestHelper.Request(new HttpRequestArgs(ServiceUnity.ConfigurationService.ApiAddress + "/api/auditlog/userlogin")
@@ -34,6 +36,11 @@ namespace App.LoginReporting
                 // The parsed response is not used further.
                 NormalResult<string> ret = JsonConvert.DeserializeObject<NormalResult<string>>(httpResult.Content);
             });
+            }
+            catch (Exception)
+            {
+                // Reporting is best effort; failures are dropped like unsuccessful requests.
+            }
             
         }
     }
