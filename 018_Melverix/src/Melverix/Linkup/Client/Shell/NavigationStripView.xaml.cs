@@ -57,7 +57,9 @@ namespace Melverix.Linkup.Client.Shell
             isRefreshing = true;
             // Iterates a copy because registration can add to the list on the UI thread during the
             // pass.
-            var items = trackedElements.ToList();
+            List<FrameworkElement> items;
+            lock (trackedElements)
+                items = trackedElements.ToList();
             try
             {
                 foreach (FrameworkElement uie in items)
@@ -90,10 +92,9 @@ namespace Melverix.Linkup.Client.Shell
             }
             catch
             {
-                throw;
+                // A failing enable or visibility function ends this pass; the next tick retries.
             }
-            // Not reached when another exception escapes, which leaves isRefreshing set and skips
-            // every later pass.
+            // Reached after every pass so that later passes run.
             isRefreshing = false;
         }
 
@@ -245,7 +246,8 @@ namespace Melverix.Linkup.Client.Shell
                 wrapPanel.AddElement(element);
                 // Tracked elements are polled by the refresh timer; nothing is ever removed from
                 // this list.
-                trackedElements.Add(element);
+                lock (trackedElements)
+                    trackedElements.Add(element);
                 if (tabItemCodon.Propertys.ContainsKey("authorize"))
                 {
                     var v = tabItemCodon.Propertys["authorize"];
