@@ -317,10 +317,26 @@ namespace Melverix.Linkup.Client.Shell
                 }
                 else
                 {
-                    webViewEnvironment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, null);
+                    try
+                    {
+                        webViewEnvironment = await CoreWebView2Environment.CreateAsync(null, userDataFolder, null);
+                    }
+                    catch (Exception ex)
+                    {
+                        RunEnvironment.CreateClientException(ex);
+                        return;
+                    }
                 }
 
-                await this.webViewNews.EnsureCoreWebView2Async(webViewEnvironment);
+                try
+                {
+                    await this.webViewNews.EnsureCoreWebView2Async(webViewEnvironment);
+                }
+                catch (Exception ex)
+                {
+                    RunEnvironment.CreateClientException(ex);
+                    return;
+                }
                 this.webViewNews.CoreWebView2.ProcessFailed += this.WebViewNews_ProcessFailed;
             }
 
