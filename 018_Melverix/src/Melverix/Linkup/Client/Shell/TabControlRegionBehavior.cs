@@ -67,6 +67,11 @@ namespace Melverix.Linkup.Client.Shell
         private void TabControl_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             var region = _region.Target as Prism.Regions.IRegion;
+            if (region == null)
+            {
+                this.Detach();
+                return;
+            }
             var tabControl = sender as TabControl;
             var selectedTab = tabControl.SelectedItem as TabItem;
 
