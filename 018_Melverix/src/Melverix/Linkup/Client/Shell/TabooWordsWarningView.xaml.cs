@@ -46,7 +46,7 @@ namespace Melverix.Linkup.Client.Shell
         /// </summary>
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            webViewWrap.Dispose();
+            webViewWrap?.Dispose();
         }
     }
 }
