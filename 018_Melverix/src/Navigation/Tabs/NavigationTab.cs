@@ -75,6 +75,7 @@ namespace Navigation.Tabs
                 this.Visibility = Visibility.Collapsed;
                 return;
             }
+            this.Visibility = Visibility.Visible;
             if (panels.Count>0)
             {
                 foreach (NavigationPanel panel in panels)
