@@ -76,8 +76,8 @@ namespace Melverix.Linkup.Common
         public static string GetImgUrl(string HTMLStr)
         {
             string s = string.Empty;
-            var regImg = new Regex(@"<IMG[^>]+?\bsrc\b\s*=\s*[""']?([^""'>]+)[""']?[^>]*\s*>", RegexOptions.Compiled);
-            Match match =  regImg.Match(HTMLStr.ToLower());
+            var regImg = new Regex(@"<IMG[^>]+?\bsrc\b\s*=\s*[""']?([^""'>]+)[""']?[^>]*\s*>", RegexOptions.Compiled | RegexOptions.IgnoreCase);
+            Match match =  regImg.Match(HTMLStr);
 
             if (match.Success)
             {
@@ -100,8 +100,8 @@ namespace Melverix.Linkup.Common
             }
 
             string strOutput = strHtml;
-            strOutput = strOutput.Replace("<", "&lt;");
             strOutput = Regex.Replace(strOutput, @"<[^>]*?>", String.Empty, RegexOptions.IgnoreCase);
+            strOutput = strOutput.Replace("<", "&lt;");
             return Regex.Replace(strOutput, @"<[^>]*>", "");
         }
 
@@ -119,8 +119,8 @@ namespace Melverix.Linkup.Common
             }
 
             string strOutput = strHtml;
-            strOutput = strOutput.Replace("<", "&lt;");
             strOutput = Regex.Replace(strOutput, @"<[^>]*?>", "", RegexOptions.IgnoreCase);
+            strOutput = strOutput.Replace("<", "&lt;");
             return Regex.Replace(strOutput, @"<[^>]*>", "");
         }
     }
