@@ -17,9 +17,9 @@ namespace Melverix.Linkup.Common
             FileStream file = null;
             try
             {
-                // This constructor requests read-write access. A missing, read-only or locked file
+                // This constructor requests read access only. A missing or exclusively locked file
                 // fails and lands in the catch below.
-                file = new FileStream(fileName, FileMode.Open);
+                file = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
                 MD5 md5 = new MD5CryptoServiceProvider();
                 Byte[] retVal = md5.ComputeHash(file);
                 StringBuilder sb = new StringBuilder();
