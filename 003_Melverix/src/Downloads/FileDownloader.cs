@@ -547,8 +547,7 @@ namespace Downloads
             string dirPath = Path.Combine(DownloadPath, u.GetSavePath());
             string filePath = Path.Combine(DownloadPath, u.GetSavePath(), u.GetUrl());
 
-            // StartPoint is narrowed to int for AddRange.
-            var response = this.GetResponse(u.GetFileName(), Convert.ToInt32(u.StartPoint));
+            var response = this.GetResponse(u.GetFileName(), u.StartPoint);
             if (response == null)
             {
                 return success;
@@ -568,6 +567,13 @@ namespace Downloads
                 // full file size.
                 var length = response.ContentLength;
                 var startPoint = u.StartPoint;
+                // A server that ignores the range sends the whole file, so the local copy is
+                // rewritten from the beginning.
+                if (startPoint != 0 && response.StatusCode != HttpStatusCode.PartialContent)
+                {
+                    downloadedSize -= startPoint;
+                    startPoint = 0;
+                }
 
                 if (startPoint == 0)
                 {
@@ -657,7 +663,7 @@ namespace Downloads
             return this.GetResponse(url, 0);
         }
 
-        private HttpWebResponse GetResponse(string url, int startPoint)
+        private HttpWebResponse GetResponse(string url, long startPoint)
         {
             HttpWebResponse response = null;
 
