@@ -114,10 +114,11 @@ namespace Communication
                 requestStreamWrite.Flush();
 
                 //输出request memorystream数据
-                using (Stream requestStream = httpWebRequest.GetRequestStream())
-                {
-                    requestMemoryStream.WriteTo(requestStream);
-                }
+                if (dataDownloadRequest.GetMethod() != Web.Http.HttpVerb.GET)
+                    using (Stream requestStream = httpWebRequest.GetRequestStream())
+                    {
+                        requestMemoryStream.WriteTo(requestStream);
+                    }
 
                 // Non-success HTTP statuses throw a WebException and end up in the catch block.
                 httpWebResponse = (HttpWebResponse)httpWebRequest.GetResponse();
