@@ -111,10 +111,11 @@ namespace App.HttpClients
                 webRequest.ContentType = info.GetContentType();
                 writer.Write(requestParam);
                 writer.Flush();
-                using (Stream requestStream = webRequest.GetRequestStream())
-                {
-                    tempStream.WriteTo(requestStream);
-                }
+                if (info.GetMethod() != HttpMethods.HttpVerb.GET)
+                    using (Stream requestStream = webRequest.GetRequestStream())
+                    {
+                        tempStream.WriteTo(requestStream);
+                    }
 
                 webResponse = webRequest.GetResponse() as HttpWebResponse;
                 dataStream = webResponse.GetResponseStream();
