@@ -138,10 +138,11 @@ namespace Melverix.Linkup.Client.Service
 
                 // Opening the request stream is what sends the body, so this must come after
                 // Method and ContentType are set.
-                using (Stream newStream = request.GetRequestStream())
-                {
-                    memoryStream.WriteTo(newStream);
-                }
+                if (args.Method != CallAPIMethod.GET)
+                    using (Stream newStream = request.GetRequestStream())
+                    {
+                        memoryStream.WriteTo(newStream);
+                    }
 
                 reponse = request.GetResponse() as HttpWebResponse;
 
