@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.IO.Compression;
 using System.Reflection;
@@ -78,6 +79,51 @@ namespace Melverix.Linkup.Tests.Updaters
             Assert.Equal("new", File.ReadAllText(Path.Combine(install, "Host.txt")));
             Assert.False(File.Exists(Path.Combine(install, "old.txt")));
             Assert.False(Directory.Exists(download));
+            Directory.Delete(root, true);
+        }
+
+        [Fact]
+        public void ExtractPackage_KeepsInstallFolder_WhenPackageIsNotAnArchive()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            string install = Path.Combine(root, "host");
+            string download = Path.Combine(root, "download");
+            Directory.CreateDirectory(install);
+            Directory.CreateDirectory(download);
+            File.WriteAllText(Path.Combine(install, "old.txt"), "old");
+            File.WriteAllText(Path.Combine(download, "2.0.0"), "truncated");
+            UpdateManager manager = UpdateManager.GetInstance();
+            SetField(manager, "installDirectory", install);
+            SetField(manager, "downloadDirectory", download);
+            SetField(manager, "publishedVersion", new PublishedClientVersionDto { Version = "2.0.0" });
+
+            Assert.ThrowsAny<TargetInvocationException>(() => typeof(UpdateManager).GetMethod("ExtractPackage", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, null));
+
+            Assert.Equal("old", File.ReadAllText(Path.Combine(install, "old.txt")));
+            Directory.Delete(root, true);
+        }
+
+        /// <summary>
+        /// A server that ignores the Range header answers with the whole file; resuming a partial
+        /// copy then leaves that file once, not the partial bytes followed by it. 002 builds a
+        /// Downloads.FileDownloader too, so 004's is reached through its assembly.
+        /// </summary>
+        [Fact]
+        public void FileDownloader_ResumingFromServerThatIgnoresRange_WritesTheFileOnce()
+        {
+            string root = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            Directory.CreateDirectory(root);
+            File.WriteAllText(Path.Combine(root, "2.0.0"), "01234");
+            Type type = typeof(UpdateManager).Assembly.GetType("Downloads.FileDownloader");
+            object downloader = Activator.CreateInstance(type);
+            type.GetProperty("DownloadPath").SetValue(downloader, root);
+            using (var server = new LoopbackApi(r => "0123456789"))
+            {
+                type.GetMethod("AddFile").Invoke(downloader, new object[] { "2.0.0", server.Address + "/package" });
+                type.GetMethod("DownloadAll", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(downloader, null);
+            }
+
+            Assert.Equal("0123456789", File.ReadAllText(Path.Combine(root, "2.0.0")));
             Directory.Delete(root, true);
         }
     }
