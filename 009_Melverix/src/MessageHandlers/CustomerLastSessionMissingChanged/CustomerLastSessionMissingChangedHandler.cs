@@ -28,14 +28,15 @@ namespace MessageHandlers.CustomerLastSessionMissingChanged
                 return;
             }
 
-            // Rejects stale messages but never advances LastUpdatedTime, so a later, older push of
-            // another type can still apply.
+            // Stale messages are dropped, and LastUpdatedTime is advanced after applying this
+            // one.
             if (customerContext.LastUpdatedTime >= message.SentTime)
             {
                 return;
             }
 
             customerContext.Customer.LastSessionMissing = content.LastSessionMissing;
+            customerContext.LastUpdatedTime = message.SentTime;
         }
     }
 }
