@@ -1,6 +1,7 @@
 using System;
 using System.Net;
 using System.Net.Sockets;
+using System.Threading;
 using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.SocketContract;
@@ -50,6 +51,50 @@ namespace Melverix.Linkup.Tests.SocketContract
             }
             finally
             {
+                CoreTestHost.StopSocketService(service);
+                server.Stop();
+            }
+        }
+
+        [Fact]
+        public void PackagesAfterOneWhoseHandlerThrowsAreStillHandled()
+        {
+            ServiceUnity.LocalContextService.Site = new Site { Id = Guid.NewGuid() };
+            ServiceUnity.LocalContextService.Token = "token-6";
+            var server = new TcpListener(IPAddress.Loopback, 0);
+            server.Start();
+            RunEnvironment.Environment = new RunEnvironmentDto { TcpIpAddress = "127.0.0.1", TcpPort = ((IPEndPoint)server.LocalEndpoint).Port };
+            var service = new SocketService(ServiceUnity.EventAggregator, ServiceUnity.ConfigurationService, ServiceUnity.LocalContextService);
+            ServiceUnity.StaffSessionService = service;
+            // Subscribers that fail, as a screen's may: the first Connected (receiving dispatcher)
+            // and TabooWords (sending dispatcher).
+            int connected = 0;
+            Action onConnected = () => { if (Interlocked.Increment(ref connected) == 1) throw new InvalidOperationException(); };
+            Action<TabooWordsEventArgs> onTabooWords = e => throw new InvalidOperationException();
+            var connectedToken = ServiceUnity.EventAggregator.GetEvent<ConnectedEvent>().Subscribe(onConnected);
+            var tabooWordsToken = ServiceUnity.EventAggregator.GetEvent<TabooWordsEvent>().Subscribe(onTabooWords);
+            try
+            {
+                service.StartReceiverMessageQueueProcess();
+                service.Connect();
+                using (var peer = server.AcceptTcpClient())
+                {
+                    var stream = peer.GetStream();
+                    CoreTestHost.WriteFrame(stream, new SocketPackage { MessageType = MessageType.Connected, Content = "{}" });
+                    CoreTestHost.WriteFrame(stream, new SocketPackage { MessageType = MessageType.Connected, Content = "{}" });
+                    var tabooWords = new SocketPackage();
+                    tabooWords.SetContent(new TabooWordsMessage());
+                    CoreTestHost.WriteFrame(stream, tabooWords);
+                    CoreTestHost.WriteFrame(stream, Challenge(1234, 42, false));
+
+                    Assert.Equal(8144, ReadAnswer(stream).Content.RandomNumberResult);
+                    Assert.True(CoreTestHost.WaitUntil(() => connected >= 2));
+                }
+            }
+            finally
+            {
+                ServiceUnity.EventAggregator.GetEvent<ConnectedEvent>().Unsubscribe(connectedToken);
+                ServiceUnity.EventAggregator.GetEvent<TabooWordsEvent>().Unsubscribe(tabooWordsToken);
                 CoreTestHost.StopSocketService(service);
                 server.Stop();
             }
