@@ -48,7 +48,7 @@ namespace Handlers.CustomerWebpageVisitation
                 else if (customerContext.WebpageVisitationTrackLoading) {
                     // While the track list is still loading, entries are buffered so they are not
                     // lost before the loaded list arrives.
-                    customerContext.CustomerWebpageVisitationTrackLoadingBuffer.Add(track);
+                    customerContext.PushWebpageVisitationTrack(track);
                 }
             }
         }
