@@ -32,7 +32,7 @@ namespace Melverix.Linkup.Client.Core
             if (string.IsNullOrEmpty(jsonData))
                 return;
             // Text starting with "[" is read as a JSON array of language/value pairs; any other
-            // text is stored as the "zh_CN" value.
+            // text is stored as the "zh-CN" value.
             if (jsonData.StartsWith("["))
             {
                 try
@@ -59,7 +59,7 @@ namespace Melverix.Linkup.Client.Core
             }
             else
             {
-                var _config = languageValueItems.FirstOrDefault(c => c.Language == "zh_CN");
+                var _config = languageValueItems.FirstOrDefault(c => c.Language == "zh-CN");
                 if (_config != null)
                 {
                     _config.Value = jsonData;
