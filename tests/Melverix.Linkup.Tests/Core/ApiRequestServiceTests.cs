@@ -104,5 +104,45 @@ namespace Melverix.Linkup.Tests.Core
                 Assert.Equal("before", ServiceUnity.LocalContextService.Token);
             }
         }
+
+        /// <summary>
+        /// One staff member logs in, then a second one with no role keys logs in on the same client:
+        /// the second gets only its own keys.
+        /// </summary>
+        [Fact]
+        public void ASecondLoginDoesNotKeepTheFirstStaffMembersKeys()
+        {
+            var local = ServiceUnity.LocalContextService;
+            var before = local.StaffContext;
+            local.StaffContext = new StaffContext { Staff = new Staff { Id = Guid.NewGuid() } };
+            var roles = new List<RoleOutDto> { new RoleOutDto { RoleAuthorization = new List<RoleAuthorizationDto> { new RoleAuthorizationDto { AuthorizationKey = "Admin.SiteManage" } } } };
+            Func<LoopbackRequest, string> respond = r => JsonConvert.SerializeObject(new NormalResult<StaffLoginResult>
+            {
+                Data = new StaffLoginResult
+                {
+                    Token = "token",
+                    Staff = new StaffOutDto { Id = Guid.NewGuid(), Role = roles },
+                    Site = new SiteOutDto { Id = Guid.NewGuid(), Code = "demo" },
+                },
+            });
+            try
+            {
+                using (var api = new LoopbackApi(respond))
+                {
+                    ServiceUnity.ConfigurationService.ApiAddress = api.Address;
+                    Assert.True(local.Login(new StaffLoginArgs { SiteCode = "demo", Account = "ann", Password = "x" }).Successful);
+                    Assert.True(local.CheckAuthorize("Admin.SiteManage"));
+
+                    roles = new List<RoleOutDto>();
+                    Assert.True(local.Login(new StaffLoginArgs { SiteCode = "demo", Account = "bob", Password = "x" }).Successful);
+
+                    Assert.False(local.CheckAuthorize("Admin.SiteManage"));
+                }
+            }
+            finally
+            {
+                local.StaffContext = before;
+            }
+        }
     }
 }
