@@ -172,6 +172,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             {
                 // Only the first returned item's Url is used as the logo.
                 _ViewModel.LogoImage = c.Result.Data.ResultItemList[0].Url;
+                this._IsChanged = true;
             }
             else
             {
@@ -245,7 +246,7 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
             };
             _SaveResult.View = this;
 
-            if (!this._IsLoaded || !this._IsChanged)
+            if (!this._IsLoaded || (!this._IsChanged && Equals(this.dataGridTitle.GetData(), this._ViewModel.ChatWindowTitle)))
             {
                 callback.Invoke(_SaveResult);
                 return;
