@@ -16,9 +16,8 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
         // 資料物件, 綁定的來源
         private SiteSettings_CustomerFillInFieldBeforeStart _viewModel = null;
         /// <summary>
-        /// Set only by SourceUpdated on bindings. The grid editors are filled through SetData, so
-        /// whether their edits mark the page dirty depends on those controls. While false, Save
-        /// sends nothing.
+        /// Set by SourceUpdated on bindings, and by Save when a grid editor differs from the loaded
+        /// value. While false, Save sends nothing.
         /// </summary>
         private bool _isDataChanged = false; // 紀錄是否有資料有手動變動過
 
@@ -160,6 +159,19 @@ namespace Melverix.Linkup.Client.Modules.SiteSettings
                 Complete = true,
                 View = this,
             };
+
+            // The grid editors are not bound, so their edits are found by comparing with the loaded
+            // values.
+            if (this._dataReady
+                && (!Equals(dataGridTitle1.GetData(), _viewModel.CustomerFillInFieldBeforeStart1_Title)
+                    || !Equals(dataGridDescription1.GetData(), _viewModel.CustomerFillInFieldBeforeStart1_Description)
+                    || !Equals(dataGridTitle2.GetData(), _viewModel.CustomerFillInFieldBeforeStart2_Title)
+                    || !Equals(dataGridDescription2.GetData(), _viewModel.CustomerFillInFieldBeforeStart2_Description)
+                    || !Equals(dataGridTitle3.GetData(), _viewModel.CustomerFillInFieldBeforeStart3_Title)
+                    || !Equals(dataGridDescription3.GetData(), _viewModel.CustomerFillInFieldBeforeStart3_Description)))
+            {
+                this._isDataChanged = true;
+            }
 
             // 若沒有資料或資料未變動則略過此區
             if (this._dataReady == false || this._isDataChanged == false)
