@@ -28,7 +28,8 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
 
         /// <summary>
         /// Each assignment subscribes to the new view's events. The editor is hidden while that
-        /// view's cover is shown and visible again once the cover hides.
+        /// view's cover is shown and visible again once the cover hides, unless a failed load left
+        /// its message on screen.
         /// </summary>
         public ISetupView SetupView
         {
@@ -41,6 +42,7 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
                 };
 
                 _setupView.CoverHid += (e, o) => {
+                    if (!inCase && _coverAdapter.IsBusy) return;
                     txtContent.Visibility = Visibility.Visible;
                 };
             }
@@ -85,6 +87,7 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
             // The mapped model is kept so that Save can map its fields back into the update DTO.
             _dtoModel = _mapper.Map<StaffPersonalSettings_MobileWebChatOpeningGreetings>(data.NormalResult.Data);
             txtContent.SetData( _dtoModel.Greetings);
+            txtContent.Visibility = Visibility.Visible;
 
             _coverAdapter.IsBusy = false;
             inCase = true;
