@@ -42,7 +42,7 @@ namespace Melverix.Linkup.Client.Shell
         /// </summary>
         private void Window_Closing(object sender, System.ComponentModel.CancelEventArgs e)
         {
-            webViewWrap.Dispose();
+            webViewWrap?.Dispose();
         }
     }
 }
