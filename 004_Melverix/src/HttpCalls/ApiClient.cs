@@ -92,7 +92,7 @@ namespace ApiClients
         /// A body that fails to parse throws from here instead of being captured in the result; an
         /// empty body leaves Result null.
         /// </summary>
-        public TypedServiceResult<T> SendRequest2<T>(ApiRequest e) where T : new()
+        public TypedServiceResult<T> SendRequest<T>(ApiRequest e) where T : new()
         {
             var submit = Post(e);
             TypedServiceResult<T> ret = new TypedServiceResult<T>();
@@ -225,7 +225,7 @@ namespace ClientServices
             var info = new ApiRequest("PublishedClientVersionShell/GetLatestVersion");
             // A null type throws from Dictionary.Add before any request is sent.
             info.QueryParameters.Add("modelType", type);
-            return _client.SendRequest2<PublishedClientVersionDto>(info);
+            return _client.SendRequest<PublishedClientVersionDto>(info);
         }
 
         #endregion 公共方法
