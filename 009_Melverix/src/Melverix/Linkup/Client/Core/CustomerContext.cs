@@ -23,9 +23,9 @@ namespace Melverix.Linkup.Client.Core
         private SessionContextApi SessionContextApi = ApiUnity.Instance.SessionContext;
 
         private IMapper Mapper = ServiceUnity.Mapper;
-        private object LockOn1 = new object();
-        private object LockOn2 = new object();
-        private object LockOn3 = new object();
+        private object HistorySessionLoadLock = new object();
+        private object WebpageVisitationTrackLoadLock = new object();
+        private object WebpageVisitationTrackListLock = new object();
 
         #region 属性字段
 
@@ -53,17 +53,17 @@ namespace Melverix.Linkup.Client.Core
                     _ExternalDataItemList.Clear();
                     if (!string.IsNullOrEmpty(_ExternalData))
                     {
-                        foreach (var item1 in _ExternalData.Split(','))
+                        foreach (var pair in _ExternalData.Split(','))
                         {
-                            var keyAndValue = item1.Split('|');
+                            var keyAndValue = pair.Split('|');
                             if (keyAndValue.Length == 2)
                             {
-                                var item2 = new CustomerExternalDataItem()
+                                var dataItem = new CustomerExternalDataItem()
                                 {
                                     Key = keyAndValue[0],
                                     Value = keyAndValue[1],
                                 };
-                                _ExternalDataItemList.Add(item2);
+                                _ExternalDataItemList.Add(dataItem);
                             }
                         }
                     }
@@ -519,7 +519,7 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         private void LoadWebpageVisitationTrack_Private()
         {
-            lock (LockOn2)
+            lock (WebpageVisitationTrackLoadLock)
             {
                 // 已经加载或正在加载网页浏览记录，无需重复加载
                 if (WebpageVisitationTrackLoaded || WebpageVisitationTrackLoading)
@@ -528,21 +528,21 @@ namespace Melverix.Linkup.Client.Core
                 }
                 WebpageVisitationTrackLoading = true;
                 var apiResult = SessionContextApi.GetCustomerWebpageVisitationTrackListList(new GetCustomerWebpageVisitationTrackListListArgs() { CustomerId= CustomerId });
-                lock (LockOn3)
+                lock (WebpageVisitationTrackListLock)
                 {
                     if (apiResult.Successful)
                     {
                         // 数据集转换
                         var tracks = Mapper.Map<List<CustomerWebpageVisitationTrack>>(apiResult.NormalResult.Data);
-                        foreach (var item1 in tracks)
+                        foreach (var loadedTrack in tracks)
                         {
-                            CustomerWebpageVisitationTrackList.Add(item1);
+                            CustomerWebpageVisitationTrackList.Add(loadedTrack);
                         }
                     }
                     // 加载的网页浏览记录已经放入CustomerWebpageVisitationTrackList，这段时间推送过来的网页浏览记录缓存在CustomerWebpageVisitationTrackLoadingBuffer
-                    foreach (var item2 in CustomerWebpageVisitationTrackLoadingBuffer.Values)
+                    foreach (var bufferedTrack in CustomerWebpageVisitationTrackLoadingBuffer.Values)
                     {
-                        CustomerWebpageVisitationTrackList.Add(item2);
+                        CustomerWebpageVisitationTrackList.Add(bufferedTrack);
                     }
                     CustomerWebpageVisitationTrackLoadingBuffer.Clear();
                     WebpageVisitationTrackLoading = false;
@@ -563,7 +563,7 @@ namespace Melverix.Linkup.Client.Core
             {
                 return;
             }
-            lock (LockOn3)
+            lock (WebpageVisitationTrackListLock)
             {
                 if (WebpageVisitationTrackLoading)
                 {
@@ -596,7 +596,7 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         private void LoadHistorySession_Private()
         {
-            lock (LockOn1)
+            lock (HistorySessionLoadLock)
             {
                 // 已经加载或正在加载历史会话，无需重复加载
                 if (HistorySessionListLoading || HistorySessionListLoadSuccessful)
