@@ -32,9 +32,9 @@ namespace FilteredDispatching
         {
 
             // Placeholder key and IV; supply the real values.
-            byte[] bytes2 = new byte[32];
-            byte[] bytes3 = new byte[16];
-            cipher = new RijndaelStringCipher(bytes2, bytes3);
+            byte[] key = new byte[32];
+            byte[] iv = new byte[16];
+            cipher = new RijndaelStringCipher(key, iv);
 
             var Types = ReflectionHelper.GetTypeListBaseOn<MessageHandlerBase>();
             foreach (var type in Types)

@@ -27,9 +27,9 @@ namespace PacketDispatching
         {
 
             // Placeholder key and IV; supply the real values.
-            byte[] bytes2 = new byte[32];
-            byte[] bytes3 = new byte[16];
-            cipher = new RijndaelStringCipher(bytes2, bytes3);
+            byte[] key = new byte[32];
+            byte[] iv = new byte[16];
+            cipher = new RijndaelStringCipher(key, iv);
 
             var Types = Melverix.Linkup.Common.ReflectionHelper.GetTypeListBaseOn<SocketPackageHandling.SocketPackageHandler>();
             foreach (var type in Types)
