@@ -53,9 +53,9 @@ namespace RemoteKeywordFilter
             #region 获取加解密服务
             // Key is 32 bytes and IV is 16 bytes; the server payload must be encrypted with the
             // same pair or decryption fails and the built-in list is used.
-            byte[] c63 = new byte[32]; // 密钥占位
-            byte[] c64 = new byte[16]; // 向量占位
-            cipher = new RijndaelStringCipher(c63, c64);
+            byte[] key = new byte[32]; // 密钥占位
+            byte[] iv = new byte[16]; // 向量占位
+            cipher = new RijndaelStringCipher(key, iv);
             #endregion
             // Fire-and-forget: the constructor returns before the list is loaded.
             BeginLoadKeywords();
@@ -107,17 +107,17 @@ namespace RemoteKeywordFilter
         void LoadKeywords()
         {
             // Synchronous request; runs on a thread-pool thread via BeginLoadKeywords.
-            var c64 = httpRequestHelper.Request(new Melverix.Linkup.Common.HttpRequestArgs(Resources2.StringLookup.OvO7wkKGx2(18576)));
+            var response = httpRequestHelper.Request(new Melverix.Linkup.Common.HttpRequestArgs(Resources2.StringLookup.OvO7wkKGx2(18576)));
             // Transport failure falls back to the built-in list.
-            if (!c64.Successful)
+            if (!response.Successful)
             {
                 LoadDefaultKeywords();
                 return;
             }
-            Melverix.Linkup.ApiContract.NormalResult<string> c65;
+            Melverix.Linkup.ApiContract.NormalResult<string> result;
             try
             {
-                c65 = Newtonsoft.Json.JsonConvert.DeserializeObject<Melverix.Linkup.ApiContract.NormalResult<string>>(c64.Content);
+                result = Newtonsoft.Json.JsonConvert.DeserializeObject<Melverix.Linkup.ApiContract.NormalResult<string>>(response.Content);
             }
             catch
             {
@@ -125,7 +125,7 @@ namespace RemoteKeywordFilter
                 return;
             }
             // Server-side failure in the result envelope also falls back.
-            if (c65 == null || !c65.Successful)
+            if (result == null || !result.Successful)
             {
                 LoadDefaultKeywords();
                 return;
@@ -134,10 +134,10 @@ namespace RemoteKeywordFilter
             {
                 // Decrypted text is comma separated; empty entries are dropped,
                 // e.g. "a,,b," gives ["a","b"].
-                string[] c66 = cipher.Decrypt(c65.Data).TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] words = cipher.Decrypt(result.Data).TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 // Replaces the array reference in one assignment, so readers see either the old
                 // list or the whole new one.
-                keywords = c66;
+                keywords = words;
             }
             catch
             {
