@@ -51,7 +51,7 @@ namespace Melverix.Linkup.Client.Console
         ObservableCollection<StatisticItem> receivedTypeList = new ObservableCollection<StatisticItem>();
         SubscriptionToken loginedSubscriptionToken;
         SubscriptionToken socketSentSubscriptionToken;
-        SubscriptionToken socketRecevSubscriptionToken;
+        SubscriptionToken socketReceivedSubscriptionToken;
         SubscriptionToken socketDisconnectSubscriptionToken;
         SubscriptionToken ApiRequestSubscriptionToken;
         Timer timer;
@@ -120,7 +120,7 @@ namespace Melverix.Linkup.Client.Console
             }, ThreadOption.UIThread);
             // ThreadOption.UIThread lets the handlers update controls directly without
             // dispatching.
-            socketRecevSubscriptionToken = eventAggregator.GetEvent<SocketMessageReceivedEvent>().Subscribe(SocketMsgRecv, ThreadOption.UIThread);
+            socketReceivedSubscriptionToken = eventAggregator.GetEvent<SocketMessageReceivedEvent>().Subscribe(SocketMsgRecv, ThreadOption.UIThread);
             socketSentSubscriptionToken = eventAggregator.GetEvent<SocketMessageSentEvent>().Subscribe(SocketMsgSent, ThreadOption.UIThread);
             socketDisconnectSubscriptionToken = eventAggregator.GetEvent<SocketDisconnected>().Subscribe(SocketDisconnect, ThreadOption.UIThread);
             ApiRequestSubscriptionToken = eventAggregator.GetEvent<APIRequestEvent>().Subscribe(APIRequestCallback, ThreadOption.UIThread);
@@ -129,7 +129,7 @@ namespace Melverix.Linkup.Client.Console
         private void UnSubscribeEvent()
         {
             eventAggregator.GetEvent<StaffLoginedEvent>().Unsubscribe(loginedSubscriptionToken);
-            eventAggregator.GetEvent<SocketMessageReceivedEvent>().Unsubscribe(socketRecevSubscriptionToken);
+            eventAggregator.GetEvent<SocketMessageReceivedEvent>().Unsubscribe(socketReceivedSubscriptionToken);
             eventAggregator.GetEvent<SocketMessageSentEvent>().Unsubscribe(socketSentSubscriptionToken);
             eventAggregator.GetEvent<SocketConnected>().Unsubscribe(socketDisconnectSubscriptionToken);
             eventAggregator.GetEvent<SocketDisconnected>().Unsubscribe(socketDisconnectSubscriptionToken);
@@ -145,7 +145,7 @@ namespace Melverix.Linkup.Client.Console
             if (checkBoxIgnore.IsChecked.Value) { return; }
             SocketInCount++;
             ExecSocketMessageToTreeView(e.SocketPackage, MessageDirection.Received);
-            ExecSockitMessageToTreeViewByType(e.SocketPackage, MessageDirection.Received);
+            ExecSocketMessageToTreeViewByType(e.SocketPackage, MessageDirection.Received);
         }
 
         private void SocketMsgSent(SocketMessageSentEventArgs e)
@@ -153,7 +153,7 @@ namespace Melverix.Linkup.Client.Console
             if (checkBoxIgnore.IsChecked.Value) { return; }
             SocketOutCount++;
             ExecSocketMessageToTreeView(e.SocketPackage, MessageDirection.Sent);
-            ExecSockitMessageToTreeViewByType(e.SocketPackage, MessageDirection.Sent);
+            ExecSocketMessageToTreeViewByType(e.SocketPackage, MessageDirection.Sent);
         }
 
         private void SocketDisconnect()
@@ -183,7 +183,7 @@ namespace Melverix.Linkup.Client.Console
         /// Counts messages per type and direction and adds a tree node; the log entry is written
         /// before this in each handler.
         /// </summary>
-        private void ExecSockitMessageToTreeViewByType(SocketPackage socketPackage, MessageDirection messageDirection)
+        private void ExecSocketMessageToTreeViewByType(SocketPackage socketPackage, MessageDirection messageDirection)
         {
             var type = socketPackage.MessageType.ToString();
             // Ignored types are still counted and logged, but never reach the statistics or the
@@ -220,20 +220,20 @@ namespace Melverix.Linkup.Client.Console
             detail.SocketPackage = socketPackage;
             detail.Detail = Newtonsoft.Json.JsonConvert.SerializeObject(socketPackage);
 
-            var item2 = new WebsocketTreeNode(type, messageDirection);
-            detail.Parent = item2;
-            item2.Detail.Add(detail);
+            var treeNode = new WebsocketTreeNode(type, messageDirection);
+            detail.Parent = treeNode;
+            treeNode.Detail.Add(detail);
 
-            websocketTreeView.AddNode(item2);
+            websocketTreeView.AddNode(treeNode);
 
             if (checkBoxAutoScrollToEnd.IsChecked.Value)
             {
                 // Returns null until the container is generated, such as before layout or when
                 // virtualized, so the scroll is then skipped.
-                var item3 = this.treeViewSocket.ItemContainerGenerator.ContainerFromItem(item2) as FrameworkElement;
-                if (item3 != null)
+                var container = this.treeViewSocket.ItemContainerGenerator.ContainerFromItem(treeNode) as FrameworkElement;
+                if (container != null)
                 {
-                    item3.BringIntoView();
+                    container.BringIntoView();
                 }
             }
         }
@@ -400,10 +400,10 @@ namespace Melverix.Linkup.Client.Console
 
             if (checkBoxAutoScrollToEnd.IsChecked.Value)
             {
-                var item3 = this.treeViewHttp.ItemContainerGenerator.ContainerFromItem(node) as FrameworkElement;
-                if (item3 != null)
+                var container = this.treeViewHttp.ItemContainerGenerator.ContainerFromItem(node) as FrameworkElement;
+                if (container != null)
                 {
-                    item3.BringIntoView();
+                    container.BringIntoView();
                 }
             }
         }
