@@ -227,8 +227,8 @@ namespace Melverix.Linkup.Client.Controls
         /// </summary>
         public void Request(UploadArgs args, Action<UploadResult> callback)
         {
-            var o1 = Task<UploadResult>.Factory.StartNew(() => Request(args));
-            o1.ContinueWith(t =>
+            var uploadTask = Task<UploadResult>.Factory.StartNew(() => Request(args));
+            uploadTask.ContinueWith(t =>
             {
                 if (callback == null)
                 {

@@ -130,15 +130,15 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
             string content = await this.txtContent.GetData();
             dto.Greetings = content;
 
-            ApiRequestResult result1 = _api.StaffPersonalSettings.UpdateStaffPersonalSettings_WebChatOpeningGreetings(dto);
-            result.Success = result1.Successful;
-            result.ViewAPIResult = result1;
+            ApiRequestResult apiResult = _api.StaffPersonalSettings.UpdateStaffPersonalSettings_WebChatOpeningGreetings(dto);
+            result.Success = apiResult.Successful;
+            result.ViewAPIResult = apiResult;
             result.Complete = true;
-            if (!result1.Successful)
+            if (!apiResult.Successful)
             {
                 // The callback still runs with Success false. The cover shows the server message.
                 _busyHelper.Animation = false;
-                _busyHelper.Text = result1.Message;
+                _busyHelper.Text = apiResult.Message;
                 callback(result);
                 return;
             }

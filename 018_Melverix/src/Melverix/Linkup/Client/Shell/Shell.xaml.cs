@@ -50,7 +50,7 @@ namespace Melverix.Linkup.Client.Shell
         private Timer CurrentDateTimer;
         private Timer SocketDetailTimer;
         private DateTime? LastShellAlertConnectionLostTime;
-        private readonly ShellClosingEventArgs Mshelling = new ShellClosingEventArgs();
+        private readonly ShellClosingEventArgs _shellClosingEventArgs = new ShellClosingEventArgs();
         private bool ReconnectRefused = false;
         private SocketService SocketService = null;
         private StaffContextApi StaffContext = ApiUnity.Instance.StaffContext;
@@ -259,7 +259,7 @@ namespace Melverix.Linkup.Client.Shell
                 }
             }
 
-            this._eventAggregator.GetEvent<ShellClosingEvent>().Publish(this.Mshelling);
+            this._eventAggregator.GetEvent<ShellClosingEvent>().Publish(this._shellClosingEventArgs);
         }
 
         private void OnClosed(object notice, EventArgs e)
