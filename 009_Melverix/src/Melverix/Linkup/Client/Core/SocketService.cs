@@ -281,7 +281,7 @@ namespace Melverix.Linkup.Client.Core
                 host = "127.00.0.1";
             }
             _client = new Network.QueuedTcpClient();
-            _client.BufferSize = 4;
+            _client.BufferSize = SocketPackageConverter.HeadLength;
             _client.LengthResolver = headBuffer => BitConverter.ToInt16(headBuffer, 2);
 
             _client.Connected += _client_Connected;
