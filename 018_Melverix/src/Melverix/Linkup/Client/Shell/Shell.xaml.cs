@@ -92,7 +92,7 @@ namespace Melverix.Linkup.Client.Shell
 
         public bool IsClosing { get; private set; } = false;
 
-        private void OnLoaded(object notice, RoutedEventArgs e)
+        private void OnLoaded(object sender, RoutedEventArgs e)
         {
             if (this._localContextService.ConnectMode == EnumConnectMode.Tcp)
             {
@@ -168,7 +168,7 @@ namespace Melverix.Linkup.Client.Shell
         /// Only non-minimized states are remembered, so ShowShell restores a minimized window to
         /// its last normal or maximized state.
         /// </summary>
-        private void OnStateChanged(object notice, EventArgs e)
+        private void OnStateChanged(object sender, EventArgs e)
         {
             if (this.WindowState != WindowState.Minimized)
             {
@@ -176,7 +176,7 @@ namespace Melverix.Linkup.Client.Shell
             }
         }
 
-        private void OnActivated(object notice, EventArgs e)
+        private void OnActivated(object sender, EventArgs e)
         {
             this._eventAggregator.GetEvent<ActivatedShellEvent>().Publish();
         }
@@ -186,7 +186,7 @@ namespace Melverix.Linkup.Client.Shell
         /// the exit. The session check and Logout run only with a staff context and an intact
         /// connection.
         /// </summary>
-        private void OnClosing(object notice, CancelEventArgs e)
+        private void OnClosing(object sender, CancelEventArgs e)
         {
             PersonalitySettings.Store(this);
             PersonalitySettings.SaveToFile();
@@ -262,23 +262,23 @@ namespace Melverix.Linkup.Client.Shell
             this._eventAggregator.GetEvent<ShellClosingEvent>().Publish(this._shellClosingEventArgs);
         }
 
-        private void OnClosed(object notice, EventArgs e)
+        private void OnClosed(object sender, EventArgs e)
         {
         }
 
-        private void btnTabooWordsWarning_Click(object notice, RoutedEventArgs e)
+        private void btnTabooWordsWarning_Click(object sender, RoutedEventArgs e)
         {
             this.gridTabooWordsWarning.Visibility = Visibility.Collapsed;
             var tabooWordsWarningView = new TabooWordsWarningView();
             tabooWordsWarningView.Show();
         }
 
-        private void _cbtnShellExit_Click(object notice, RoutedEventArgs e)
+        private void _cbtnShellExit_Click(object sender, RoutedEventArgs e)
         {
             this.Close();
         }
 
-        private void SocketDetailTimer_Elapsed(object notice, ElapsedEventArgs e)
+        private void SocketDetailTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
             if (this.SocketService == null)
             {
@@ -359,7 +359,7 @@ namespace Melverix.Linkup.Client.Shell
         /// <summary>
         /// A failure of a browser process is logged and shown to the user but is not retried.
         /// </summary>
-        private void WebViewNews_ProcessFailed(object notice, CoreWebView2ProcessFailedEventArgs e)
+        private void WebViewNews_ProcessFailed(object sender, CoreWebView2ProcessFailedEventArgs e)
         {
             var message = ResourceStrings.GetString(2424) + Environment.NewLine;
             message += ResourceStrings.GetString(2484) + e.ProcessFailedKind.ToString();
@@ -610,11 +610,11 @@ namespace Melverix.Linkup.Client.Shell
             this._shellCover.ContainerBorderThickness = new Thickness(0);
             // The mask events let the WebView2 news page hide while the cover is up. The WebView2
             // control renders above WPF overlays and would otherwise show through the mask.
-            this._shellCover.Showed += (notice, e) =>
+            this._shellCover.Showed += (sender, e) =>
             {
                 this._eventAggregator.GetEvent<ShellMaskShownEvent>().Publish();
             };
-            this._shellCover.Hid += (notice, e) =>
+            this._shellCover.Hid += (sender, e) =>
             {
                 this._eventAggregator.GetEvent<ShellMaskHidEvent>().Publish();
             };
@@ -754,7 +754,7 @@ namespace Melverix.Linkup.Client.Shell
         /// the dispatcher. The null check covers ticks that arrive after the application object is
         /// gone during shutdown.
         /// </summary>
-        private void CurrentDateTimer_ElapsedAlert(object notice, ElapsedEventArgs e)
+        private void CurrentDateTimer_ElapsedAlert(object sender, ElapsedEventArgs e)
         {
             if (Application.Current == null)
             {
