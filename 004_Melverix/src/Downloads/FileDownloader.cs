@@ -14,8 +14,8 @@ using ValuePairEvents;
 using TransferEvents;
 using KeyValueEvents;
 using RangeEvents;
-using SignalEvents;
-using NotifyEvents;
+using CompletedEvents;
+using StoppedEvents;
 using ErrorEventArgs = ErrorEvents.ErrorEventArgs;
 
 namespace Downloads
@@ -288,54 +288,54 @@ namespace Downloads
             while (eventHandler != eventHandler2);
         }
 
-        public void AddCompleted(EventHandler<SignalEventArgs> handler)
+        public void AddCompleted(EventHandler<CompletedEventArgs> handler)
         {
-            EventHandler<SignalEventArgs> eventHandler = this.completed;
-            EventHandler<SignalEventArgs> eventHandler2;
+            EventHandler<CompletedEventArgs> eventHandler = this.completed;
+            EventHandler<CompletedEventArgs> eventHandler2;
             do
             {
                 eventHandler2 = eventHandler;
-                EventHandler<SignalEventArgs> value2 = (EventHandler<SignalEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<SignalEventArgs>>(ref this.completed, value2, eventHandler2);
+                EventHandler<CompletedEventArgs> value2 = (EventHandler<CompletedEventArgs>)Delegate.Combine(eventHandler2, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<CompletedEventArgs>>(ref this.completed, value2, eventHandler2);
             }
             while (eventHandler != eventHandler2);
         }
 
-        public void RemoveCompleted(EventHandler<SignalEventArgs> handler)
+        public void RemoveCompleted(EventHandler<CompletedEventArgs> handler)
         {
-            EventHandler<SignalEventArgs> eventHandler = this.completed;
-            EventHandler<SignalEventArgs> eventHandler2;
+            EventHandler<CompletedEventArgs> eventHandler = this.completed;
+            EventHandler<CompletedEventArgs> eventHandler2;
             do
             {
                 eventHandler2 = eventHandler;
-                EventHandler<SignalEventArgs> value2 = (EventHandler<SignalEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<SignalEventArgs>>(ref this.completed, value2, eventHandler2);
+                EventHandler<CompletedEventArgs> value2 = (EventHandler<CompletedEventArgs>)Delegate.Remove(eventHandler2, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<CompletedEventArgs>>(ref this.completed, value2, eventHandler2);
             }
             while (eventHandler != eventHandler2);
         }
 
-        public void AddStopped(EventHandler<NotifyEventArgs> handler)
+        public void AddStopped(EventHandler<StoppedEventArgs> handler)
         {
-            EventHandler<NotifyEventArgs> eventHandler = this.stopped;
-            EventHandler<NotifyEventArgs> eventHandler2;
+            EventHandler<StoppedEventArgs> eventHandler = this.stopped;
+            EventHandler<StoppedEventArgs> eventHandler2;
             do
             {
                 eventHandler2 = eventHandler;
-                EventHandler<NotifyEventArgs> value2 = (EventHandler<NotifyEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<NotifyEventArgs>>(ref this.stopped, value2, eventHandler2);
+                EventHandler<StoppedEventArgs> value2 = (EventHandler<StoppedEventArgs>)Delegate.Combine(eventHandler2, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<StoppedEventArgs>>(ref this.stopped, value2, eventHandler2);
             }
             while (eventHandler != eventHandler2);
         }
 
-        public void RemoveStopped(EventHandler<NotifyEventArgs> handler)
+        public void RemoveStopped(EventHandler<StoppedEventArgs> handler)
         {
-            EventHandler<NotifyEventArgs> eventHandler = this.stopped;
-            EventHandler<NotifyEventArgs> eventHandler2;
+            EventHandler<StoppedEventArgs> eventHandler = this.stopped;
+            EventHandler<StoppedEventArgs> eventHandler2;
             do
             {
                 eventHandler2 = eventHandler;
-                EventHandler<NotifyEventArgs> value2 = (EventHandler<NotifyEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<NotifyEventArgs>>(ref this.stopped, value2, eventHandler2);
+                EventHandler<StoppedEventArgs> value2 = (EventHandler<StoppedEventArgs>)Delegate.Remove(eventHandler2, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<StoppedEventArgs>>(ref this.stopped, value2, eventHandler2);
             }
             while (eventHandler != eventHandler2);
         }
@@ -403,7 +403,7 @@ namespace Downloads
             }
         }
 
-        protected virtual void OnCompleted(SignalEventArgs e)
+        protected virtual void OnCompleted(CompletedEventArgs e)
         {
             if (this.completed != null)
             {
@@ -411,7 +411,7 @@ namespace Downloads
             }
         }
 
-        protected virtual void OnStopped(NotifyEventArgs e)
+        protected virtual void OnStopped(StoppedEventArgs e)
         {
             if (this.stopped != null)
             {
@@ -509,7 +509,7 @@ namespace Downloads
             {
                 if (this.stopRequested)
                 {
-                    this.OnStopped(new NotifyEventArgs());
+                    this.OnStopped(new StoppedEventArgs());
                     break;
                 }
                 // This first pass sends a request per file only to learn its size, and closes the
@@ -564,11 +564,11 @@ namespace Downloads
             }
             if (this.stopRequested)
             {
-                this.OnStopped(new NotifyEventArgs());
+                this.OnStopped(new StoppedEventArgs());
             }
             if (flag)
             {
-                this.OnCompleted(new SignalEventArgs());
+                this.OnCompleted(new CompletedEventArgs());
             }
         }
 
@@ -764,8 +764,8 @@ namespace Downloads
 
         private EventHandler<RangeEventArgs> progress;
 
-        private EventHandler<SignalEventArgs> completed;
+        private EventHandler<CompletedEventArgs> completed;
 
-        private EventHandler<NotifyEventArgs> stopped;
+        private EventHandler<StoppedEventArgs> stopped;
     }
 }

@@ -158,15 +158,15 @@ namespace MarkerEvents
     { }
 }
 
-namespace NotifyEvents
+namespace StoppedEvents
 {
-    class NotifyEventArgs : EventArgs
+    class StoppedEventArgs : EventArgs
     { }
 }
 
-namespace SignalEvents
+namespace CompletedEvents
 {
-    class SignalEventArgs : EventArgs
+    class CompletedEventArgs : EventArgs
     { }
 }
 

@@ -9,7 +9,7 @@ using Downloads;
 using GenericResults;
 using ClientServices;
 using MarkerEvents;
-using SignalEvents;
+using CompletedEvents;
 
 namespace UpdateDownloader
 {
@@ -139,7 +139,7 @@ namespace UpdateDownloader
         }
 
 
-        void Downloader_Completed(object e, SignalEventArgs o)
+        void Downloader_Completed(object e, CompletedEventArgs o)
         {
             try
             {
