@@ -117,13 +117,13 @@ namespace UpdateDownloader
         }
 
 
-        void Downloader_Error(object e, ErrorEvents.ErrorEventArgs o)
+        void Downloader_Error(object sender, ErrorEvents.ErrorEventArgs e)
         {
             System.Environment.Exit(0);
         }
 
 
-        void Downloader_Started(object e, StartedEventArgs o)
+        void Downloader_Started(object sender, StartedEventArgs e)
         {
             try
             {
@@ -139,7 +139,7 @@ namespace UpdateDownloader
         }
 
 
-        void Downloader_Completed(object e, CompletedEventArgs o)
+        void Downloader_Completed(object sender, CompletedEventArgs e)
         {
             try
             {
