@@ -109,235 +109,235 @@ namespace Downloads
         public void AddStarted(EventHandler<StartedEventArgs> handler)
         {
             EventHandler<StartedEventArgs> eventHandler = this.started;
-            EventHandler<StartedEventArgs> eventHandler2;
+            EventHandler<StartedEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<StartedEventArgs> value2 = (EventHandler<StartedEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<StartedEventArgs>>(ref this.started, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<StartedEventArgs> updated = (EventHandler<StartedEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<StartedEventArgs>>(ref this.started, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveStarted(EventHandler<StartedEventArgs> handler)
         {
             EventHandler<StartedEventArgs> eventHandler = this.started;
-            EventHandler<StartedEventArgs> eventHandler2;
+            EventHandler<StartedEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<StartedEventArgs> value2 = (EventHandler<StartedEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<StartedEventArgs>>(ref this.started, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<StartedEventArgs> updated = (EventHandler<StartedEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<StartedEventArgs>>(ref this.started, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void AddFileListReady(EventHandler<ProgressEventArgs> handler)
         {
             EventHandler<ProgressEventArgs> eventHandler = this.fileListReady;
-            EventHandler<ProgressEventArgs> eventHandler2;
+            EventHandler<ProgressEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<ProgressEventArgs> value2 = (EventHandler<ProgressEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<ProgressEventArgs>>(ref this.fileListReady, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<ProgressEventArgs> updated = (EventHandler<ProgressEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<ProgressEventArgs>>(ref this.fileListReady, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveFileListReady(EventHandler<ProgressEventArgs> handler)
         {
             EventHandler<ProgressEventArgs> eventHandler = this.fileListReady;
-            EventHandler<ProgressEventArgs> eventHandler2;
+            EventHandler<ProgressEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<ProgressEventArgs> value2 = (EventHandler<ProgressEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<ProgressEventArgs>>(ref this.fileListReady, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<ProgressEventArgs> updated = (EventHandler<ProgressEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<ProgressEventArgs>>(ref this.fileListReady, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void AddError(EventHandler<ErrorEventArgs> handler)
         {
             EventHandler<ErrorEventArgs> eventHandler = this.error;
-            EventHandler<ErrorEventArgs> eventHandler2;
+            EventHandler<ErrorEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<ErrorEventArgs> value2 = (EventHandler<ErrorEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<ErrorEventArgs>>(ref this.error, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<ErrorEventArgs> updated = (EventHandler<ErrorEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<ErrorEventArgs>>(ref this.error, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveError(EventHandler<ErrorEventArgs> handler)
         {
             EventHandler<ErrorEventArgs> eventHandler = this.error;
-            EventHandler<ErrorEventArgs> eventHandler2;
+            EventHandler<ErrorEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<ErrorEventArgs> value2 = (EventHandler<ErrorEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<ErrorEventArgs>>(ref this.error, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<ErrorEventArgs> updated = (EventHandler<ErrorEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<ErrorEventArgs>>(ref this.error, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void AddFileStarted(EventHandler<ValuePairEventArgs> handler)
         {
             EventHandler<ValuePairEventArgs> eventHandler = this.fileStarted;
-            EventHandler<ValuePairEventArgs> eventHandler2;
+            EventHandler<ValuePairEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<ValuePairEventArgs> value2 = (EventHandler<ValuePairEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<ValuePairEventArgs>>(ref this.fileStarted, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<ValuePairEventArgs> updated = (EventHandler<ValuePairEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<ValuePairEventArgs>>(ref this.fileStarted, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveFileStarted(EventHandler<ValuePairEventArgs> handler)
         {
             EventHandler<ValuePairEventArgs> eventHandler = this.fileStarted;
-            EventHandler<ValuePairEventArgs> eventHandler2;
+            EventHandler<ValuePairEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<ValuePairEventArgs> value2 = (EventHandler<ValuePairEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<ValuePairEventArgs>>(ref this.fileStarted, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<ValuePairEventArgs> updated = (EventHandler<ValuePairEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<ValuePairEventArgs>>(ref this.fileStarted, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void AddFileProgress(EventHandler<FileTransferEventArgs> handler)
         {
             EventHandler<FileTransferEventArgs> eventHandler = this.fileProgress;
-            EventHandler<FileTransferEventArgs> eventHandler2;
+            EventHandler<FileTransferEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<FileTransferEventArgs> value2 = (EventHandler<FileTransferEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<FileTransferEventArgs>>(ref this.fileProgress, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<FileTransferEventArgs> updated = (EventHandler<FileTransferEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<FileTransferEventArgs>>(ref this.fileProgress, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveFileProgress(EventHandler<FileTransferEventArgs> handler)
         {
             EventHandler<FileTransferEventArgs> eventHandler = this.fileProgress;
-            EventHandler<FileTransferEventArgs> eventHandler2;
+            EventHandler<FileTransferEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<FileTransferEventArgs> value2 = (EventHandler<FileTransferEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<FileTransferEventArgs>>(ref this.fileProgress, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<FileTransferEventArgs> updated = (EventHandler<FileTransferEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<FileTransferEventArgs>>(ref this.fileProgress, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void AddFileCompleted(EventHandler<KeyValueEventArgs> handler)
         {
             EventHandler<KeyValueEventArgs> eventHandler = this.fileCompleted;
-            EventHandler<KeyValueEventArgs> eventHandler2;
+            EventHandler<KeyValueEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<KeyValueEventArgs> value2 = (EventHandler<KeyValueEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<KeyValueEventArgs>>(ref this.fileCompleted, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<KeyValueEventArgs> updated = (EventHandler<KeyValueEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<KeyValueEventArgs>>(ref this.fileCompleted, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveFileCompleted(EventHandler<KeyValueEventArgs> handler)
         {
             EventHandler<KeyValueEventArgs> eventHandler = this.fileCompleted;
-            EventHandler<KeyValueEventArgs> eventHandler2;
+            EventHandler<KeyValueEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<KeyValueEventArgs> value2 = (EventHandler<KeyValueEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<KeyValueEventArgs>>(ref this.fileCompleted, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<KeyValueEventArgs> updated = (EventHandler<KeyValueEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<KeyValueEventArgs>>(ref this.fileCompleted, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void AddProgress(EventHandler<RangeEventArgs> handler)
         {
             EventHandler<RangeEventArgs> eventHandler = this.progress;
-            EventHandler<RangeEventArgs> eventHandler2;
+            EventHandler<RangeEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<RangeEventArgs> value2 = (EventHandler<RangeEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<RangeEventArgs>>(ref this.progress, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<RangeEventArgs> updated = (EventHandler<RangeEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<RangeEventArgs>>(ref this.progress, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveProgress(EventHandler<RangeEventArgs> handler)
         {
             EventHandler<RangeEventArgs> eventHandler = this.progress;
-            EventHandler<RangeEventArgs> eventHandler2;
+            EventHandler<RangeEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<RangeEventArgs> value2 = (EventHandler<RangeEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<RangeEventArgs>>(ref this.progress, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<RangeEventArgs> updated = (EventHandler<RangeEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<RangeEventArgs>>(ref this.progress, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void AddCompleted(EventHandler<CompletedEventArgs> handler)
         {
             EventHandler<CompletedEventArgs> eventHandler = this.completed;
-            EventHandler<CompletedEventArgs> eventHandler2;
+            EventHandler<CompletedEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<CompletedEventArgs> value2 = (EventHandler<CompletedEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<CompletedEventArgs>>(ref this.completed, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<CompletedEventArgs> updated = (EventHandler<CompletedEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<CompletedEventArgs>>(ref this.completed, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveCompleted(EventHandler<CompletedEventArgs> handler)
         {
             EventHandler<CompletedEventArgs> eventHandler = this.completed;
-            EventHandler<CompletedEventArgs> eventHandler2;
+            EventHandler<CompletedEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<CompletedEventArgs> value2 = (EventHandler<CompletedEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<CompletedEventArgs>>(ref this.completed, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<CompletedEventArgs> updated = (EventHandler<CompletedEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<CompletedEventArgs>>(ref this.completed, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void AddStopped(EventHandler<StoppedEventArgs> handler)
         {
             EventHandler<StoppedEventArgs> eventHandler = this.stopped;
-            EventHandler<StoppedEventArgs> eventHandler2;
+            EventHandler<StoppedEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<StoppedEventArgs> value2 = (EventHandler<StoppedEventArgs>)Delegate.Combine(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<StoppedEventArgs>>(ref this.stopped, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<StoppedEventArgs> updated = (EventHandler<StoppedEventArgs>)Delegate.Combine(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<StoppedEventArgs>>(ref this.stopped, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         public void RemoveStopped(EventHandler<StoppedEventArgs> handler)
         {
             EventHandler<StoppedEventArgs> eventHandler = this.stopped;
-            EventHandler<StoppedEventArgs> eventHandler2;
+            EventHandler<StoppedEventArgs> original;
             do
             {
-                eventHandler2 = eventHandler;
-                EventHandler<StoppedEventArgs> value2 = (EventHandler<StoppedEventArgs>)Delegate.Remove(eventHandler2, handler);
-                eventHandler = Interlocked.CompareExchange<EventHandler<StoppedEventArgs>>(ref this.stopped, value2, eventHandler2);
+                original = eventHandler;
+                EventHandler<StoppedEventArgs> updated = (EventHandler<StoppedEventArgs>)Delegate.Remove(original, handler);
+                eventHandler = Interlocked.CompareExchange<EventHandler<StoppedEventArgs>>(ref this.stopped, updated, original);
             }
-            while (eventHandler != eventHandler2);
+            while (eventHandler != original);
         }
 
         /// <summary>
@@ -581,7 +581,7 @@ namespace Downloads
             }
             this.OnFileStarted(new ValuePairEventArgs(e.FileName, e.RelativeDirectory));
             string text = Path.Combine(this.DownloadPath, e.RelativeDirectory);
-            string text2 = Path.Combine(this.DownloadPath, e.RelativeDirectory, e.FileName);
+            string filePath = Path.Combine(this.DownloadPath, e.RelativeDirectory, e.FileName);
             // The request asks for bytes from StartPoint to the end, so this response's
             // ContentLength is only the remaining part.
             HttpWebResponse httpWebResponse = this.GetResponse(e.Url, e.StartPoint);
@@ -609,11 +609,11 @@ namespace Downloads
                 // there. Otherwise Append adds the ranged bytes after the existing ones.
                 if (startPoint == 0L)
                 {
-                    fileStream = new FileStream(text2, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
+                    fileStream = new FileStream(filePath, FileMode.Create, FileAccess.Write, FileShare.ReadWrite);
                 }
                 else
                 {
-                    fileStream = new FileStream(text2, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
+                    fileStream = new FileStream(filePath, FileMode.Append, FileAccess.Write, FileShare.ReadWrite);
                 }
                 // Full file size for progress reporting: a server length of 600 remaining bytes
                 // plus a start point of 400 gives 1000.
@@ -621,19 +621,19 @@ namespace Downloads
                 // Each read fills at most this many bytes, and progress events fire once per read.
                 byte[] array = new byte[FileDownloader.BufferSize];
                 Stream responseStream = httpWebResponse.GetResponseStream();
-                int num2;
+                int bytesRead;
                 // The stop flag is tested after every read, so a stop takes effect within one
                 // buffer. A chunk read after the stop is discarded and never written.
-                while ((num2 = responseStream.Read(array, 0, array.Length)) > 0 && !this.stopRequested)
+                while ((bytesRead = responseStream.Read(array, 0, array.Length)) > 0 && !this.stopRequested)
                 {
                     if (this.stopRequested)
                     {
                         break;
                     }
-                    fileStream.Write(array, 0, num2);
+                    fileStream.Write(array, 0, bytesRead);
                     // This total also includes bytes that were already on disk, added during the
                     // first pass, so overall progress starts above zero when resuming.
-                    this.downloadedBytes += (long)num2;
+                    this.downloadedBytes += (long)bytesRead;
                     // The stream length counts earlier appended bytes as well, so it grows toward
                     // num rather than toward the response length.
                     this.OnFileProgress(new FileTransferEventArgs(e.FileName, e.RelativeDirectory, fileStream.Length, num));
