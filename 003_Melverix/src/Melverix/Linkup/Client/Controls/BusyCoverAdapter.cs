@@ -131,14 +131,14 @@ namespace Melverix.Linkup.Client.Controls
             Grid = grid;
         }
 
-        static void PropChanged(DependencyObject e, DependencyPropertyChangedEventArgs o)
+        static void PropChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (e is BusyCoverAdapter Adapter)
+            if (d is BusyCoverAdapter Adapter)
                 Adapter.SetProperties();
         }
-        static void IsBusyPropChanged(DependencyObject e, DependencyPropertyChangedEventArgs o)
+        static void IsBusyPropChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            if (e is BusyCoverAdapter Adapter)
+            if (d is BusyCoverAdapter Adapter)
                 Adapter.SetIsBusy();
         }
         void SetIsBusy()
