@@ -45,7 +45,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
             _messageBoxView = new CoverMessageBoxView(_addCover);
         }
 
-        private void RootGridLoaded(object c, RoutedEventArgs o) {
+        private void RootGridLoaded(object sender, RoutedEventArgs e) {
         }
 
         #region 选择文件
@@ -54,7 +54,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
         /// 选择文件并上传，名称为空或仍为上次上传的文件名时，以当前文件名填入名称
         /// 文件达到5MB时提示并放弃上传
         /// </summary>
-        private void BtnUpload_Click(object c, RoutedEventArgs o)
+        private void BtnUpload_Click(object sender, RoutedEventArgs e)
         {
             if (this._openFileDialog.ShowDialog() != DialogResult.OK)
                 return;
@@ -107,7 +107,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
 
         #endregion
 
-        private void TxtUrl_TextChanged(object c, TextChangedEventArgs o) {
+        private void TxtUrl_TextChanged(object sender, TextChangedEventArgs e) {
             // Once the URL text differs from the uploaded one, the entry is treated as a link, so
             // the upload's size and extension are cleared.
             if (!string.IsNullOrEmpty(_tempUrl) && _favouriteFile.Size != null && txtUrl.Text != _tempUrl)
@@ -119,7 +119,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
 
         #region 点击确认按钮
 
-        private void BtnOK_Click(object c, RoutedEventArgs o)
+        private void BtnOK_Click(object sender, RoutedEventArgs e)
         {
             if (!Validate())
                 return;
@@ -136,7 +136,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
 
         #region 点击取消按钮
 
-        private void BtnCancel_Click(object c, RoutedEventArgs o) {
+        private void BtnCancel_Click(object sender, RoutedEventArgs e) {
             // The handler is copied to a local before the null check, so it cannot become null
             // between the check and the call.
             Action<bool> handle = Close;
