@@ -1,4 +1,3 @@
-using Gb5Uum5Cn5E1vTGhaw;
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -22,7 +21,7 @@ namespace Melverix.Linkup.Client.Controls
         private TextBlock? dropDownTextBlock;
         private Popup? popup;
         private Calendar? calendar;
-        private TdQmqOKy9hZ9lO9f2I editor;
+        private DateTimerEditor editor;
         private string? customFormat;
         private string defaultFormat = "年/月/日 时:分:秒";
         private DateTimePickerFormat format;
@@ -133,7 +132,7 @@ namespace Melverix.Linkup.Client.Controls
             set
             {
                 this.customFormat = value;
-                this.editor = new TdQmqOKy9hZ9lO9f2I(this, this.FormatPattern);
+                this.editor = new DateTimerEditor(this, this.FormatPattern);
             }
         }
 
@@ -147,7 +146,7 @@ namespace Melverix.Linkup.Client.Controls
             set
             {
                 this.format = value;
-                this.editor = new TdQmqOKy9hZ9lO9f2I(this, this.FormatPattern);
+                this.editor = new DateTimerEditor(this, this.FormatPattern);
             }
         }
 
@@ -203,7 +202,7 @@ namespace Melverix.Linkup.Client.Controls
         public DateTimer()
         {
             this.InitializeTemplate();
-            this.editor = new TdQmqOKy9hZ9lO9f2I(this, this.FormatPattern);
+            this.editor = new DateTimerEditor(this, this.FormatPattern);
         }
 
         /// <summary>

@@ -1,9 +1,8 @@
-using Melverix.Linkup.Client.Controls;
 using System;
 using System.Collections.Generic;
 using System.Text;
 
-namespace Gb5Uum5Cn5E1vTGhaw
+namespace Melverix.Linkup.Client.Controls
 {
     /// <summary>
     /// The DateTimer's keyboard editor. In the pattern 年 月 日 时 分 秒 stand for year, month,
@@ -11,7 +10,7 @@ namespace Gb5Uum5Cn5E1vTGhaw
     /// written as it is. One field is selected at a time: Left/Right move the selection, Up/Down
     /// and the wheel step the field, digits type it.
     /// </summary>
-    internal class TdQmqOKy9hZ9lO9f2I
+    internal class DateTimerEditor
     {
         private const string FieldChars = "年月日时分秒";
         private readonly DateTimer dateTimer;
@@ -21,7 +20,7 @@ namespace Gb5Uum5Cn5E1vTGhaw
         private int current;
         private string input = string.Empty;
 
-        public TdQmqOKy9hZ9lO9f2I(DateTimer dateTimer, string pattern)
+        public DateTimerEditor(DateTimer dateTimer, string pattern)
         {
             this.dateTimer = dateTimer;
             this.pattern = pattern;
