@@ -171,7 +171,7 @@ namespace Melverix.Linkup.Client.Controls
 
         private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((d as DateTimer) !).editor.KWl8IBgiFd();
+            ((d as DateTimer) !).editor.Refresh();
         }
 
         private static object CoerceValue(DependencyObject d, object baseValue)
@@ -253,17 +253,17 @@ namespace Melverix.Linkup.Client.Controls
 
         private void DateTimerMouseWheel(object sender, MouseWheelEventArgs e)
         {
-            this.editor.zsZ8ofrcrn(e.Delta < 0 ? - 1 : 1, true);
+            this.editor.ChangeField(e.Delta < 0 ? - 1 : 1, true);
         }
 
         private void TextBoxGotFocus(object sender, RoutedEventArgs e)
         {
-            this.editor.VOZ8HuQQVm();
+            this.editor.SelectFieldAtCaret();
         }
 
         private void TextBoxPreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
-            this.editor.VOZ8HuQQVm();
+            this.editor.SelectFieldAtCaret();
         }
 
         /// <summary>
@@ -284,16 +284,16 @@ namespace Melverix.Linkup.Client.Controls
             }
             else if (e.Key == Key.Up)
             {
-                this.editor.zsZ8ofrcrn(1, true);
+                this.editor.ChangeField(1, true);
             }
             else if (e.Key == Key.Down)
             {
-                this.editor.zsZ8ofrcrn(-1, true);
+                this.editor.ChangeField(-1, true);
             }
 
             if (num >= 34 && num <= 43)
             {
-                this.editor.TDf8PxW9Xy(num - 34);
+                this.editor.TypeDigit(num - 34);
             }
 
             if (e.Key != Key.Tab)
@@ -312,7 +312,7 @@ namespace Melverix.Linkup.Client.Controls
             (((Calendar)sender).Parent as Popup) !.IsOpen = false;
             DateTime dateTime = (DateTime)e.AddedItems[0];
             this.Value = new DateTime?(new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, this.CurrentValue.Hour, this.CurrentValue.Minute, this.CurrentValue.Second));
-            this.editor.KWl8IBgiFd();
+            this.editor.Refresh();
         }
 
         private ControlTemplate CreateTemplate()

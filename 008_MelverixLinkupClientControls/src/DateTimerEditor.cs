@@ -24,7 +24,7 @@ namespace Melverix.Linkup.Client.Controls
         {
             this.dateTimer = dateTimer;
             this.pattern = pattern;
-            this.KWl8IBgiFd();
+            this.Refresh();
         }
 
         /// <summary>
@@ -57,7 +57,7 @@ namespace Melverix.Linkup.Client.Controls
         /// <summary>
         /// Writes the value into the text box by the pattern and selects the current field again.
         /// </summary>
-        public void KWl8IBgiFd()
+        public void Refresh()
         {
             DateTime value = this.Stored;
             StringBuilder text = new StringBuilder();
@@ -81,7 +81,7 @@ namespace Melverix.Linkup.Client.Controls
         /// <summary>
         /// Selects the field under the caret, or the nearest one to its left.
         /// </summary>
-        public void VOZ8HuQQVm()
+        public void SelectFieldAtCaret()
         {
             int caret = this.dateTimer.textBox.SelectionStart;
             int index = 0;
@@ -116,7 +116,7 @@ namespace Melverix.Linkup.Client.Controls
         /// valid for it; after a full-width number, or a digit that would make it invalid, typing
         /// starts a new number.
         /// </summary>
-        public void TDf8PxW9Xy(int digit)
+        public void TypeDigit(int digit)
         {
             if (this.fields.Count == 0)
             {
@@ -139,7 +139,7 @@ namespace Melverix.Linkup.Client.Controls
         /// With step true the value is added to the selected field, which wraps within its own
         /// range without carrying into the next field; with step false it replaces the field.
         /// </summary>
-        public void zsZ8ofrcrn(int value, bool step)
+        public void ChangeField(int value, bool step)
         {
             if (this.fields.Count == 0)
             {
@@ -181,7 +181,7 @@ namespace Melverix.Linkup.Client.Controls
             // A day past the end of the new month falls back to its last day.
             parts[2] = Math.Min(parts[2], DateTime.DaysInMonth(parts[0], parts[1]));
             this.dateTimer.Value = new DateTime(parts[0], parts[1], parts[2], parts[3], parts[4], parts[5]);
-            this.KWl8IBgiFd();
+            this.Refresh();
         }
 
         private void Select(int index)
