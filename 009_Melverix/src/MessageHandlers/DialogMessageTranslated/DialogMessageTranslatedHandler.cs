@@ -7,14 +7,14 @@ using Melverix.Linkup.Common;
 using Melverix.Linkup.Languages;
 using SocketPackageHandling;
 
-namespace ekt8IdeUrmAx6WDYJa
+namespace MessageHandlers.DialogMessageTranslated
 {
     /// <summary>
     /// Applies a translation result to a dialog message, in an open session or in customer history.
     /// </summary>
-    internal class DialogMessageTranslatedMessageTranslator : SocketPackageHandler
+    internal class DialogMessageTranslatedHandler : SocketPackageHandler
     {
-        public DialogMessageTranslatedMessageTranslator()
+        public DialogMessageTranslatedHandler()
         {
             SetMessageType(MessageType.DialogMessageTranslated);
         }
