@@ -6,7 +6,7 @@ using Melverix.Linkup.ApiContract;
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.SocketContract;
 
-namespace Handlers.DialogMessage2
+namespace Handlers.DialogMessageReceived
 {
     /// <summary>
     /// Adds a live dialog message to its session, either pushed directly or buffered while history
