@@ -28,7 +28,7 @@ namespace FramedTransport
         public int BufferSize { get { return bufferSize; } set { bufferSize = value; headerBuffer = new byte[bufferSize]; } }
 
 
-        public event EventHandler<Events2.DisconnectEventArgs> Disconnected;
+        public event EventHandler<Events.DisconnectEventArgs> Disconnected;
 
         private bool disconnectRaised = false;
 
@@ -60,10 +60,10 @@ namespace FramedTransport
                     return;
                 disconnectRaised = true;
             }
-            EventHandler<Events2.DisconnectEventArgs> handler = Disconnected;
+            EventHandler<Events.DisconnectEventArgs> handler = Disconnected;
             if (handler == null)
                 return;
-            handler(this, new Events2.DisconnectEventArgs() { Error = error });
+            handler(this, new Events.DisconnectEventArgs() { Error = error });
         }
         #endregion
 

@@ -90,7 +90,7 @@ namespace Network
                 MessageReceived(this, e);
             }
         }
-        private void OnSocketDisconnected(object sender, Events2.DisconnectEventArgs e)
+        private void OnSocketDisconnected(object sender, Events.DisconnectEventArgs e)
         {
             Disconnected?.Invoke(this, new EventArgs());
         }

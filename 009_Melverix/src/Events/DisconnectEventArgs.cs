@@ -1,6 +1,6 @@
 using System;
 
-namespace Events2
+namespace Events
 {
     /// <summary>
     /// Error is null when the disconnect was noticed without an exception, such as a closed client
