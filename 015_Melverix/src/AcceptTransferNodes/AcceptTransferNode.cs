@@ -15,9 +15,9 @@ namespace AcceptTransferNodes
         {
             SetContextMenu(StaffContextMenus.GetTransferMenu());
 
-            if (GetContextMenu2() != null)
+            if (GetSessionContextMenu() != null)
             {
-                SetContextMenu((ContextMenu)GetContextMenu2());
+                SetContextMenu((ContextMenu)GetSessionContextMenu());
             }
         }
 

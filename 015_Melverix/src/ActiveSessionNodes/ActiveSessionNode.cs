@@ -21,9 +21,9 @@ namespace ActiveSessionNodes
                 SetContextMenu(StaffContextMenus.GetSessionMenu());
             }
 
-            if (GetContextMenu2() != null)
+            if (GetSessionContextMenu() != null)
             {
-                SetContextMenu((ContextMenu)GetContextMenu2());
+                SetContextMenu((ContextMenu)GetSessionContextMenu());
             }
         }
     }

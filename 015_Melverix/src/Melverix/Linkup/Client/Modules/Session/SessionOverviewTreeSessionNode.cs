@@ -10,7 +10,7 @@ namespace Melverix.Linkup.Client.Modules.Session
     abstract class SessionOverviewTreeSessionNode : TreeNodeBase
     {
         private ContextMenuEx _contextMenu;
-        protected ContextMenuEx GetContextMenu2()
+        protected ContextMenuEx GetSessionContextMenu()
         {
             return _contextMenu;
         }

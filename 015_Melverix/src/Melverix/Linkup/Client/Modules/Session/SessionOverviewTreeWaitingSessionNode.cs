@@ -18,12 +18,12 @@ namespace Melverix.Linkup.Client.Modules.Session
         /// <param name="sessionContext">会话上下文对象。</param>
         public SessionOverviewTreeWaitingSessionNode(int level, ISessionOverviewTree sessionOverviewTree, StaffContext staffContext, SessionContext sessionContext) : base(level, sessionOverviewTree, staffContext, sessionContext)
         {
-            // The waiting menu is set first, and a non-null GetContextMenu2 result replaces it.
+            // The waiting menu is set first, and a non-null GetSessionContextMenu result replaces it.
             SetContextMenu(StaffMenus.StaffContextMenus.GetWaitingMenu());
 
-            if (GetContextMenu2() != null)
+            if (GetSessionContextMenu() != null)
             {
-                SetContextMenu(GetContextMenu2());
+                SetContextMenu(GetSessionContextMenu());
             }
         }
 
