@@ -9,7 +9,7 @@ namespace Melverix.Linkup.Client.Controls.ViewModel
     /// <summary>
     /// 分页总数量不为零时返回 true 的转换器
     /// </summary>
-    class TotalPage2Vis : IValueConverter
+    class TotalPageToBooleanConverter : IValueConverter
     {
         public object Convert(object value, Type targetType, object parameter, System.Globalization.CultureInfo culture)
         {
