@@ -22,18 +22,18 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<Melverix.Linkup.ApiContract.HttpSessionConnectResult> Connect(Melverix.Linkup.ApiContract.HttpSessionConnectArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2220));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2220));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.HttpSessionConnectResult>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.HttpSessionConnectResult>(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.SocketContract.HttpSessionPostMessageResult> PostMessage(Melverix.Linkup.SocketContract.HttpSessionPostMessageArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2272));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2272));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.SocketContract.HttpSessionPostMessageResult>(c);
+            return ApiRequestService.Request<Melverix.Linkup.SocketContract.HttpSessionPostMessageResult>(apiRequestArgs);
         }
     }
 
@@ -45,10 +45,10 @@ namespace Melverix.Linkup.Client.Core
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.TranslateResult> Translate(Melverix.Linkup.ApiContract.TranslateArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2332));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2332));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.TranslateResult>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.TranslateResult>(apiRequestArgs);
         }
     }
 
@@ -60,13 +60,13 @@ namespace Melverix.Linkup.Client.Core
 
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto> GetSkillGroup(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2378));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2378));
             // Lookup key 324 names the id parameter for every single-id get and remove in this
             // file. A new index here would have to be matched in each of those places to keep them
             // consistent.
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto>(apiRequestArgs);
         }
 
         /// <summary>
@@ -75,10 +75,10 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<Guid> CreateSkillGroup(Melverix.Linkup.Server.Models.Dto.SkillGroupInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2430));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2430));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Guid>(c);
+            return ApiRequestService.Request<Guid>(apiRequestArgs);
         }
 
         /// <summary>
@@ -87,26 +87,26 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult UpdateSkillGroup(Melverix.Linkup.Server.Models.Dto.SkillGroupInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2488));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2488));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult RemoveSkillGroup(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2546));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2546));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto>> GetSkillGroupList(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2604));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2604));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto>>(apiRequestArgs);
         }
 
         /// <summary>
@@ -115,9 +115,9 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<List<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto>> GetAllSkillGroupList()
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2664));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2664));
 
-            return ApiRequestService.Request<List<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto>>(c);
+            return ApiRequestService.Request<List<Melverix.Linkup.Server.Models.Dto.SkillGroupOutDto>>(apiRequestArgs);
         }
 
         /// <summary>
@@ -126,17 +126,17 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<List<Melverix.Linkup.Server.Models.Dto.SkillGroupAndStaffOutDto>> GetAllSkillGroupAndStaffList()
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2730));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2730));
 
-            return ApiRequestService.Request<List<Melverix.Linkup.Server.Models.Dto.SkillGroupAndStaffOutDto>>(c);
+            return ApiRequestService.Request<List<Melverix.Linkup.Server.Models.Dto.SkillGroupAndStaffOutDto>>(apiRequestArgs);
         }
 
         public ApiRequestResult AddStaffListToSkillGroup(Melverix.Linkup.ApiContract.AddStaffListToSkillGroupArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2812));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2812));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         /// <summary>
@@ -145,21 +145,21 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult RemoveStaffFormSkillGroup(Guid skillGroupId, Guid staffId)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(2886));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(2886));
             // The two ids use different keys, 2962 and 2990, so their order of addition does not
             // decide which id the server reads as the group and which as the staff member.
-            c.UriParameter.Add(Resources2.StringLookup.Get(2962), skillGroupId.ToString());
-            c.UriParameter.Add(Resources2.StringLookup.Get(2990), staffId.ToString());
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(2962), skillGroupId.ToString());
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(2990), staffId.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.StaffSimplifiedOutDto>> GetSkillGroupStaffList(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3008));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3008));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.StaffSimplifiedOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.StaffSimplifiedOutDto>>(apiRequestArgs);
         }
 
         /// <summary>
@@ -168,17 +168,17 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.SkillGroupSettingsOutDto> GetSkillGroupSettings()
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3078));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3078));
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.SkillGroupSettingsOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.SkillGroupSettingsOutDto>(apiRequestArgs);
         }
 
         public ApiRequestResult UpdateSkillGroupSettings(Melverix.Linkup.Server.Models.Dto.SkillGroupSettingsInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3146));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3146));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
     }
 
@@ -190,34 +190,34 @@ namespace Melverix.Linkup.Client.Core
 
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.RobotItemOutDto> GetRobotItem(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3220));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3220));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.RobotItemOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.RobotItemOutDto>(apiRequestArgs);
         }
 
         public ApiRequestResult<Guid> CreateRobotItem(Melverix.Linkup.Server.Models.Dto.RobotItemInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3260));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3260));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Guid>(c);
+            return ApiRequestService.Request<Guid>(apiRequestArgs);
         }
 
         public ApiRequestResult UpdateRobotItem(Melverix.Linkup.Server.Models.Dto.RobotItemInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3306));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3306));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult RemoveRobotItem(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3352));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3352));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         /// <summary>
@@ -227,21 +227,21 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult ExchangeOrder(Guid id1, Guid id2)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3398));
-            c.UriParameter.Add(Resources2.StringLookup.Get(3440), id1.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3398));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(3440), id1.ToString());
             // Which id goes under which key follows the argument order. If id1 and id2 are swapped
             // at a call site, the same pair of ids is sent with their roles reversed.
-            c.UriParameter.Add(Resources2.StringLookup.Get(3450), id2.ToString());
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(3450), id2.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.RobotItemOutDto>> GetRobotItemList(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3460));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3460));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.RobotItemOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.RobotItemOutDto>>(apiRequestArgs);
         }
 
         /// <summary>
@@ -250,10 +250,10 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<List<Melverix.Linkup.Server.Models.Dto.RobotItemAndChildrenOutDto>> GetRobotItemTree(Melverix.Linkup.ApiContract.GetRobotItemTreeArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3508));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3508));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<List<Melverix.Linkup.Server.Models.Dto.RobotItemAndChildrenOutDto>>(c);
+            return ApiRequestService.Request<List<Melverix.Linkup.Server.Models.Dto.RobotItemAndChildrenOutDto>>(apiRequestArgs);
         }
 
         /// <summary>
@@ -262,32 +262,32 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.RobotSettingsOutDto> GetSettings()
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3556));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3556));
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.RobotSettingsOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.RobotSettingsOutDto>(apiRequestArgs);
         }
 
         public ApiRequestResult UpdateSettings(Melverix.Linkup.Server.Models.Dto.RobotSettingsInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3594));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3594));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.RobotExternalApiSettingsOutDto> GetExternalApiSettings()
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3638));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3638));
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.RobotExternalApiSettingsOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.RobotExternalApiSettingsOutDto>(apiRequestArgs);
         }
 
         public ApiRequestResult UpdateExternalApiSettings(Melverix.Linkup.Server.Models.Dto.RobotExternalApiSettingsInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3698));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3698));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
     }
 
@@ -304,10 +304,10 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryAndItemOutDto>> GetQuicklyReplyCategoryAndItemList(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3764));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3764));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryAndItemOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryAndItemOutDto>>(apiRequestArgs);
         }
 
         /// <summary>
@@ -316,110 +316,110 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult Import(List<Melverix.Linkup.ApiContract.QuicklyReplyCategoryAndItemForExport> list)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3862));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3862));
             // The list itself is the parameter, not a wrapper object, so its serialized form is a
             // JSON array rather than an object.
-            c.Parameter = list;
+            apiRequestArgs.Parameter = list;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryOutDto> GetQuicklyReplyCategory(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3904));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3904));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryOutDto>(apiRequestArgs);
         }
 
         public ApiRequestResult<Guid> CreateQuicklyReplyCategory(Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(3980));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(3980));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Guid>(c);
+            return ApiRequestService.Request<Guid>(apiRequestArgs);
         }
 
         public ApiRequestResult UpdateQuicklyReplyCategory(Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4062));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4062));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult RemoveQuicklyReplyCategory(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4144));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4144));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult ExchangeQuicklyReplyCategoryOrder(Guid id1, Guid id2)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4226));
-            c.UriParameter.Add(Resources2.StringLookup.Get(3440), id1.ToString());
-            c.UriParameter.Add(Resources2.StringLookup.Get(3450), id2.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4226));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(3440), id1.ToString());
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(3450), id2.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryOutDto>> GetQuicklyReplyCategoryList(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4322));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4322));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyCategoryOutDto>>(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyItemOutDto> GetQuicklyReply(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4406));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4406));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.QuicklyReplyItemOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.QuicklyReplyItemOutDto>(apiRequestArgs);
         }
 
         public ApiRequestResult<Guid> CreateQuicklyReply(Melverix.Linkup.Server.Models.Dto.QuicklyReplyItemInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4466));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4466));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Guid>(c);
+            return ApiRequestService.Request<Guid>(apiRequestArgs);
         }
 
         public ApiRequestResult UpdateQuicklyReply(Melverix.Linkup.Server.Models.Dto.QuicklyReplyItemInDto args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4532));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4532));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult RemoveQuicklyReply(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4598));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4598));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult ExchangeQuicklyReplyOrder(Guid id1, Guid id2)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4664));
-            c.UriParameter.Add(Resources2.StringLookup.Get(3440), id1.ToString());
-            c.UriParameter.Add(Resources2.StringLookup.Get(3450), id2.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4664));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(3440), id1.ToString());
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(3450), id2.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyItemOutDto>> GetQuicklyReplyList(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4744));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4744));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyItemOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.QuicklyReplyItemOutDto>>(apiRequestArgs);
         }
     }
 
@@ -435,34 +435,34 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.SessionAndDialogMessageOutDto> CreateStaffLeaveMessageSession(Melverix.Linkup.ApiContract.CreateStaffLeaveMessageSessionArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4812));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4812));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.SessionAndDialogMessageOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.SessionAndDialogMessageOutDto>(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SessionOutDto>> GetSessionList(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4892));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4892));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SessionOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SessionOutDto>>(apiRequestArgs);
         }
 
         public ApiRequestResult RemoveSession(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4940));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4940));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.Server.Models.Dto.DialogMessageOutDto> GetDialogMessage(Guid id)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(4986));
-            c.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(4986));
+            apiRequestArgs.UriParameter.Add(Resources2.StringLookup.Get(324), id.ToString());
 
-            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.DialogMessageOutDto>(c);
+            return ApiRequestService.Request<Melverix.Linkup.Server.Models.Dto.DialogMessageOutDto>(apiRequestArgs);
         }
 
         /// <summary>
@@ -471,18 +471,18 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<Melverix.Linkup.ApiContract.RemoveDialogMessageResult> RemoveDialogMessage(Melverix.Linkup.ApiContract.RemoveDialogMessageArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5038));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5038));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.RemoveDialogMessageResult>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.RemoveDialogMessageResult>(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.TranslateDialogMessageResult> TranslateDialogMessage(Melverix.Linkup.ApiContract.TranslateDialogMessageArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5096));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5096));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.TranslateDialogMessageResult>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.TranslateDialogMessageResult>(apiRequestArgs);
         }
 
         /// <summary>
@@ -491,26 +491,26 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult ClearDialogMessageTranslatedContent(Melverix.Linkup.ApiContract.ClearDialogMessageTranslatedContentArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5160));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5160));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.DialogMessageOutDto>> GetDialogMessageListByCustomer(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5250));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5250));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.DialogMessageOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.DialogMessageOutDto>>(apiRequestArgs);
         }
 
         public ApiRequestResult<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SessionAndDialogMessageOutDto>> GetSessionAndDialogMessageList(Melverix.Linkup.ApiContract.GetListDataArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5330));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5330));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SessionAndDialogMessageOutDto>>(c);
+            return ApiRequestService.Request<Melverix.Linkup.ApiContract.GetListDataResult<Melverix.Linkup.Server.Models.Dto.SessionAndDialogMessageOutDto>>(apiRequestArgs);
         }
     }
 
@@ -525,9 +525,9 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<List<Melverix.Linkup.ApiContract.SessionContextDto>> GetSessionContextList()
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5410));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5410));
 
-            return ApiRequestService.Request<List<Melverix.Linkup.ApiContract.SessionContextDto>>(c);
+            return ApiRequestService.Request<List<Melverix.Linkup.ApiContract.SessionContextDto>>(apiRequestArgs);
         }
 
         /// <summary>
@@ -536,26 +536,26 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<List<Melverix.Linkup.ApiContract.DialogMessageInSessionContextDto>> GetDialogMessageList(Melverix.Linkup.ApiContract.GetDialogMessageListArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5486));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5486));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<List<Melverix.Linkup.ApiContract.DialogMessageInSessionContextDto>>(c);
+            return ApiRequestService.Request<List<Melverix.Linkup.ApiContract.DialogMessageInSessionContextDto>>(apiRequestArgs);
         }
 
         public ApiRequestResult<List<Melverix.Linkup.Server.Models.Dto.CustomerWebpageVisitationTrackOutDto>> GetCustomerWebpageVisitationTrackListList(Melverix.Linkup.ApiContract.GetCustomerWebpageVisitationTrackListListArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5560));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5560));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request<List<Melverix.Linkup.Server.Models.Dto.CustomerWebpageVisitationTrackOutDto>>(c);
+            return ApiRequestService.Request<List<Melverix.Linkup.Server.Models.Dto.CustomerWebpageVisitationTrackOutDto>>(apiRequestArgs);
         }
 
         public ApiRequestResult DirectDialog(Melverix.Linkup.ApiContract.DirectDialogArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5676));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5676));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         /// <summary>
@@ -565,26 +565,26 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult AcceptWaitingSession(Melverix.Linkup.ApiContract.AcceptWaitingSessionArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5734));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5734));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult RejectWaitingSession(Melverix.Linkup.ApiContract.RejectWaitingSessionArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5808));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5808));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult ExitSession(Melverix.Linkup.ApiContract.ExitSessionArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5882));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5882));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         /// <summary>
@@ -593,26 +593,26 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult Transfer(Melverix.Linkup.ApiContract.TransferArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5938));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5938));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult AcceptTransferringSession(Melverix.Linkup.ApiContract.AcceptTransferringSessionArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(5988));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(5988));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
 
         public ApiRequestResult RejectTransferringSession(Melverix.Linkup.ApiContract.RejectTransferringSessionArgs args)
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(6072));
-            c.Parameter = args;
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(6072));
+            apiRequestArgs.Parameter = args;
 
-            return ApiRequestService.Request(c);
+            return ApiRequestService.Request(apiRequestArgs);
         }
     }
 
@@ -627,9 +627,9 @@ namespace Melverix.Linkup.Client.Core
         /// </summary>
         public ApiRequestResult<List<Melverix.Linkup.ApiContract.CustomerContextDto>> GetCustomerContextList()
         {
-            var c = new ApiRequestArgs(Resources2.StringLookup.Get(6156));
+            var apiRequestArgs = new ApiRequestArgs(Resources2.StringLookup.Get(6156));
 
-            return ApiRequestService.Request<List<Melverix.Linkup.ApiContract.CustomerContextDto>>(c);
+            return ApiRequestService.Request<List<Melverix.Linkup.ApiContract.CustomerContextDto>>(apiRequestArgs);
         }
     }
 }
