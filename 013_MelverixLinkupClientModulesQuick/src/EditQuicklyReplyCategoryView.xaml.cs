@@ -37,14 +37,14 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
             _parentCover.Showed += Showed;
         }
 
-        private void RootGridLoaded(object c, RoutedEventArgs o) {
+        private void RootGridLoaded(object sender, RoutedEventArgs e) {
             SetFocus();
         }
 
-        private void RootGridKeyUp(object c, System.Windows.Input.KeyEventArgs o)
+        private void RootGridKeyUp(object sender, System.Windows.Input.KeyEventArgs e)
         {
             // Pressing Return anywhere in the view submits, the same as clicking OK.
-            if (o.Key != System.Windows.Input.Key.Return)
+            if (e.Key != System.Windows.Input.Key.Return)
                 return;
 
             Submit();
@@ -56,7 +56,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
         /// The cover can host other content, so focus is set only when this view is its current
         /// child.
         /// </summary>
-        private void Showed(object c, EventArgs o) {
+        private void Showed(object sender, EventArgs e) {
             if (_parentCover.ChildContent != this)
                 return;
 
@@ -67,7 +67,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
 
         #region 点击确认按钮
 
-        private void BtnOK_Click(object c, RoutedEventArgs o)
+        private void BtnOK_Click(object sender, RoutedEventArgs e)
         {
             Submit();
         }
@@ -76,7 +76,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply {
 
         #region 点击取消按钮
 
-        private void BtnCancel_Click(object c, RoutedEventArgs o)
+        private void BtnCancel_Click(object sender, RoutedEventArgs e)
         {
             _parentCover.Hide();
         }

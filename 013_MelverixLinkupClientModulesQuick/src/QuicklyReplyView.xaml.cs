@@ -118,9 +118,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 窗口加载
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _windowLoaded(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _windowLoaded(object sender, RoutedEventArgs e)
         {
             PersonalitySettings.SetPostion(this);
             ServiceUnity.EnvironmentService.ShellView.SetOwner(this);
@@ -130,9 +130,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 窗口关闭
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _windowClosing(object c, CancelEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _windowClosing(object sender, CancelEventArgs e)
         {
             PersonalitySettings.Store(this);
         }
@@ -140,9 +140,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 关闭
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _windowClosed(object c, EventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _windowClosed(object sender, EventArgs e)
         {
             // 释放资源
             this.txtContent.Dispose();
@@ -158,9 +158,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 窗口状态改变
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _windowStateChanged(object c, EventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _windowStateChanged(object sender, EventArgs e)
         {
             // 保存最大化前的窗口状态
             if (this.WindowState != WindowState.Minimized)
@@ -194,9 +194,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 展开所有内容
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _expandAll(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _expandAll(object sender, RoutedEventArgs e)
         {
             this._expandAllBool();
         }
@@ -204,9 +204,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 折叠所有内容
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _collapseAll(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _collapseAll(object sender, RoutedEventArgs e)
         {
             this._collapseAllBool();
         }
@@ -214,9 +214,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 添加类别
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _addCategory(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _addCategory(object sender, RoutedEventArgs e)
         {
             this._editQuicklyReplyCategoryView.Reset();
             this._uiElementCover.ChildContent = this._editQuicklyReplyCategoryView;
@@ -226,9 +226,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 修改类别
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _modifyCategory(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _modifyCategory(object sender, RoutedEventArgs e)
         {
             if (this.treeView.SelectedItem == null)
             {
@@ -255,9 +255,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 移除类别
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _removeCategory(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _removeCategory(object sender, RoutedEventArgs e)
         {
             if (this.treeView.SelectedItem == null)
             {
@@ -290,9 +290,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 添加快捷回复
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _addQuicklyReply(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _addQuicklyReply(object sender, RoutedEventArgs e)
         {
             if (this.treeView.SelectedItem == null)
             {
@@ -344,9 +344,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 移除快捷回复
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _removeQuicklyReply(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _removeQuicklyReply(object sender, RoutedEventArgs e)
         {
             if (this.treeView.SelectedItem == null)
             {
@@ -380,9 +380,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 上移
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _moveUp(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _moveUp(object sender, RoutedEventArgs e)
         {
             if (this.treeView.SelectedItem == null)
             {
@@ -452,9 +452,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 下移
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _moveDown(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _moveDown(object sender, RoutedEventArgs e)
         {
             if (this.treeView.SelectedItem == null)
             {
@@ -525,9 +525,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 导出
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _export(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _export(object sender, RoutedEventArgs e)
         {
             // The dialog is created once and kept, so it keeps its last file name between exports.
             if (this._saveFileDialog == null)
@@ -546,18 +546,18 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
                 this._write(this._saveFileDialog.FileName);
                 MessageBox.Show(ShellLanguage.Current.QuicklyReply_QuicklyReplyView_Exported + this._saveFileDialog.FileName, ShellLanguage.Current.Notice, MessageBoxButton.OK, MessageBoxImage.Asterisk);
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                MessageBox.Show(e.Message, ShellLanguage.Current.Notice, MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show(ex.Message, ShellLanguage.Current.Notice, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
         }
 
         /// <summary>
         /// 导入
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _import(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _import(object sender, RoutedEventArgs e)
         {
             if (this._openFileDialog == null)
             {
@@ -575,9 +575,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
             {
                 content = this._read(this._openFileDialog.FileName);
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                MessageBox.Show(e.Message, ShellLanguage.Current.Notice, MessageBoxButton.OK, MessageBoxImage.Hand);
+                MessageBox.Show(ex.Message, ShellLanguage.Current.Notice, MessageBoxButton.OK, MessageBoxImage.Hand);
             }
             // A read error has already been shown, and an empty file gives null. In both cases
             // nothing is sent to the server.
@@ -603,9 +603,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 选择项改变
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _selectItemChanged(object c, RoutedPropertyChangedEventArgs<object> o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _selectItemChanged(object sender, RoutedPropertyChangedEventArgs<object> e)
         {
             // 恢复上一个项
             if (this.quickReplyInfoGrid.DataContext is QuicklyReplyItem item)
@@ -643,9 +643,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 数据上下文改变
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _contextChanged(object c, DependencyPropertyChangedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _contextChanged(object sender, DependencyPropertyChangedEventArgs e)
         {
             // 清除提示
             this.labelMessage.Content = string.Empty;
@@ -671,9 +671,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 保存快捷回复
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private async void _saveQuicklyReply(object c, RoutedEventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private async void _saveQuicklyReply(object sender, RoutedEventArgs e)
         {
             if (!await this.Validate())
             {
@@ -712,9 +712,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 遮盖显示
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _coverShowed(object c, EventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _coverShowed(object sender, EventArgs e)
         {
             this.txtContent.Visibility = Visibility.Hidden;
         }
@@ -722,9 +722,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         /// <summary>
         /// 遮盖隐藏
         /// </summary>
-        /// <param name="c"></param>
-        /// <param name="o"></param>
-        private void _coverHid(object c, EventArgs o)
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void _coverHid(object sender, EventArgs e)
         {
             this.txtContent.Visibility = Visibility.Visible;
             if (this._uiElementCover.ChildContent == this._editQuicklyReplyCategoryView)
@@ -928,9 +928,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
                 // it again. That block closes it only when an exception came first.
                 writer = null;
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                throw e;
+                throw ex;
             }
             finally
             {
@@ -961,9 +961,9 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
                 // time.
                 reader = null;
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
-                throw e;
+                throw ex;
             }
             finally
             {
@@ -984,11 +984,11 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
                 var items = JsonConvert.DeserializeObject<List<QuicklyReplyCategoryAndItemForExport>>(info);
                 return items;
             }
-            catch (Exception e)
+            catch (Exception ex)
             {
                 // Any JSON failure is reported with the localized format message, and the original
                 // exception is kept as the inner one.
-                throw new Exception(ShellLanguage.Current.QuicklyReply_QuicklyReplyView_FileFormatIncorrect, e);
+                throw new Exception(ShellLanguage.Current.QuicklyReply_QuicklyReplyView_FileFormatIncorrect, ex);
             }
         }
 

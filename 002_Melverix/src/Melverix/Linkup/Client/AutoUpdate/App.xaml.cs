@@ -24,9 +24,9 @@ namespace Melverix.Linkup.Client.AutoUpdate
 				ClientContext.GetInstance().SetLaunchArgument(e.Args[0]);
 			}
 		}
-		private void OnDomainUnhandledException(object e, UnhandledExceptionEventArgs o)
+		private void OnDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
 		{
-			Exception ex = o.ExceptionObject as Exception;
+			Exception ex = e.ExceptionObject as Exception;
 			string text = string.Empty;
 			if (ex != null)
 			{
@@ -44,9 +44,9 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			}
 		}
 
-		private void OnDispatcherUnhandledException(object e, DispatcherUnhandledExceptionEventArgs o)
+		private void OnDispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
 		{
-			MessageBox.Show(o.Exception.Message + StringTable.Get(958) + o.Exception.StackTrace);
+			MessageBox.Show(e.Exception.Message + StringTable.Get(958) + e.Exception.StackTrace);
 		}
 
 		[DebuggerNonUserCode]

@@ -21,7 +21,7 @@ namespace Melverix.Linkup.Client.Shell.Update
 
         }
 
-        void Window_Loaded(object e, RoutedEventArgs o)
+        void Window_Loaded(object sender, RoutedEventArgs e)
         {
 
         }
