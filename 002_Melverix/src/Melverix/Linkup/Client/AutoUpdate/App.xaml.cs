@@ -27,20 +27,20 @@ namespace Melverix.Linkup.Client.AutoUpdate
 		private void OnDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
 		{
 			Exception ex = e.ExceptionObject as Exception;
-			string text = string.Empty;
+			string message = string.Empty;
 			if (ex != null)
 			{
 				if ((object)ex is UnauthorizedAccessException)
 				{
-					text = StringTable.Get(888);
-					MessageBox.Show(text, StringTable.Get(932), MessageBoxButton.OK, MessageBoxImage.Hand);
+					message = StringTable.Get(888);
+					MessageBox.Show(message, StringTable.Get(932), MessageBoxButton.OK, MessageBoxImage.Hand);
 					Current.Shutdown();
 					return;
 				}
-				text = ex.Message;
-				text = text + StringTable.Get(940) + ex.GetType().Name;
-				text = text + StringTable.Get(958) + ex.StackTrace;
-				MessageBox.Show(StringTable.Get(966) + text);
+				message = ex.Message;
+				message = message + StringTable.Get(940) + ex.GetType().Name;
+				message = message + StringTable.Get(958) + ex.StackTrace;
+				MessageBox.Show(StringTable.Get(966) + message);
 			}
 		}
 
