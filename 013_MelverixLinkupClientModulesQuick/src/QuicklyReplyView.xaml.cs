@@ -301,13 +301,13 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
             var category = default(QuicklyReplyCategoryAndItem);
             // A selected reply stands for its parent category, so a reply can be added from either
             // level. A reply whose category cannot be found adds nothing.
-            if (this.treeView.SelectedItem is QuicklyReplyCategoryAndItem temp1)
+            if (this.treeView.SelectedItem is QuicklyReplyCategoryAndItem selectedCategory)
             {
-                category = temp1;
+                category = selectedCategory;
             }
-            else if (this.treeView.SelectedItem is QuicklyReplyItem temp2)
+            else if (this.treeView.SelectedItem is QuicklyReplyItem selectedReply)
             {
-                category = this._findCategoryAndItemByItem(temp2);
+                category = this._findCategoryAndItemByItem(selectedReply);
             }
             if (category == null)
             {
@@ -748,13 +748,13 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
                         category.NumericalOrder = data.NumericalOrder;
                         return;
                     }
-                    var data2 = this._editQuicklyReplyCategoryView.Data;
+                    var editedCategory = this._editQuicklyReplyCategoryView.Data;
                     var newCategory = new QuicklyReplyCategoryAndItem
                     {
-                        Id = data2.Id,
-                        Name = data2.Name,
-                        StaffId = data2.StaffId,
-                        NumericalOrder = data2.NumericalOrder,
+                        Id = editedCategory.Id,
+                        Name = editedCategory.Name,
+                        StaffId = editedCategory.StaffId,
+                        NumericalOrder = editedCategory.NumericalOrder,
                     };
                     // A new category goes at the end of the list.
                     this._categoryCollection.Add(newCategory);
@@ -874,13 +874,13 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
         {
             // Every top-level item is a category, so the cast holds. The parent is matched by
             // category Id.
-            foreach (QuicklyReplyCategoryAndItem item2 in this.treeView.Items)
+            foreach (QuicklyReplyCategoryAndItem category in this.treeView.Items)
             {
-                if (item2.Id != item.QuicklyReplyCategoryId)
+                if (category.Id != item.QuicklyReplyCategoryId)
                 {
                     continue;
                 }
-                var parent = this.treeView.ItemContainerGenerator.ContainerFromItem(item2) as TreeViewItem;
+                var parent = this.treeView.ItemContainerGenerator.ContainerFromItem(category) as TreeViewItem;
                 if (parent == null)
                 {
                     return;
