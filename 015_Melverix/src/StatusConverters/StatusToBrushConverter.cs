@@ -16,16 +16,16 @@ namespace StatusConverters
         {
             // New brushes are made on every call, so callers never share a brush instance.
             Color onColor = (Color)ColorConverter.ConvertFromString("#5CB85C");
-            Color onColor2 = (Color)ColorConverter.ConvertFromString("#DEDEDE");
+            Color offColor = (Color)ColorConverter.ConvertFromString("#DEDEDE");
             Brush green = new SolidColorBrush(onColor);
-            Brush green2 = new SolidColorBrush(onColor2);
+            Brush grey = new SolidColorBrush(offColor);
             if (null != value)
             {
                 return green;
             }
             else
             {
-                return green2;
+                return grey;
             }
         }
 
