@@ -80,14 +80,14 @@ namespace Melverix.Linkup.Client.Modules.Session
 
             // Synchronous call; on failure the busy cover stays up showing the server message and
             // the window stays open.
-            var r2 = this._apiUnity.Customer.UpdateCustomer(args);
+            var updateResult = this._apiUnity.Customer.UpdateCustomer(args);
             _updating = false;
 
 
-            if (r2.Successful == false)
+            if (updateResult.Successful == false)
             {
                 _busyCoverAdapter.Animation = false;
-                _busyCoverAdapter.Text = r2.Message;
+                _busyCoverAdapter.Text = updateResult.Message;
                 return;
             }
 
