@@ -99,14 +99,14 @@ namespace Melverix.Linkup.Client.Modules.StaffPersonalSettings
 
             StaffPersonalSettings_RemindInDto dto = mapper.Map<StaffPersonalSettings_RemindInDto>(this._entity);
 
-            ApiRequestResult result1 = _api.StaffPersonalSettings.UpdateStaffPersonalSettings_Remind(dto);
-            result.Success = result1.Successful;
-            result.ViewAPIResult = result1;
+            ApiRequestResult apiResult = _api.StaffPersonalSettings.UpdateStaffPersonalSettings_Remind(dto);
+            result.Success = apiResult.Successful;
+            result.ViewAPIResult = apiResult;
             result.Complete = true;
-            if (!result1.Successful)
+            if (!apiResult.Successful)
             {
                 _busyHelper.Animation = false;
-                _busyHelper.Text = result1.Message;
+                _busyHelper.Text = apiResult.Message;
                 callback(result);
                 return;
             }
