@@ -213,7 +213,7 @@ namespace Melverix.Linkup.Client.Shell
                 // The selection is copied first because changing IsSelected below changes
                 // SelectedItems.
                 List<object> list = dg.SelectedItems.Cast<object>().ToList();
-                List<DataGridRow> list2 = new List<DataGridRow>();
+                List<DataGridRow> selectedRows = new List<DataGridRow>();
                 foreach (object item in list)
                 {
                     DataRowView rv = item as DataRowView;
@@ -223,10 +223,10 @@ namespace Melverix.Linkup.Client.Shell
                     // ContainerFromItem returns null for rows that are not currently realized, so
                     // those rows keep their selection.
                     DataGridRow dgr = dg.ItemContainerGenerator.ContainerFromItem(rv) as DataGridRow;
-                    if (dgr != null) list2.Add(dgr);
+                    if (dgr != null) selectedRows.Add(dgr);
                 }
                 // When no selected row was collected, the clicked row is simply selected.
-                if (list2.Count == 0)
+                if (selectedRows.Count == 0)
                 {
                     row.IsSelected = true;
                     dg.Focus();
@@ -235,7 +235,7 @@ namespace Melverix.Linkup.Client.Shell
                 {
                     // Without Ctrl, the collected rows are deselected and only the clicked row
                     // ends up selected.
-                    foreach (DataGridRow dgr in list2) dgr.IsSelected = false;
+                    foreach (DataGridRow dgr in selectedRows) dgr.IsSelected = false;
                     row.IsSelected = true;
                     dg.Focus();
                 }
