@@ -77,11 +77,11 @@ namespace Melverix.Linkup.Client.Core
 
                 // Only the first page of 100 interface languages is requested; languages beyond
                 // that are not loaded.
-                GetListDataArgs args2 = new GetListDataArgs();
-                args2.PagingInfo.PageSize = 100;
-                args2.PagingInfo.CurrentPage = 1;
+                GetListDataArgs customerUILanguageArgs = new GetListDataArgs();
+                customerUILanguageArgs.PagingInfo.PageSize = 100;
+                customerUILanguageArgs.PagingInfo.CurrentPage = 1;
 
-                var result_CustomerUILanguage = ApiUnity.Language.GetCustomerUILanguageList(args2);
+                var result_CustomerUILanguage = ApiUnity.Language.GetCustomerUILanguageList(customerUILanguageArgs);
                 if (!result_CustomerUILanguage.Successful)
                 {
                     OnError(this.getConfigCodon, result_CustomerUILanguage.Message);
