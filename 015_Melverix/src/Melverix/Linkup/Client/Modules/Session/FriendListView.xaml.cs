@@ -16,7 +16,7 @@ namespace Melverix.Linkup.Client.Modules.Session
         public FriendListView()
         {
             InitializeComponent();
-            this._busyCoverAdapter = new BusyCoverAdapter(this.roorGrid);
+            this._busyCoverAdapter = new BusyCoverAdapter(this.rootGrid);
         }
 
         private void data_Loaded(object sender, RoutedEventArgs e)
