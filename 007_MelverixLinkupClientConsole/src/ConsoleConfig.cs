@@ -59,7 +59,7 @@ namespace Melverix.Linkup.Client.Console
             ignoreSocketMessage.Remove(message);
         }
 
-        public List<string> GetignoreSocketMessage()
+        public List<string> GetIgnoredSocketMessages()
         {
             // Returns a copy, so changes to it do not reach the ignore list; use Add/Remove
             // instead.

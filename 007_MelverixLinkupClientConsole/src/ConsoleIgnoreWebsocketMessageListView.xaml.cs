@@ -15,7 +15,7 @@ namespace Melverix.Linkup.Client.Console
 
         private void Window_Loaded(object sender, RoutedEventArgs e)
         {
-            listBox.ItemsSource = ConsoleConfig.Instance.GetignoreSocketMessage();
+            listBox.ItemsSource = ConsoleConfig.Instance.GetIgnoredSocketMessages();
         }
 
         private void btnDelete_Click(object sender, RoutedEventArgs e)
@@ -29,7 +29,7 @@ namespace Melverix.Linkup.Client.Console
             var messageName = listBox.SelectedItem.ToString();
             ConsoleConfig.Instance.RemoveIgnoreSocketMessage(messageName);
             // Rebinding reloads the list from ConsoleConfig so the removed name disappears.
-            listBox.ItemsSource = ConsoleConfig.Instance.GetignoreSocketMessage();
+            listBox.ItemsSource = ConsoleConfig.Instance.GetIgnoredSocketMessages();
         }
     }
 }
