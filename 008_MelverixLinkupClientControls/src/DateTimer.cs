@@ -273,7 +273,7 @@ namespace Melverix.Linkup.Client.Controls
         /// </summary>
         private void TextBoxPreviewKeyDown(object sender, KeyEventArgs e)
         {
-            byte num = (byte)e.Key;
+            byte keyCode = (byte)e.Key;
             if (e.Key == Key.Left)
             {
                 this.editor.Left();
@@ -291,9 +291,9 @@ namespace Melverix.Linkup.Client.Controls
                 this.editor.ChangeField(-1, true);
             }
 
-            if (num >= 34 && num <= 43)
+            if (keyCode >= (byte)Key.D0 && keyCode <= (byte)Key.D9)
             {
-                this.editor.TypeDigit(num - 34);
+                this.editor.TypeDigit(keyCode - (byte)Key.D0);
             }
 
             if (e.Key != Key.Tab)
