@@ -82,7 +82,7 @@ namespace Melverix.Linkup.Client.Controls
             }
             set
             {
-                checkBox.IsChecked = new bool?(value);
+                checkBox.IsChecked = value;
             }
         }
 
@@ -311,7 +311,7 @@ namespace Melverix.Linkup.Client.Controls
             this.Checked = true;
             (((Calendar)sender).Parent as Popup) !.IsOpen = false;
             DateTime dateTime = (DateTime)e.AddedItems[0];
-            this.Value = new DateTime?(new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, this.CurrentValue.Hour, this.CurrentValue.Minute, this.CurrentValue.Second));
+            this.Value = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, this.CurrentValue.Hour, this.CurrentValue.Minute, this.CurrentValue.Second);
             this.editor.Refresh();
         }
 
