@@ -171,7 +171,7 @@ namespace Melverix.Linkup.Client.Controls
 
         private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((d as DateTimer) !).editor.Refresh();
+            (d as DateTimer).editor.Refresh();
         }
 
         private static object CoerceValue(DependencyObject d, object baseValue)
@@ -309,7 +309,7 @@ namespace Melverix.Linkup.Client.Controls
         private void CalendarSelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
             this.Checked = true;
-            (((Calendar)sender).Parent as Popup) !.IsOpen = false;
+            (((Calendar)sender).Parent as Popup).IsOpen = false;
             DateTime dateTime = (DateTime)e.AddedItems[0];
             this.Value = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, this.CurrentValue.Hour, this.CurrentValue.Minute, this.CurrentValue.Second);
             this.editor.Refresh();
