@@ -14,7 +14,7 @@ namespace Melverix.Linkup.Client.Controls
         }
         public object Data
         {
-            get { return (object)GetValue(DataProperty); }
+            get { return GetValue(DataProperty); }
             set { SetValue(DataProperty, value); }
         }
 

@@ -183,7 +183,7 @@ namespace FramedTransport
                         // When the buffer is full it doubles, capped at the total; e.g. header 4,
                         // body 10000, receive buffer 4096: 4100 grows to 8200, then to 10004.
                         if (headerBuffer.Length + szRec == receivePacket.Length)
-                            Array.Resize(ref receivePacket, (int)Math.Min((long)totalLength, (long)receivePacket.Length * 2));
+                            Array.Resize(ref receivePacket, (int)Math.Min(totalLength, (long)receivePacket.Length * 2));
                         // Never reads past this frame's body, so bytes of the next frame stay in
                         // the stream.
                         szRd = stream.Read(receivePacket, headerBuffer.Length + szRec, Math.Min(lenBody - szRec, receivePacket.Length - headerBuffer.Length - szRec));

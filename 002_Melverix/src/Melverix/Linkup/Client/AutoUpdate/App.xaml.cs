@@ -30,7 +30,7 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			string message = string.Empty;
 			if (ex != null)
 			{
-				if ((object)ex is UnauthorizedAccessException)
+				if (ex is UnauthorizedAccessException)
 				{
 					message = StringTable.Get(888);
 					MessageBox.Show(message, StringTable.Get(932), MessageBoxButton.OK, MessageBoxImage.Hand);

@@ -57,7 +57,7 @@ namespace Melverix.Linkup.Client.Core
             txtPath.Text = file.FullName;
             // File.Length is in bytes, so dividing by 1024 twice gives MB; for example, 1,572,864
             // bytes becomes 1.5.
-            double size = (double)(file.Length / 1024.0 / 1024.0);
+            double size = file.Length / 1024.0 / 1024.0;
             size = Math.Round(size, 2);
             // Rounding to 2 places turns any file under about 5 KB into 0, so a non-empty-looking
             // minimum of 0.01 MB is shown instead.
