@@ -341,15 +341,13 @@ namespace Melverix.Linkup.Server.Models
             {
                 Microsoft.EntityFrameworkCore.DbContextOptionsBuilder<Entities> optionsBuilder = new DbContextOptionsBuilder<Entities>();
                 optionsBuilder.UseSqlServer(ConnectionString);
-                Entities _dbContext = new Entities(optionsBuilder.Options);
-                return _dbContext;
+                return new Entities(optionsBuilder.Options);
             }
             else if (DatabaseEngine == DatabaseEngine.MySql)
             {
                 Microsoft.EntityFrameworkCore.DbContextOptionsBuilder<Entities> optionsBuilder = new DbContextOptionsBuilder<Entities>();
                 optionsBuilder.UseMySql(ConnectionString);
-                Entities _dbContext = new Entities(optionsBuilder.Options);
-                return _dbContext;
+                return new Entities(optionsBuilder.Options);
             }
             else
                 throw new Exception("创建数据库上下文失败，数据库引擎无效。");

@@ -981,8 +981,7 @@ namespace Melverix.Linkup.Client.Modules.QuicklyReply
             // 反序列化对象
             try
             {
-                var items = JsonConvert.DeserializeObject<List<QuicklyReplyCategoryAndItemForExport>>(info);
-                return items;
+                return JsonConvert.DeserializeObject<List<QuicklyReplyCategoryAndItemForExport>>(info);
             }
             catch (Exception ex)
             {

@@ -62,8 +62,7 @@ namespace Shell.Regions
         /// </summary>
         protected override IRegion CreateRegion()
         {
-            var activeAware= new SingleActiveRegion();
-            return activeAware;
+            return new SingleActiveRegion();
         }
     }
 }

@@ -26,8 +26,7 @@ namespace Melverix.Linkup.Client.Core
             {
                 // Customer itself is not null-checked here; a customer context without a customer
                 // throws.
-                name = session.CustomerContext.Customer.Name;
-                return name;
+                return session.CustomerContext.Customer.Name;
             }
 
             return name;
