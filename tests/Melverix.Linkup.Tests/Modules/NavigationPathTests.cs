@@ -23,7 +23,7 @@ namespace Melverix.Linkup.Tests.Modules
             yield return ("013", "ms://Personal/QuicklyReply/QuicklyReply<Header=" + l.QuicklyReply_MainMenu_QuicklyReply + ">", l.QuicklyReply_MainMenu_QuicklyReply, true);
             yield return ("013", "ms://Personal/QuicklyReply/FavouriteFile<Header=" + l.QuicklyReply_MainMenu_FavouriteFile + ">", l.QuicklyReply_MainMenu_FavouriteFile, true);
             // 015 SessionModule.InitializeNavigation
-            string menu = Part("Session", "CT", "MENU"), line = Part("Session", "CT", "DIVIDING_LINE");
+            string menu = Part("Session", "SessionModuleConstants", "MENU"), line = Part("Session", "SessionModuleConstants", "DIVIDING_LINE");
             yield return ("015", $"{menu}<label={l.Session_MainMenu_Session}>", l.Session_MainMenu_Session, false);
             yield return ("015", $"{menu}{line}Session{line}Monitor<Header={l.Session_MainMenu_Monitor}>", l.Session_MainMenu_Monitor, true);
             // 011 HistoryModule.RegisterNavigation

@@ -76,7 +76,7 @@ namespace Melverix.Linkup.Client.Modules.Session
         /// </summary>
         public void Active()
         {
-            IRegion region = _regionManager.Regions[CT.CONSULTATION_AREA];
+            IRegion region = _regionManager.Regions[SessionModuleConstants.CONSULTATION_AREA];
             if (region.Views.Contains(this))
             {
                 region.Activate(this);

@@ -62,8 +62,8 @@ namespace Melverix.Linkup.Client.Modules.Session
             this._sessionService = sessionService;
             this._localContextService = localContextService;
 
-            // Menus and regions are set up in the constructor, so the shell regions named in CT
-            // must already exist when the module is constructed.
+            // Menus and regions are set up in the constructor, so the shell regions named in
+            // SessionModuleConstants must already exist when the module is constructed.
             InitializeNavigation();
             InitialzeRegion();
         }
@@ -92,8 +92,8 @@ namespace Melverix.Linkup.Client.Modules.Session
 
         private void InitializeNavigation()
         {
-            _navigationService.Register($"{CT.MENU}<label={ShellLanguage.Current.Session_MainMenu_Session}>");
-            _navigationService.Register($"{CT.MENU}{CT.DIVIDING_LINE}Session{CT.DIVIDING_LINE}Monitor<Header={ShellLanguage.Current.Session_MainMenu_Monitor}>", () => { MonitorView.ShowInstance(); });
+            _navigationService.Register($"{SessionModuleConstants.MENU}<label={ShellLanguage.Current.Session_MainMenu_Session}>");
+            _navigationService.Register($"{SessionModuleConstants.MENU}{SessionModuleConstants.DIVIDING_LINE}Session{SessionModuleConstants.DIVIDING_LINE}Monitor<Header={ShellLanguage.Current.Session_MainMenu_Monitor}>", () => { MonitorView.ShowInstance(); });
 
         }
 
@@ -101,13 +101,13 @@ namespace Melverix.Linkup.Client.Modules.Session
 
         private void InitialzeRegion()
         {
-            IRegion stateRegion = _regionManager.Regions[CT.STATE_BAR_AREA];
+            IRegion stateRegion = _regionManager.Regions[SessionModuleConstants.STATE_BAR_AREA];
             _staffStatusView = _container.Resolve<StaffStatusView>();
             stateRegion.Add(_staffStatusView);
 
             //客户相关
 
-            IRegion consultationListRegion = _regionManager.Regions[CT.SESSIONLIST_AREA];
+            IRegion consultationListRegion = _regionManager.Regions[SessionModuleConstants.SESSIONLIST_AREA];
             _senssionOverviewView = new SessionOverviewView(new SessionOverviewTree());
             consultationListRegion.Add(_senssionOverviewView);
 

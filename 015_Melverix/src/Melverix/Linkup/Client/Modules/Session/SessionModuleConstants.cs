@@ -6,7 +6,7 @@ namespace Melverix.Linkup.Client.Modules.Session
     /// Region names and navigation path parts the module uses; the regions are those the Shell
     /// declares.
     /// </summary>
-    internal static class CT
+    internal static class SessionModuleConstants
     {
         public const string STATE_BAR_AREA = RegionNames.StaffStatusArea;
 
