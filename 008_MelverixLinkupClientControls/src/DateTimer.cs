@@ -1,4 +1,3 @@
-using Gb5Uum5Cn5E1vTGhaw;
 using System;
 using System.ComponentModel;
 using System.Windows;
@@ -22,7 +21,7 @@ namespace Melverix.Linkup.Client.Controls
         private TextBlock? dropDownTextBlock;
         private Popup? popup;
         private Calendar? calendar;
-        private TdQmqOKy9hZ9lO9f2I editor;
+        private DateTimerEditor editor;
         private string? customFormat;
         private string defaultFormat = "年/月/日 时:分:秒";
         private DateTimePickerFormat format;
@@ -83,7 +82,7 @@ namespace Melverix.Linkup.Client.Controls
             }
             set
             {
-                checkBox.IsChecked = new bool?(value);
+                checkBox.IsChecked = value;
             }
         }
 
@@ -133,7 +132,7 @@ namespace Melverix.Linkup.Client.Controls
             set
             {
                 this.customFormat = value;
-                this.editor = new TdQmqOKy9hZ9lO9f2I(this, this.FormatPattern);
+                this.editor = new DateTimerEditor(this, this.FormatPattern);
             }
         }
 
@@ -147,7 +146,7 @@ namespace Melverix.Linkup.Client.Controls
             set
             {
                 this.format = value;
-                this.editor = new TdQmqOKy9hZ9lO9f2I(this, this.FormatPattern);
+                this.editor = new DateTimerEditor(this, this.FormatPattern);
             }
         }
 
@@ -172,7 +171,7 @@ namespace Melverix.Linkup.Client.Controls
 
         private static void OnValueChanged(DependencyObject d, DependencyPropertyChangedEventArgs e)
         {
-            ((d as DateTimer) !).editor.KWl8IBgiFd();
+            (d as DateTimer).editor.Refresh();
         }
 
         private static object CoerceValue(DependencyObject d, object baseValue)
@@ -203,7 +202,7 @@ namespace Melverix.Linkup.Client.Controls
         public DateTimer()
         {
             this.InitializeTemplate();
-            this.editor = new TdQmqOKy9hZ9lO9f2I(this, this.FormatPattern);
+            this.editor = new DateTimerEditor(this, this.FormatPattern);
         }
 
         /// <summary>
@@ -254,17 +253,17 @@ namespace Melverix.Linkup.Client.Controls
 
         private void DateTimerMouseWheel(object sender, MouseWheelEventArgs e)
         {
-            this.editor.zsZ8ofrcrn(e.Delta < 0 ? - 1 : 1, true);
+            this.editor.ChangeField(e.Delta < 0 ? - 1 : 1, true);
         }
 
         private void TextBoxGotFocus(object sender, RoutedEventArgs e)
         {
-            this.editor.VOZ8HuQQVm();
+            this.editor.SelectFieldAtCaret();
         }
 
         private void TextBoxPreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
-            this.editor.VOZ8HuQQVm();
+            this.editor.SelectFieldAtCaret();
         }
 
         /// <summary>
@@ -274,7 +273,7 @@ namespace Melverix.Linkup.Client.Controls
         /// </summary>
         private void TextBoxPreviewKeyDown(object sender, KeyEventArgs e)
         {
-            byte num = (byte)e.Key;
+            byte keyCode = (byte)e.Key;
             if (e.Key == Key.Left)
             {
                 this.editor.Left();
@@ -285,16 +284,16 @@ namespace Melverix.Linkup.Client.Controls
             }
             else if (e.Key == Key.Up)
             {
-                this.editor.zsZ8ofrcrn(1, true);
+                this.editor.ChangeField(1, true);
             }
             else if (e.Key == Key.Down)
             {
-                this.editor.zsZ8ofrcrn(-1, true);
+                this.editor.ChangeField(-1, true);
             }
 
-            if (num >= 34 && num <= 43)
+            if (keyCode >= (byte)Key.D0 && keyCode <= (byte)Key.D9)
             {
-                this.editor.TDf8PxW9Xy(num - 34);
+                this.editor.TypeDigit(keyCode - (byte)Key.D0);
             }
 
             if (e.Key != Key.Tab)
@@ -310,10 +309,10 @@ namespace Melverix.Linkup.Client.Controls
         private void CalendarSelectedDatesChanged(object sender, SelectionChangedEventArgs e)
         {
             this.Checked = true;
-            (((Calendar)sender).Parent as Popup) !.IsOpen = false;
+            (((Calendar)sender).Parent as Popup).IsOpen = false;
             DateTime dateTime = (DateTime)e.AddedItems[0];
-            this.Value = new DateTime?(new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, this.CurrentValue.Hour, this.CurrentValue.Minute, this.CurrentValue.Second));
-            this.editor.KWl8IBgiFd();
+            this.Value = new DateTime(dateTime.Year, dateTime.Month, dateTime.Day, this.CurrentValue.Hour, this.CurrentValue.Minute, this.CurrentValue.Second);
+            this.editor.Refresh();
         }
 
         private ControlTemplate CreateTemplate()

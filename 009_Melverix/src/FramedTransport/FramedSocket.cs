@@ -28,7 +28,7 @@ namespace FramedTransport
         public int BufferSize { get { return bufferSize; } set { bufferSize = value; headerBuffer = new byte[bufferSize]; } }
 
 
-        public event EventHandler<Events2.DisconnectEventArgs> Disconnected;
+        public event EventHandler<Events.DisconnectEventArgs> Disconnected;
 
         private bool disconnectRaised = false;
 
@@ -60,10 +60,10 @@ namespace FramedTransport
                     return;
                 disconnectRaised = true;
             }
-            EventHandler<Events2.DisconnectEventArgs> handler = Disconnected;
+            EventHandler<Events.DisconnectEventArgs> handler = Disconnected;
             if (handler == null)
                 return;
-            handler(this, new Events2.DisconnectEventArgs() { Error = error });
+            handler(this, new Events.DisconnectEventArgs() { Error = error });
         }
         #endregion
 
@@ -183,7 +183,7 @@ namespace FramedTransport
                         // When the buffer is full it doubles, capped at the total; e.g. header 4,
                         // body 10000, receive buffer 4096: 4100 grows to 8200, then to 10004.
                         if (headerBuffer.Length + szRec == receivePacket.Length)
-                            Array.Resize(ref receivePacket, (int)Math.Min((long)totalLength, (long)receivePacket.Length * 2));
+                            Array.Resize(ref receivePacket, (int)Math.Min(totalLength, (long)receivePacket.Length * 2));
                         // Never reads past this frame's body, so bytes of the next frame stay in
                         // the stream.
                         szRd = stream.Read(receivePacket, headerBuffer.Length + szRec, Math.Min(lenBody - szRec, receivePacket.Length - headerBuffer.Length - szRec));

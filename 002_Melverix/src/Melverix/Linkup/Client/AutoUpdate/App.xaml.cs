@@ -24,29 +24,29 @@ namespace Melverix.Linkup.Client.AutoUpdate
 				ClientContext.GetInstance().SetLaunchArgument(e.Args[0]);
 			}
 		}
-		private void OnDomainUnhandledException(object e, UnhandledExceptionEventArgs o)
+		private void OnDomainUnhandledException(object sender, UnhandledExceptionEventArgs e)
 		{
-			Exception ex = o.ExceptionObject as Exception;
-			string text = string.Empty;
+			Exception ex = e.ExceptionObject as Exception;
+			string message = string.Empty;
 			if (ex != null)
 			{
-				if ((object)ex is UnauthorizedAccessException)
+				if (ex is UnauthorizedAccessException)
 				{
-					text = StringTable.Get(888);
-					MessageBox.Show(text, StringTable.Get(932), MessageBoxButton.OK, MessageBoxImage.Hand);
+					message = StringTable.Get(888);
+					MessageBox.Show(message, StringTable.Get(932), MessageBoxButton.OK, MessageBoxImage.Hand);
 					Current.Shutdown();
 					return;
 				}
-				text = ex.Message;
-				text = text + StringTable.Get(940) + ex.GetType().Name;
-				text = text + StringTable.Get(958) + ex.StackTrace;
-				MessageBox.Show(StringTable.Get(966) + text);
+				message = ex.Message;
+				message = message + StringTable.Get(940) + ex.GetType().Name;
+				message = message + StringTable.Get(958) + ex.StackTrace;
+				MessageBox.Show(StringTable.Get(966) + message);
 			}
 		}
 
-		private void OnDispatcherUnhandledException(object e, DispatcherUnhandledExceptionEventArgs o)
+		private void OnDispatcherUnhandledException(object sender, DispatcherUnhandledExceptionEventArgs e)
 		{
-			MessageBox.Show(o.Exception.Message + StringTable.Get(958) + o.Exception.StackTrace);
+			MessageBox.Show(e.Exception.Message + StringTable.Get(958) + e.Exception.StackTrace);
 		}
 
 		[DebuggerNonUserCode]

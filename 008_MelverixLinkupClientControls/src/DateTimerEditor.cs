@@ -1,9 +1,8 @@
-using Melverix.Linkup.Client.Controls;
 using System;
 using System.Collections.Generic;
 using System.Text;
 
-namespace Gb5Uum5Cn5E1vTGhaw
+namespace Melverix.Linkup.Client.Controls
 {
     /// <summary>
     /// The DateTimer's keyboard editor. In the pattern 年 月 日 时 分 秒 stand for year, month,
@@ -11,7 +10,7 @@ namespace Gb5Uum5Cn5E1vTGhaw
     /// written as it is. One field is selected at a time: Left/Right move the selection, Up/Down
     /// and the wheel step the field, digits type it.
     /// </summary>
-    internal class TdQmqOKy9hZ9lO9f2I
+    internal class DateTimerEditor
     {
         private const string FieldChars = "年月日时分秒";
         private readonly DateTimer dateTimer;
@@ -21,11 +20,11 @@ namespace Gb5Uum5Cn5E1vTGhaw
         private int current;
         private string input = string.Empty;
 
-        public TdQmqOKy9hZ9lO9f2I(DateTimer dateTimer, string pattern)
+        public DateTimerEditor(DateTimer dateTimer, string pattern)
         {
             this.dateTimer = dateTimer;
             this.pattern = pattern;
-            this.KWl8IBgiFd();
+            this.Refresh();
         }
 
         /// <summary>
@@ -58,7 +57,7 @@ namespace Gb5Uum5Cn5E1vTGhaw
         /// <summary>
         /// Writes the value into the text box by the pattern and selects the current field again.
         /// </summary>
-        public void KWl8IBgiFd()
+        public void Refresh()
         {
             DateTime value = this.Stored;
             StringBuilder text = new StringBuilder();
@@ -82,7 +81,7 @@ namespace Gb5Uum5Cn5E1vTGhaw
         /// <summary>
         /// Selects the field under the caret, or the nearest one to its left.
         /// </summary>
-        public void VOZ8HuQQVm()
+        public void SelectFieldAtCaret()
         {
             int caret = this.dateTimer.textBox.SelectionStart;
             int index = 0;
@@ -117,7 +116,7 @@ namespace Gb5Uum5Cn5E1vTGhaw
         /// valid for it; after a full-width number, or a digit that would make it invalid, typing
         /// starts a new number.
         /// </summary>
-        public void TDf8PxW9Xy(int digit)
+        public void TypeDigit(int digit)
         {
             if (this.fields.Count == 0)
             {
@@ -140,7 +139,7 @@ namespace Gb5Uum5Cn5E1vTGhaw
         /// With step true the value is added to the selected field, which wraps within its own
         /// range without carrying into the next field; with step false it replaces the field.
         /// </summary>
-        public void zsZ8ofrcrn(int value, bool step)
+        public void ChangeField(int value, bool step)
         {
             if (this.fields.Count == 0)
             {
@@ -182,7 +181,7 @@ namespace Gb5Uum5Cn5E1vTGhaw
             // A day past the end of the new month falls back to its last day.
             parts[2] = Math.Min(parts[2], DateTime.DaysInMonth(parts[0], parts[1]));
             this.dateTimer.Value = new DateTime(parts[0], parts[1], parts[2], parts[3], parts[4], parts[5]);
-            this.KWl8IBgiFd();
+            this.Refresh();
         }
 
         private void Select(int index)
