@@ -9,15 +9,15 @@ using System.Threading;
 using uohiO6Kq9Aj1BgwyRT;
 #if UPGRADER
 // 002 (the Upgrader) builds this file too, over its own event-argument classes and file info.
-using ResetEventArgs = Notifications.NotificationEventArgs;
+using ResetEventArgs = StartedEvents.StartedEventArgs;
 using ProgressEventArgs = TransferEvents.TransferProgressEventArgs;
 using FailureEventArgs = FailureEvents.FailureEventArgs;
 using MessageEventArgs = NameValueEvents.NameValueEventArgs;
 using TransferEventArgs = DownloadEvents.DownloadEventArgs;
 using NoticeEventArgs = StatusEvents.StatusMessageEventArgs;
 using RangeEventArgs = RangeEvents.RangeEventArgs;
-using AlertEventArgs = ClosingEvents.ClosingEventArgs;
-using TickEventArgs = CompletionEvents.CompletedEventArgs;
+using AlertEventArgs = CompletedEvents.CompletedEventArgs;
+using TickEventArgs = StoppedEvents.StoppedEventArgs;
 using DownloadTask = TextModels.TextSegment;
 #else
 using App.Alerts;

@@ -2,11 +2,11 @@ using ApiResults;
 using LocalVersioning;
 using ClientInstallation;
 using ApplicationState;
-using Notifications;
+using StartedEvents;
 using Downloads;
 using Cleaning;
 using UpdateService;
-using ClosingEvents;
+using CompletedEvents;
 using TransferEvents;
 using Resources;
 using Melverix.Linkup.Client.Controls;
@@ -75,7 +75,7 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			});
 		}
 
-		private void Downloader_Notified(object e, NotificationEventArgs o)
+		private void Downloader_Notified(object e, StartedEventArgs o)
 		{
 			if (Directory.Exists(downloadPath))
 			{
@@ -95,7 +95,7 @@ namespace Melverix.Linkup.Client.AutoUpdate
 				progressBar.Value = value;
 			});
 		}
-		private void Downloader_Completed(object e, ClosingEventArgs o)
+		private void Downloader_Completed(object e, CompletedEventArgs o)
 		{
 			Dispatcher.Invoke(OnDownloadCompleted);
 		}

@@ -1,11 +1,11 @@
 using System;
 
-namespace Notifications
+namespace StartedEvents
 {
     /// <summary>
     /// Carries no data; the event itself is the whole signal.
     /// </summary>
-    class NotificationEventArgs : EventArgs
+    class StartedEventArgs : EventArgs
     {
 
     }

@@ -1,6 +1,6 @@
 using System;
 
-namespace CompletionEvents
+namespace CompletedEvents
 {
     /// <summary>
     /// Carries no data; the event alone marks completion.
