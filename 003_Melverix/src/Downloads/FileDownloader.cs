@@ -9,27 +9,27 @@ using System.Threading;
 using uohiO6Kq9Aj1BgwyRT;
 #if UPGRADER
 // 002 (the Upgrader) builds this file too, over its own event-argument classes and file info.
-using ResetEventArgs = StartedEvents.StartedEventArgs;
+using StartedEventArgs = StartedEvents.StartedEventArgs;
 using ProgressEventArgs = TransferEvents.TransferProgressEventArgs;
 using FailureEventArgs = FailureEvents.FailureEventArgs;
 using MessageEventArgs = NameValueEvents.NameValueEventArgs;
 using TransferEventArgs = DownloadEvents.DownloadEventArgs;
 using NoticeEventArgs = StatusEvents.StatusMessageEventArgs;
 using RangeEventArgs = RangeEvents.RangeEventArgs;
-using AlertEventArgs = CompletedEvents.CompletedEventArgs;
-using TickEventArgs = StoppedEvents.StoppedEventArgs;
+using CompletedEventArgs = CompletedEvents.CompletedEventArgs;
+using StoppedEventArgs = StoppedEvents.StoppedEventArgs;
 using DownloadTask = TextModels.TextSegment;
 #else
-using App.Alerts;
+using App.Completion;
 using App.Downloading;
 using App.Failures;
 using App.Messages;
 using App.Progress;
 using App.Ranges;
-using App.Signals;
-using App.Ticks;
+using App.Starting;
+using App.Stopping;
 using App.Transfers;
-using GdlNqe7W3Kv79XsSl1;
+using App.Notices;
 #endif
 
 namespace Downloads
@@ -146,7 +146,7 @@ namespace Downloads
         /// <summary>
         /// 下载开始。
         /// </summary>
-        private event EventHandler<ResetEventArgs> Started;
+        private event EventHandler<StartedEventArgs> Started;
 
         /// <summary>
         /// 获取文件大小。
@@ -178,19 +178,19 @@ namespace Downloads
         /// <summary>
         /// 全部下载完成事件。
         /// </summary>
-        private event EventHandler<AlertEventArgs> Completed;
+        private event EventHandler<CompletedEventArgs> Completed;
 
         /// <summary>
         /// 用户取消下载事件。
         /// </summary>
-        private event EventHandler<TickEventArgs> Stopped;
+        private event EventHandler<StoppedEventArgs> Stopped;
 
-        public void AddStartedHandler(EventHandler<ResetEventArgs> e)
+        public void AddStartedHandler(EventHandler<StartedEventArgs> e)
         {
             Started += e;
         }
 
-        public void RemoveStartedHandler(EventHandler<ResetEventArgs> e)
+        public void RemoveStartedHandler(EventHandler<StartedEventArgs> e)
         {
             Started -= e;
         }
@@ -255,22 +255,22 @@ namespace Downloads
             TotalProgress -= e;
         }
 
-        public void AddCompletedHandler(EventHandler<AlertEventArgs> e)
+        public void AddCompletedHandler(EventHandler<CompletedEventArgs> e)
         {
             Completed += e;
         }
 
-        public void RemoveCompletedHandler(EventHandler<AlertEventArgs> e)
+        public void RemoveCompletedHandler(EventHandler<CompletedEventArgs> e)
         {
             Completed -= e;
         }
 
-        public void AddStoppedHandler(EventHandler<TickEventArgs> e)
+        public void AddStoppedHandler(EventHandler<StoppedEventArgs> e)
         {
             Stopped += e;
         }
 
-        public void RemoveStoppedHandler(EventHandler<TickEventArgs> e)
+        public void RemoveStoppedHandler(EventHandler<StoppedEventArgs> e)
         {
             Stopped -= e;
         }
@@ -280,7 +280,7 @@ namespace Downloads
         /// </summary>
         protected virtual void OnStarted()
         {
-            if (Started != null) Started(this, new ResetEventArgs());
+            if (Started != null) Started(this, new StartedEventArgs());
         }
 
         /// <summary>
@@ -331,7 +331,7 @@ namespace Downloads
             if (FileCompleted != null) FileCompleted(this, e);
         }
 
-        protected virtual void OnCompleted(AlertEventArgs e)
+        protected virtual void OnCompleted(CompletedEventArgs e)
         {
             if (Completed != null) Completed(this, e);
         }
@@ -339,7 +339,7 @@ namespace Downloads
         /// <summary>
         /// 用户取消下载事件。
         /// </summary>
-        protected virtual void OnStopped(TickEventArgs e)
+        protected virtual void OnStopped(StoppedEventArgs e)
         {
             if (Stopped != null) Stopped(this, e);
         }
@@ -448,7 +448,7 @@ namespace Downloads
             {
                 if (cancel)
                 {
-                    this.OnStopped(new TickEventArgs());
+                    this.OnStopped(new StoppedEventArgs());
                     break;
                 }
 
@@ -519,12 +519,12 @@ namespace Downloads
             // has finished leaves success true.
             if (cancel)
             {
-                this.OnStopped(new TickEventArgs());
+                this.OnStopped(new StoppedEventArgs());
             }
 
             if (success)
             {
-                this.OnCompleted(new AlertEventArgs());
+                this.OnCompleted(new CompletedEventArgs());
             }
         }
 

@@ -1,52 +1,52 @@
 using System;
 
-namespace App.Signals
+namespace App.Starting
 {
-    internal class ResetEventArgs : EventArgs { }
+    internal class StartedEventArgs : EventArgs { }
 }
 
-namespace App.Ticks
+namespace App.Stopping
 {
-    internal class TickEventArgs : EventArgs { }
+    internal class StoppedEventArgs : EventArgs { }
 }
 
-namespace App.Alerts
+namespace App.Completion
 {
-    internal class AlertEventArgs : EventArgs { }
+    internal class CompletedEventArgs : EventArgs { }
 }
 
 namespace App.Progress
 {
     /// <summary>
-    /// Progress notice carrying a whole-number percent and the byte count received so far.
+    /// Preparation notice carrying the number of files queued and their total size in bytes.
     /// </summary>
     internal class ProgressEventArgs : EventArgs
     {
-        private int percent;
-        private long bytesReceived;
+        private int fileCount;
+        private long totalSize;
 
-        public ProgressEventArgs(int percent,long bytesReceived)
+        public ProgressEventArgs(int fileCount,long totalSize)
         {
-            this.percent = percent;
-            this.bytesReceived = bytesReceived;
+            this.fileCount = fileCount;
+            this.totalSize = totalSize;
         }
 
-        public int GetPercent()
+        public int GetFileCount()
         {
-            return percent;
+            return fileCount;
         }
 
         /// <summary>
-        /// Percent is the only mutable field, so a listener can adjust it before others read it.
+        /// The file count is the only mutable field, so a listener can adjust it before others read it.
         /// </summary>
-        public void SetPercent(int value)
+        public void SetFileCount(int value)
         {
-            percent = value;
+            fileCount = value;
         }
 
-        public long GetBytesReceived()
+        public long GetTotalSize()
         {
-            return bytesReceived;
+            return totalSize;
         }
     }
 }
@@ -168,7 +168,7 @@ namespace App.Transfers
     }
 }
 
-namespace GdlNqe7W3Kv79XsSl1
+namespace App.Notices
 {
     /// <summary>
     /// Same shape as MessageEventArgs but a separate type, so handlers for one never receive the

@@ -10,11 +10,11 @@ using ApplicationPaths;
 using ApplicationInfo;
 using VersionChecking;
 using DispatcherHelpers;
-using App.Alerts;
+using App.Completion;
 using App.Failures;
 using App.Progress;
 using App.Ranges;
-using App.Signals;
+using App.Starting;
 using System.Diagnostics;
 using System.Windows.Controls;
 using System.Windows.Media;
@@ -88,7 +88,7 @@ namespace Melverix.Linkup.Client.AutoUpdate {
             });
         }
 		
-		private void OnDownloadStarted(object sender, ResetEventArgs e)
+		private void OnDownloadStarted(object sender, StartedEventArgs e)
         {
             if (Directory.Exists(this.downloadDirectory))
             {
@@ -112,7 +112,7 @@ namespace Melverix.Linkup.Client.AutoUpdate {
             });
         }
 
-        private void OnDownloadCompleted(object sender, AlertEventArgs e)
+        private void OnDownloadCompleted(object sender, CompletedEventArgs e)
         {
             this.Dispatcher.Invoke(this.ShowExtracting);
         }
