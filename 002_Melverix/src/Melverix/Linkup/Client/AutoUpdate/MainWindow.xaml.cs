@@ -49,7 +49,7 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			downloader = new FileDownloader();
 			downloader.SetOverwriteExisting(true);
 			downloader.DownloadPath = downloadPath;
-			downloader.AddStartedHandler(Downloader_Notified);
+			downloader.AddStartedHandler(Downloader_Started);
 			downloader.AddPreparedHandler(Downloader_TransferStarted);
 			downloader.AddTotalProgressHandler(Downloader_ProgressChanged);
 			downloader.AddCompletedHandler(Downloader_Completed);
@@ -60,22 +60,22 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			retryButton.Content = StringTable.Get(1284);
 			retryButton.Click += RetryButton_Click;
 		}
-		private void MainWindow_Loaded(object e, RoutedEventArgs o)
+		private void MainWindow_Loaded(object sender, RoutedEventArgs e)
 		{
 			CheckForUpdate();
 		}
-		private void Downloader_Failed(object e, FailureEventArgs o)
+		private void Downloader_Failed(object sender, FailureEventArgs e)
 		{
 			Dispatcher.Invoke(delegate
 			{
 				busyCover.Animation = false;
-				busyCover.Text = o.GetMessage();
+				busyCover.Text = e.GetMessage();
 				busyCover.ChildContent = retryButton;
 				busyCover.IsBusy = true;
 			});
 		}
 
-		private void Downloader_Notified(object e, StartedEventArgs o)
+		private void Downloader_Started(object sender, StartedEventArgs e)
 		{
 			if (Directory.Exists(downloadPath))
 			{
@@ -83,19 +83,19 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			}
 			Dispatcher.Invoke(ShowPreparing);
 		}
-		private void Downloader_TransferStarted(object e, TransferProgressEventArgs o)
+		private void Downloader_TransferStarted(object sender, TransferProgressEventArgs e)
 		{
 			Dispatcher.Invoke(ResetProgress);
 		}
-		private void Downloader_ProgressChanged(object e, RangeEventArgs o)
+		private void Downloader_ProgressChanged(object sender, RangeEventArgs e)
 		{
 			Dispatcher.Invoke(delegate
 			{
-				double value = (double)o.GetStart() / (double)o.GetEnd();
+				double value = (double)e.GetStart() / (double)e.GetEnd();
 				progressBar.Value = value;
 			});
 		}
-		private void Downloader_Completed(object e, CompletedEventArgs o)
+		private void Downloader_Completed(object sender, CompletedEventArgs e)
 		{
 			Dispatcher.Invoke(OnDownloadCompleted);
 		}
@@ -117,16 +117,16 @@ namespace Melverix.Linkup.Client.AutoUpdate
 				});
 			});
 		}
-		private void HandleVersionResult(DataUpdateOutcome<PublishedClientVersionDto> e)
+		private void HandleVersionResult(DataUpdateOutcome<PublishedClientVersionDto> outcome)
 		{
-			if (!e.IsSuccessful())
+			if (!outcome.IsSuccessful())
 			{
 				busyCover.Animation = false;
-				busyCover.Text = e.GetMessage();
+				busyCover.Text = outcome.GetMessage();
 				busyCover.ChildContent = retryButton;
 				return;
 			}
-			latestVersion = e.GetResult().Data;
+			latestVersion = outcome.GetResult().Data;
 			if (localVersionReader.ReadInstalledVersion() == latestVersion.Version)
 			{
 				LaunchClient();
@@ -137,7 +137,7 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			}
 		}
 
-		private void StartDownload(PublishedClientVersionDto e)
+		private void StartDownload(PublishedClientVersionDto version)
 		{
 			try
 			{
@@ -163,14 +163,14 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			{
 			}
 			downloader.ClearQueue();
-			downloader.QueueFile(e.Version, e.Url);
+			downloader.QueueFile(version.Version, version.Url);
 			downloader.Start();
 		}
 		private void InstallUpdate()
 		{
 			UpdateCleaner.CleanUp();
-			string text = Path.Combine(downloadPath, latestVersion.Version);
-			if (!File.Exists(text))
+			string packagePath = Path.Combine(downloadPath, latestVersion.Version);
+			if (!File.Exists(packagePath))
 			{
 				busyCover.Animation = false;
 				busyCover.Text = StringTable.Get(1444) + latestVersion.Version;
@@ -179,7 +179,7 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			}
 			try
 			{
-				PackageInstaller.Extract(text, installDirectory);
+				PackageInstaller.Extract(packagePath, installDirectory);
 				Directory.Delete(downloadPath, recursive: true);
 			}
 			catch (Exception ex)
@@ -197,20 +197,20 @@ namespace Melverix.Linkup.Client.AutoUpdate
 			busyCover.Animation = true;
 			busyCover.Text = StringTable.Get(246);
 			busyCover.IsBusy = true;
-			string text = Path.Combine(installDirectory, StringTable.Get(1176));
-			if (!File.Exists(text))
+			string clientExePath = Path.Combine(installDirectory, StringTable.Get(1176));
+			if (!File.Exists(clientExePath))
 			{
 				busyCover.Animation = false;
 				busyCover.Text = StringTable.Get(1478);
 			}
 			else
 			{
-				Process.Start(text);
+				Process.Start(clientExePath);
 				Application.Current.Shutdown();
 			}
 		}
 
-		private void RetryButton_Click(object e, RoutedEventArgs o)
+		private void RetryButton_Click(object sender, RoutedEventArgs e)
 		{
 			CheckForUpdate();
 		}
