@@ -18,7 +18,7 @@ using NoticeEventArgs = StatusEvents.StatusMessageEventArgs;
 using RangeEventArgs = RangeEvents.RangeEventArgs;
 using CompletedEventArgs = CompletedEvents.CompletedEventArgs;
 using StoppedEventArgs = StoppedEvents.StoppedEventArgs;
-using DownloadTask = TextModels.TextSegment;
+using DownloadTask = Downloading.DownloadTask;
 #else
 using App.Completion;
 using App.Downloading;
