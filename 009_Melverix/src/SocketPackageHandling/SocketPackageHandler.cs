@@ -17,9 +17,9 @@ namespace SocketPackageHandling
 
         protected IEventAggregator EventBus = ServiceUnity.EventAggregator;
         protected IMapper ObjectMapper = ServiceUnity.Mapper;
-        protected CustomerContextService CustomerContextService2 = ServiceUnity.CustomerContext;
-        protected StaffContextService StaffContextService2 = ServiceUnity.StaffContext;
-        protected SessionContextService SessionContextService2 = ServiceUnity.SessionService;
+        protected CustomerContextService CustomerContextService = ServiceUnity.CustomerContext;
+        protected StaffContextService StaffContextService = ServiceUnity.StaffContext;
+        protected SessionContextService SessionContextService = ServiceUnity.SessionService;
         protected LocalContextService SystemState = ServiceUnity.LocalContextService;
 
         public SocketPackageHandler()

@@ -20,7 +20,7 @@ namespace Handlers.CustomerWebpageVisitation
             var message = JsonConvert.DeserializeObject<CustomerWebpageVisitationTrackMessage>(package.Content);
             var webpageVisitationTrack = message.Content.WebpageVisitationTrack;
 
-            var customerContext = CustomerContextService2.GetCustomerContext(webpageVisitationTrack.CustomerId);
+            var customerContext = CustomerContextService.GetCustomerContext(webpageVisitationTrack.CustomerId);
             if (null == customerContext) {
                 return;
             }

@@ -22,7 +22,7 @@ namespace Handlers.DialogMessageReceived
             var message = JsonConvert.DeserializeObject<DialogMessageMessage>(package.Content);
             var dialogMessage = message.Content.DialogMessage;
 
-            var sessionContext = SessionContextService2.GetSessionContext(dialogMessage.SessionId);
+            var sessionContext = SessionContextService.GetSessionContext(dialogMessage.SessionId);
             if (null == sessionContext) {
                 return;
             }
@@ -34,11 +34,11 @@ namespace Handlers.DialogMessageReceived
                 if (dialogMessage.StaffId.HasValue) {
                     // The staff or customer context may be null if it is not known locally; the
                     // message is still kept.
-                    dm.StaffContext = StaffContextService2.GetStaffContext(dialogMessage.StaffId.Value);
+                    dm.StaffContext = StaffContextService.GetStaffContext(dialogMessage.StaffId.Value);
                 }
 
                 if (dialogMessage.CustomerId.HasValue) {
-                    dm.CustomerContext = CustomerContextService2.GetCustomerContext(dialogMessage.CustomerId.Value);
+                    dm.CustomerContext = CustomerContextService.GetCustomerContext(dialogMessage.CustomerId.Value);
                 }
 
                 if (sessionContext.DialogMessageLoadedSuccessful) {

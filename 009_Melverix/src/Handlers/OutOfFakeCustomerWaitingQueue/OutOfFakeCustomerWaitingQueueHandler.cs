@@ -19,7 +19,7 @@ namespace Handlers.OutOfFakeCustomerWaitingQueue
             var message = JsonConvert.DeserializeObject<OutOfFakeCustomerWaitingQueueMessage>(package.Content);
             var messageContent = message.Content;
 
-            var sessionContext = SessionContextService2.GetSessionContext(messageContent.SessionId);
+            var sessionContext = SessionContextService.GetSessionContext(messageContent.SessionId);
             if (null == sessionContext) {
                 return;
             }

@@ -25,7 +25,7 @@ namespace Handlers.SessionCreated
 
             var sessionContextDto = messageContent.SessionContext;
 
-            var customerContext = CustomerContextService2.GetCustomerContext(sessionContextDto.CustomerId);
+            var customerContext = CustomerContextService.GetCustomerContext(sessionContextDto.CustomerId);
             // Sessions for customers not loaded locally are ignored entirely.
             if (null == customerContext) {
                 return;
@@ -35,23 +35,23 @@ namespace Handlers.SessionCreated
             sessionContext.CustomerContext = customerContext;
 
             if (sessionContextDto.StaffId.HasValue) {
-                sessionContext.StaffContext = StaffContextService2.GetStaffContext(sessionContextDto.StaffId.Value);
+                sessionContext.StaffContext = StaffContextService.GetStaffContext(sessionContextDto.StaffId.Value);
             }
 
             if (sessionContextDto.TransferTargetStaffId.HasValue) {
-                sessionContext.TransferTargetStaffContext = StaffContextService2.GetStaffContext(sessionContextDto.TransferTargetStaffId.Value);
+                sessionContext.TransferTargetStaffContext = StaffContextService.GetStaffContext(sessionContextDto.TransferTargetStaffId.Value);
             }
 
             // A null or empty staff list leaves the session's own list unchanged.
             if (sessionContextDto.StaffContextList!=null &&sessionContextDto.StaffContextList.Count > 0){
                 foreach (var staffContext in sessionContextDto.StaffContextList){
-                    sessionContext.StaffContextList.Add(StaffContextService2.GetStaffContext(staffContext));
+                    sessionContext.StaffContextList.Add(StaffContextService.GetStaffContext(staffContext));
                 }
             }
 
             // The session is registered before the customer points at it, so lookups by id find it
             // as soon as the customer does.
-            SessionContextService2.AddSession(sessionContext);
+            SessionContextService.AddSession(sessionContext);
             customerContext.SessionContext = sessionContext;
         }
     }

@@ -21,7 +21,7 @@ namespace Handlers.SessionStatusChanged
             var message = JsonConvert.DeserializeObject<SessionStatusChangedMessage>(package.Content);
             var messageContent = message.Content;
             
-            var sessionContext = SessionContextService2.GetSessionContext(messageContent.SessionId);
+            var sessionContext = SessionContextService.GetSessionContext(messageContent.SessionId);
             if (null == sessionContext) {
                 return;
             }
@@ -53,7 +53,7 @@ namespace Handlers.SessionStatusChanged
                 // 如果有转接目标客服ID
                 if (messageContent.TransferTargetStaffId.HasValue) {
                     // 给会话转接目标客服对上下文赋值
-                    var transferTargetStaffContext = StaffContextService2.GetStaffContext(messageContent.TransferTargetStaffId.Value);
+                    var transferTargetStaffContext = StaffContextService.GetStaffContext(messageContent.TransferTargetStaffId.Value);
                     // An unknown target staff leaves the previous TransferTargetStaffContext in
                     // place.
                     if (null != transferTargetStaffContext) {

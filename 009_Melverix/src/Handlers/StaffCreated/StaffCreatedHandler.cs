@@ -20,7 +20,7 @@ namespace Handlers.StaffCreated
             var messageContent = message.Content;
 
             var staffContext = ObjectMapper.Map<StaffContext>(messageContent.StaffContext);
-            StaffContextService2.AddStaffContext(staffContext);
+            StaffContextService.AddStaffContext(staffContext);
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Handlers.StaffExitSession
             var message = JsonConvert.DeserializeObject<StaffExitSessionMessage>(package.Content);
             var messageContent = message.Content;
 
-            var sessionContext = SessionContextService2.GetSessionContext(messageContent.SessionId);
+            var sessionContext = SessionContextService.GetSessionContext(messageContent.SessionId);
             if (null == sessionContext) {
                 return;
             }
@@ -31,7 +31,7 @@ namespace Handlers.StaffExitSession
 
             // The timestamp is advanced even when the staff is unknown, so that package is
             // consumed.
-            var staffContext = StaffContextService2.GetStaffContext(messageContent.StaffId);
+            var staffContext = StaffContextService.GetStaffContext(messageContent.StaffId);
             if (null == staffContext) {
                 return;
             }

@@ -17,7 +17,7 @@ namespace Handlers.StaffJoinInSession
             var message = JsonConvert.DeserializeObject<StaffJoinInSessionMessage>(package.Content);
             var messageContent = message.Content;
 
-            var sessionContext = SessionContextService2.GetSessionContext(messageContent.SessionId);
+            var sessionContext = SessionContextService.GetSessionContext(messageContent.SessionId);
             if (null == sessionContext) {
                 return;
             }
@@ -31,7 +31,7 @@ namespace Handlers.StaffJoinInSession
 
             // The timestamp is advanced before the staff lookup, so an unknown staff still
             // consumes the package.
-            var staffContext = StaffContextService2.GetStaffContext(messageContent.StaffId);
+            var staffContext = StaffContextService.GetStaffContext(messageContent.StaffId);
             if (null == staffContext) {
                 return;
             }

@@ -21,8 +21,8 @@ namespace Handlers.StaffRecovered
             var messageContent = message.Content;
 
             var staffContext = ObjectMapper.Map<StaffContext>(messageContent.StaffContext);
-            if (!StaffContextService2.ContainsStaffContext(messageContent.StaffContext.Staff.Id)) {
-                StaffContextService2.AddStaffContext(staffContext);
+            if (!StaffContextService.ContainsStaffContext(messageContent.StaffContext.Staff.Id)) {
+                StaffContextService.AddStaffContext(staffContext);
             }
         }
     }

@@ -17,7 +17,7 @@ namespace Handlers.StaffStatusChanged
             var message = JsonConvert.DeserializeObject<StaffStatusChangedMessage>(package.Content);
             var messageContent = message.Content;
 
-            var staffContext = StaffContextService2.GetStaffContext(messageContent.StaffId);
+            var staffContext = StaffContextService.GetStaffContext(messageContent.StaffId);
             if (null == staffContext) {
                 return;
             }

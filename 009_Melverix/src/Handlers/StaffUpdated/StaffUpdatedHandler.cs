@@ -20,7 +20,7 @@ namespace Handlers.StaffUpdated
             var messageContent = message.Content;
 
             var staff = ObjectMapper.Map<Staff>(messageContent.Staff);
-            var staffContext = StaffContextService2.GetStaffContext(staff.Id);
+            var staffContext = StaffContextService.GetStaffContext(staff.Id);
             if (null == staffContext) {
                 return;
             }

@@ -22,7 +22,7 @@ namespace MessageHandlers.CustomerOnline
             var message = Newtonsoft.Json.JsonConvert.DeserializeObject<CustomerOnlineMessage>(package.Content);
             var customerContext = message.Content.CustomerContext;
 
-            var contextInManager = CustomerContextService2.GetCustomerContext(customerContext.CustomerId);
+            var contextInManager = CustomerContextService.GetCustomerContext(customerContext.CustomerId);
 
             // A new customer gets a mapped copy, and its status event reports a change from
             // Invalid so listeners treat it as a first appearance.
@@ -30,7 +30,7 @@ namespace MessageHandlers.CustomerOnline
             {
                 contextInManager = ObjectMapper.Map<CustomerContext>(message.Content.CustomerContext);
 
-                CustomerContextService2.AddCustomerContext(contextInManager);
+                CustomerContextService.AddCustomerContext(contextInManager);
 
                 EventBus.GetEvent<CustomerOnlineEvent>().Publish(new CustomerOnlineEventArgs(contextInManager));
                 EventBus.GetEvent<CustomerStatusChangedEvent>().Publish(new CustomerStatusChangedEventArgs(contextInManager, EnumCustomerOnlineStatus.Unknow, contextInManager.Status));

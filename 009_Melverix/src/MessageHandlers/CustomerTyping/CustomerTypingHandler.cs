@@ -21,7 +21,7 @@ namespace MessageHandlers.CustomerTyping
             var message = Newtonsoft.Json.JsonConvert.DeserializeObject<CustomerTypingMessage>(package.Content);
             var content = message.Content;
 
-            var sessionContext = SessionContextService2.GetSessionContext(content.SessionId);
+            var sessionContext = SessionContextService.GetSessionContext(content.SessionId);
 
             if (sessionContext == null)
             {

@@ -21,7 +21,7 @@ namespace MessageHandlers.CustomerUILanguageUpdated
             var message = Newtonsoft.Json.JsonConvert.DeserializeObject<CustomerUILanguageUpdatedMessage>(package.Content);
             var content = message.Content;
 
-            var customerContext = CustomerContextService2.GetCustomerContext(content.CustomerId);
+            var customerContext = CustomerContextService.GetCustomerContext(content.CustomerId);
 
             if (customerContext == null)
             {

@@ -21,7 +21,7 @@ namespace MessageHandlers.CustomerUpdated
             var message = Newtonsoft.Json.JsonConvert.DeserializeObject<CustomerUpdatedMessage>(package.Content);
             var content = message.Content;
 
-            var customerContext = CustomerContextService2.GetCustomerContext(content.CustomerId);
+            var customerContext = CustomerContextService.GetCustomerContext(content.CustomerId);
 
             if (customerContext == null)
             {

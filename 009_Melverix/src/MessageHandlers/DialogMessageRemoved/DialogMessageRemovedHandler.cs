@@ -22,7 +22,7 @@ namespace MessageHandlers.DialogMessageRemoved
             var message = Newtonsoft.Json.JsonConvert.DeserializeObject<DialogMessageRemovedMessage>(package.Content);
             var content = message.Content;
 
-            var sessionContext = SessionContextService2.GetSessionContext(content.SessionId);
+            var sessionContext = SessionContextService.GetSessionContext(content.SessionId);
 
             if (sessionContext != null)
             {
@@ -55,7 +55,7 @@ namespace MessageHandlers.DialogMessageRemoved
             }
             else
             {
-                var customerContext = CustomerContextService2.GetCustomerContext(content.CustomerId);
+                var customerContext = CustomerContextService.GetCustomerContext(content.CustomerId);
                 if (customerContext != null)
                 {
                     customerContext.RemoveDialogMessageInHistory(content.DialogMessageId);

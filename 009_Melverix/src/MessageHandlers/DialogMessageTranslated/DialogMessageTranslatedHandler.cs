@@ -24,7 +24,7 @@ namespace MessageHandlers.DialogMessageTranslated
             var message = Newtonsoft.Json.JsonConvert.DeserializeObject<DialogMessageTranslatedContentMessage>(package.Content);
             var content = message.Content;
 
-            var sessionContext = SessionContextService2.GetSessionContext(content.SessionId);
+            var sessionContext = SessionContextService.GetSessionContext(content.SessionId);
 
             if (sessionContext != null)
             {
@@ -54,7 +54,7 @@ namespace MessageHandlers.DialogMessageTranslated
             }
             else if (content.CustomerId.HasValue)
             {
-                var customerContext = CustomerContextService2.GetCustomerContext(content.CustomerId.Value);
+                var customerContext = CustomerContextService.GetCustomerContext(content.CustomerId.Value);
                 if (customerContext != null)
                 {
                     var targetMessage = customerContext.GetDialogMessageInHistory(content.DialogMessageId);

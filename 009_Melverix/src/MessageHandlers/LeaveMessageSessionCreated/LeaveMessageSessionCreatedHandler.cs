@@ -22,7 +22,7 @@ namespace MessageHandlers.LeaveMessageSessionCreated
             var message = Newtonsoft.Json.JsonConvert.DeserializeObject<LeaveMessageSessionCreatedMessage>(package.Content);
             var content = message.Content;
 
-            var customerContext = CustomerContextService2.GetCustomerContext(content.SessionAndDialogMessage.CustomerId);
+            var customerContext = CustomerContextService.GetCustomerContext(content.SessionAndDialogMessage.CustomerId);
 
             if (customerContext != null)
             {

@@ -21,7 +21,7 @@ namespace MessageHandlers.SessionRemoved
             var message = Newtonsoft.Json.JsonConvert.DeserializeObject<SessionRemovedMessage>(package.Content);
             var content = message.Content;
 
-            var customerContext = CustomerContextService2.GetCustomerContext(content.CustomerId);
+            var customerContext = CustomerContextService.GetCustomerContext(content.CustomerId);
 
             if (customerContext != null)
             {
@@ -29,7 +29,7 @@ namespace MessageHandlers.SessionRemoved
             }
 
             // Runs even when the customer is unknown, so an open session context is still cleared.
-            SessionContextService2.RemoveSession(content.SessionId);
+            SessionContextService.RemoveSession(content.SessionId);
         }
     }
 }
