@@ -94,15 +94,7 @@ namespace PacketDispatching
                     {
                         if (model != null)
                         {
-                            try
-                            {
-                                Dispatch(model);
-                            }
-                            catch (Exception ex)
-                            {
-                                System.Diagnostics.Debug.WriteLine(ex.Message);
-                                Queue.TryDequeue(out var failed);
-                            }
+                            Dispatch(model);
                         }
                     }
 
@@ -129,11 +121,12 @@ namespace PacketDispatching
             }
             catch (Exception e)
             {
-                throw new Exception(
+                Console.Error.WriteLine(
                     "JObject Error:" + e.Message
                     + Environment.NewLine + "MessageType:" + state.GetPackage().MessageType.ToString()
                     + Environment.NewLine + "Encrypted:" + state.GetPackage().Encrypted.ToString()
-                    + Environment.NewLine + "Content:" + state.GetPackage().Content, e);
+                    + Environment.NewLine + "Content:" + state.GetPackage().Content
+                    + Environment.NewLine + e);
             }
             Queue.TryDequeue(out var value);
 
