@@ -1,8 +1,6 @@
 using Microsoft.Web.WebView2.Wpf;
 using Newtonsoft.Json;
 using System;
-using System.CodeDom;
-using System.CodeDom.Compiler;
 using System.Globalization;
 using System.IO;
 using System.Runtime.InteropServices;
@@ -39,7 +37,6 @@ namespace Melverix.Linkup.Client.Controls
         }
         public Action<string> Action { get; set; }
         private static Regex _unicodeRegex = new Regex(@"\\u([\da-fA-F]{4})", RegexOptions.Compiled);
-        private CodeDomProvider _cp = CodeDomProvider.CreateProvider("C#");
         private string _CacheContent = string.Empty;
         public HtmlEditorWrapper(WebView2 webBrowser, string emotionsPath)
         {
@@ -74,20 +71,17 @@ namespace Melverix.Linkup.Client.Controls
         /// </summary>
         private string CodePrimitiveExpressionPreValue(string str)
         {
-            using (var writer = new StringWriter())
+            var ret = JsonConvert.SerializeObject(str);
+            if (!string.IsNullOrEmpty(ret))
             {
-                var ret = JsonConvert.SerializeObject(str);
-                if (!string.IsNullOrEmpty(ret))
+                ret = ret.TrimStart('"');
+                if (ret.LastIndexOf('"') >= 0 &&
+                    ret.LastIndexOf('"') == (ret.Length - 1))
                 {
-                    ret = ret.TrimStart('"');
-                    if (ret.LastIndexOf('"') >= 0 &&
-                        ret.LastIndexOf('"') == (ret.Length - 1))
-                    {
-                        ret = ret.Remove(ret.Length - 1, 1);
-                    }
+                    ret = ret.Remove(ret.Length - 1, 1);
                 }
-                return ret;
             }
+            return ret;
         }
         /// <summary>
         /// Writes every UTF-16 code unit as %u plus four hex digits, high byte first. For example
