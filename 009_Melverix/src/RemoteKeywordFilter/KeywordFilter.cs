@@ -134,7 +134,7 @@ namespace RemoteKeywordFilter
             {
                 // Decrypted text is comma separated; empty entries are dropped,
                 // e.g. "a,,b," gives ["a","b"].
-                string[] words = cipher.Decrypt(result.Data).TrimEnd(',').Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
+                string[] words = cipher.Decrypt(result.Data).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries);
                 // Replaces the array reference in one assignment, so readers see either the old
                 // list or the whole new one.
                 keywords = words;
