@@ -138,6 +138,33 @@ namespace Melverix.Linkup.Tests.Session
         }
 
         /// <summary>
+        /// A staff member or customer who goes offline keeps their status, and the lists still show
+        /// them offline.
+        /// </summary>
+        [Fact]
+        public void GoingOfflineWithAnUnchangedStatusClearsTheOnlineFlag()
+        {
+            var colleague = new StaffContext { Staff = new Staff { Id = Guid.NewGuid() }, Online = true, Status = EnumStaffOnlineStatus.Idle };
+            ServiceUnity.StaffContext.AddStaffContext(colleague);
+            var customer = new CustomerContext { Customer = new Customer { Id = Guid.NewGuid() }, Online = true, Status = EnumCustomerOnlineStatus.Idle };
+            ServiceUnity.CustomerContext.AddCustomerContext(customer);
+            var staffOffline = new StaffStatusChangedMessage { SentTime = 1 };
+            staffOffline.Content.StaffId = colleague.Staff.Id;
+            staffOffline.Content.Status = EnumStaffOnlineStatus.Idle;
+            var customerOffline = new CustomerStatusChangedMessage { SentTime = 1 };
+            customerOffline.Content.CustomerId = customer.CustomerId;
+            customerOffline.Content.Status = EnumCustomerOnlineStatus.Idle;
+            var queue = new ConcurrentQueue<HttpPackage>(new[] { Package(staffOffline, MessageType.StaffStatusChanged), Package(customerOffline, MessageType.CustomerStatusChanged) });
+            Func<LoopbackRequest, string> respond = r =>
+            {
+                var list = new List<HttpPackage>();
+                if (queue.TryDequeue(out var p)) list.Add(p);
+                return JsonConvert.SerializeObject(new NormalResult<HttpSessionPostMessageResult> { Data = new HttpSessionPostMessageResult { PackageList = list } });
+            };
+            ReceiveOverHttp(respond, () => Assert.True(CoreTestHost.WaitUntil(() => !colleague.Online && !customer.Online)));
+        }
+
+        /// <summary>
         /// Skipped: SessionModule itself. Mono cannot load the type (its fields are WPF views,
         /// PresentationFramework is not on Mono), so its SessionStatusChangedEvent handler cannot run
         /// here. This runs the rule's Core part for the event's session: Waiting, outside the fake

@@ -30,8 +30,8 @@ namespace Handlers.StaffStatusChanged
             staffContext.LastUpdatedTime = message.SentTime;
 
             var oldStatus = staffContext.Status;
-            // When the status is the same, Online is not updated either, even if it differs.
-            if (oldStatus == messageContent.Status) {
+            // Nothing changes when both the status and the online flag are the same.
+            if (oldStatus == messageContent.Status && staffContext.Online == messageContent.Online) {
                 return;
             }
 

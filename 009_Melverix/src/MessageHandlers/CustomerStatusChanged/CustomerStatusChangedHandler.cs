@@ -30,9 +30,9 @@ namespace MessageHandlers.CustomerStatusChanged
 
             var oldStatus = customerContext.Status;
 
-            // An unchanged status ends here, so Online, StatusChangedTime and LastSessionMissing
-            // are not updated either, nor is LastUpdatedTime advanced.
-            if (oldStatus == content.Status)
+            // An unchanged status and online flag end here, so StatusChangedTime and
+            // LastSessionMissing are not updated either, nor is LastUpdatedTime advanced.
+            if (oldStatus == content.Status && customerContext.Online == content.Online)
             {
                 return;
             }
