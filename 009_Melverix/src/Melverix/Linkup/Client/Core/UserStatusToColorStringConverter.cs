@@ -25,7 +25,7 @@ namespace Melverix.Linkup.Client.Core
                 case EnumStaffOnlineStatus.Idle:
                     return "#FF4B9DD7";
                 case EnumStaffOnlineStatus.Busy:
-                    return "#FFin01F4B";
+                    return "#FFF01F4B";
                 case EnumStaffOnlineStatus.Leave:
                     return "#FFFFF101";
                 // Talking and any other status fall back to white.
