@@ -1,6 +1,7 @@
 using Melverix.Linkup.Client.Core;
 using Melverix.Linkup.Client.Languages;
 using Melverix.Linkup.Infrastructure;
+using System.Windows.Controls;
 
 namespace Melverix.Linkup.Client.Modules.Session
 {
@@ -23,7 +24,7 @@ namespace Melverix.Linkup.Client.Modules.Session
 
             if (GetSessionContextMenu() != null)
             {
-                SetContextMenu(GetSessionContextMenu());
+                SetContextMenu((ContextMenu)GetSessionContextMenu());
             }
         }
 
