@@ -71,7 +71,17 @@ namespace Melverix.Linkup.Common
             {
                 HttpContent content = new StringContent(args.Content);
                 content.Headers.ContentType = new MediaTypeHeaderValue(args.ContentType);
-                var res = _httpClient.PostAsync(args.Url, content).Result;
+                var url = args.Url;
+                foreach (var parameter in args.UriParameter)
+                {
+                    url += (url.Contains("?") ? "&" : "?") + Uri.EscapeDataString(parameter.Key) + "=" + Uri.EscapeDataString(parameter.Value);
+                }
+                var request = new HttpRequestMessage(args.Method == HttpRequestMethod.GET ? HttpMethod.Get : HttpMethod.Post, url);
+                if (args.Method != HttpRequestMethod.GET)
+                {
+                    request.Content = content;
+                }
+                var res = _httpClient.SendAsync(request).Result;
                 result.StatusCode = res.StatusCode;
                 // Unlike Post, the body is read for every status, so error responses keep their
                 // text.
