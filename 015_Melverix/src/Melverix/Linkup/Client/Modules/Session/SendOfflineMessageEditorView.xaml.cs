@@ -318,11 +318,11 @@ namespace Melverix.Linkup.Client.Modules.Session
         /// <summary>
         /// 发送消息到指定的客服所属的指定的客户
         /// </summary>
-        private void SendMessageCommon(CreateStaffLeaveMessageSessionArgs args)
+        private bool SendMessageCommon(CreateStaffLeaveMessageSessionArgs args)
         {
             // With no customer set, nothing is sent, and neither the start nor the end callback
             // fires.
-            if (CustomerId == null) return;
+            if (CustomerId == null) return false;
 
             args.CustomerId = CustomerId.Value;
             // The start callback always runs before the request, and the end callback gets the
@@ -340,6 +340,7 @@ namespace Melverix.Linkup.Client.Modules.Session
             {
                 EndCreateStaffLeaveMessageSession(response);
             }
+            return response.Successful;
         }
 
 
@@ -371,10 +372,9 @@ namespace Melverix.Linkup.Client.Modules.Session
             }
 
             //普通文本消息
-            SendMessageCommon(sendArgs_Text);
+            if (!SendMessageCommon(sendArgs_Text)) return;
 
-            // The editor and its stored original are cleared after every send attempt, including
-            // when the text was empty upstream of this point.
+            // The editor and its stored original are cleared once the message was sent.
             this.txtSend.SetContent(string.Empty);
             this.txtSend.ClearOriginalContent();
         }
