@@ -88,6 +88,10 @@ namespace Melverix.Linkup.Tests.Core
                     CoreTestHost.WriteFrame(stream, new SocketPackage { MessageType = MessageType.Connected, Content = "{}" });
                     Assert.True(connected.Wait(5000));
 
+                    // Too long to frame: it is not queued, so it holds up none of the others.
+                    var tooLong = new DialogMessageMessage();
+                    tooLong.Content.DialogMessage.Content = new string('x', 40000);
+                    service.Send(tooLong);
                     // Each needs an ACK: only the first goes out until the server acknowledges it.
                     for (int i = 0; i < 3; i++)
                     {

@@ -411,6 +411,18 @@ namespace Melverix.Linkup.Client.Core
             package.Content = _communicationEncryptionService.Encrypt(package.Content);
             package.Encrypted = true;
 
+            try
+            {
+                // A package too long for the frame's Int16 length would stay first in the queue and
+                // block every later one.
+                SocketPackageConverter.GetBytes(package);
+            }
+            catch (ArgumentException ex)
+            {
+                RunEnvironment.CreateClientException(ex);
+                return;
+            }
+
             EnqueuePackage(package);
         }
 
