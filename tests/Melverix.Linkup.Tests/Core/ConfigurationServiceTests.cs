@@ -11,18 +11,19 @@ namespace Melverix.Linkup.Tests.Core
     {
         /// <summary>
         /// The configured language picks both parts' language classes; one with no class falls back
-        /// to English. (The address and connect mode it reads are checked by ShellStartTests and
-        /// SettingsUpdaterTests.)
+        /// to English, and so does the name the pages' folders are found by. (The address and connect
+        /// mode it reads are checked by ShellStartTests and SettingsUpdaterTests.)
         /// </summary>
         [Theory]
-        [InlineData("ru-RU", typeof(Melverix.Linkup.Client.Languages.ru_RU), typeof(Melverix.Linkup.Languages.ru_RU))]
-        [InlineData("xx-XX", typeof(Melverix.Linkup.Client.Languages.en_US), typeof(Melverix.Linkup.Languages.en_US))]
-        public void ConstructorPicksTheConfiguredLanguageOrEnglish(string language, Type shell, Type common)
+        [InlineData("ru-RU", typeof(Melverix.Linkup.Client.Languages.ru_RU), typeof(Melverix.Linkup.Languages.ru_RU), "ru-RU")]
+        [InlineData("fr-FR", typeof(Melverix.Linkup.Client.Languages.en_US), typeof(Melverix.Linkup.Languages.en_US), "en-US")]
+        public void ConstructorPicksTheConfiguredLanguageOrEnglish(string language, Type shell, Type common, string pages)
         {
             var loaded = LoadInFreshDomain(language);
 
             Assert.Equal(shell.FullName, loaded[0]);
             Assert.Equal(common.FullName, loaded[1]);
+            Assert.Equal(pages, loaded[2]);
         }
 
         /// <summary>
@@ -39,7 +40,7 @@ namespace Melverix.Linkup.Tests.Core
                 "</Application></configuration>");
             try
             {
-                return CoreTestHost.InConfiguredDomain(path, ReadLanguages, "shell", "common");
+                return CoreTestHost.InConfiguredDomain(path, ReadLanguages, "shell", "common", "pages");
             }
             finally
             {
@@ -49,7 +50,8 @@ namespace Melverix.Linkup.Tests.Core
 
         private static void ReadLanguages()
         {
-            new ConfigurationService();
+            var configuration = new ConfigurationService();
+            AppDomain.CurrentDomain.SetData("pages", configuration.Language);
             AppDomain.CurrentDomain.SetData("shell", ShellLanguage.Current.GetType().FullName);
             AppDomain.CurrentDomain.SetData("common", CommonLanguage.Current.GetType().FullName);
         }

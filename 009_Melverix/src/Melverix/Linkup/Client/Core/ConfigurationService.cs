@@ -124,7 +124,7 @@ public class ConfigurationService
         }
         // Each branch replaces both the shell and the common language objects together, so the two
         // stay on the same language. A configured value that matches no case falls back to
-        // English.
+        // English, and Language with it, since the pages are looked up by its name.
         switch (this.Language)
         {
             case "zh-CHS" :
@@ -152,6 +152,7 @@ public class ConfigurationService
                 Melverix.Linkup.Languages.CommonLanguage.Current = new Melverix.Linkup.Languages.pt_PT();
                 break;
             default:
+                this.Language = "en-US";
                 ShellLanguage.Current = new Melverix.Linkup.Client.Languages.en_US();
                 Melverix.Linkup.Languages.CommonLanguage.Current = new Melverix.Linkup.Languages.en_US();
                 break;
