@@ -113,13 +113,7 @@ namespace Melverix.Linkup.Tests.Session
             var removed = new SessionRemovedMessage();
             removed.Content.SessionId = sessionId;
             removed.Content.CustomerId = customerId;
-            var queue = new ConcurrentQueue<HttpPackage>(new[] { created, Package(removed, MessageType.SessionRemoved) });
-            Func<LoopbackRequest, string> respond = r =>
-            {
-                var list = new List<HttpPackage>();
-                if (queue.TryDequeue(out var p)) list.Add(p);
-                return JsonConvert.SerializeObject(new NormalResult<HttpSessionPostMessageResult> { Data = new HttpSessionPostMessageResult { PackageList = list } });
-            };
+            var respond = OnePerPoll(created, Package(removed, MessageType.SessionRemoved));
             SessionContext shown = null;
             Action<SessionCreatedEventArgs> onCreated = e => shown = e.SessionContext.Id == sessionId ? e.SessionContext : shown;
             SessionDestroyedEventArgs destroyed = null;
@@ -154,13 +148,7 @@ namespace Melverix.Linkup.Tests.Session
             var customerOffline = new CustomerStatusChangedMessage { SentTime = 1 };
             customerOffline.Content.CustomerId = customer.CustomerId;
             customerOffline.Content.Status = EnumCustomerOnlineStatus.Idle;
-            var queue = new ConcurrentQueue<HttpPackage>(new[] { Package(staffOffline, MessageType.StaffStatusChanged), Package(customerOffline, MessageType.CustomerStatusChanged) });
-            Func<LoopbackRequest, string> respond = r =>
-            {
-                var list = new List<HttpPackage>();
-                if (queue.TryDequeue(out var p)) list.Add(p);
-                return JsonConvert.SerializeObject(new NormalResult<HttpSessionPostMessageResult> { Data = new HttpSessionPostMessageResult { PackageList = list } });
-            };
+            var respond = OnePerPoll(Package(staffOffline, MessageType.StaffStatusChanged), Package(customerOffline, MessageType.CustomerStatusChanged));
             ReceiveOverHttp(respond, () => Assert.True(CoreTestHost.WaitUntil(() => !colleague.Online && !customer.Online)));
         }
 
@@ -201,6 +189,18 @@ namespace Melverix.Linkup.Tests.Session
             var created = new SessionCreatedMessage();
             created.Content.SessionContext = new SessionContextDto { Id = sessionId, CustomerId = customerId, Status = EnumSessionStatus.Normal };
             return Package(created, MessageType.SessionCreated);
+        }
+
+        /// <summary>Answers each poll with the next of <c>packages</c>, then with none.</summary>
+        private static Func<LoopbackRequest, string> OnePerPoll(params HttpPackage[] packages)
+        {
+            var queue = new ConcurrentQueue<HttpPackage>(packages);
+            return r =>
+            {
+                var list = new List<HttpPackage>();
+                if (queue.TryDequeue(out var p)) list.Add(p);
+                return JsonConvert.SerializeObject(new NormalResult<HttpSessionPostMessageResult> { Data = new HttpSessionPostMessageResult { PackageList = list } });
+            };
         }
 
         /// <summary>Runs <c>whileRunning</c> while the HTTP session service polls a loopback server that answers with <c>respond</c>.</summary>
